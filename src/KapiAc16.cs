@@ -1,0 +1,57 @@
+using UnityEngine;
+
+[System.Serializable()]
+public class KapiAc16 : MonoBehaviour {
+	/// <summary>
+	/// Runs every frame while the condition holds, so play, stop and reposition repeat each frame;
+	/// the doors end each frame at the fixed coordinates below.
+	/// </summary>
+	public virtual void  Update (){
+		bool x=true;
+		if(Kontrol16.dugmesayisi==2 && Kontrol16.bolumbitti!=x){
+			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
+			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
+			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
+			dur();
+		}
+	}
+
+	/// <summary>
+	/// Stopping right after Play means the animation never advances; the open pose comes only from
+	/// the fixed positions set here.
+	/// </summary>
+	public virtual void  dur (){
+		GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
+		GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
+		float x=-0.72F;
+		// Each axis is read back and written separately, so the other two axes keep their current
+		// values until set.
+		Vector3 konum=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		konum.x=x;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position=konum;
+		float y=6.56F;
+		konum=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		konum.y=y;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position=konum;
+		float z=-8.08F;
+		konum=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		konum.z=z;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position=konum;
+		float w=-1.11F;
+		konum=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		konum.x= w;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position=konum;
+		float t=2.73F;
+		konum=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		konum.y= t;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position=konum;
+		float n=-7.70F;
+		konum=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		konum.z= n;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position=konum;
+
+	}
+
+	public virtual void  Main (){
+	}
+}

@@ -1,0 +1,68 @@
+using UnityEngine;
+
+[System.Serializable]
+public class KapiAc20 : MonoBehaviour {
+	/// <summary>
+	/// Runs every frame while two buttons are counted and the level is unfinished, so the
+	/// animations restart and dur snaps the doors back each frame.
+	/// </summary>
+	public virtual void  Update (){
+		bool iki=true;
+		if(Kontrol20.dugmesayisi==2 && Kontrol20.bolumbitti!=iki)
+		{
+			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
+			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
+			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled=true;
+			
+			// Called right after Play, so the door animations are stopped the same frame and the
+			// doors are placed at the fixed positions below.
+			dur();
+		}
+	}
+	
+	/// <summary>
+	/// Stops both door animations, then writes each world axis separately; the final positions are
+	/// left door (-0.72, 6.56, -8.08) and right door (-1.11, 2.73, -7.7).
+	/// </summary>
+	public virtual void  dur (){
+		GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
+		GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
+		
+		// Each axis is rewritten from a fresh read of the position, so the earlier axis writes are
+		// kept.
+		float soldurdur=-0.72f;
+		Vector3 solPozisyonX=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		solPozisyonX.x=soldurdur;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position=solPozisyonX;
+		
+		float soldurdury=6.56f;
+		Vector3 solPozisyonY=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		solPozisyonY.y=soldurdury;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position=solPozisyonY;
+				
+		float soldurdurz=-8.08f;
+		Vector3 solPozisyonZ=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		solPozisyonZ.z=soldurdurz;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position=solPozisyonZ;
+		
+		
+		
+		float sagdurdurx=-1.11f;
+		Vector3 sagPozisyonX=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		sagPozisyonX.x=sagdurdurx;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position=sagPozisyonX;
+		
+		float sagdurdury=2.73f;
+		Vector3 sagPozisyonY=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		sagPozisyonY.y=sagdurdury;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position=sagPozisyonY;
+		
+		float sagdurdurz=-7.7f;
+		Vector3 sagPozisyonZ=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		sagPozisyonZ.z=sagdurdurz;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position=sagPozisyonZ;
+	}
+	
+	public virtual void  Main (){
+	}
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Opens the door once the button has been pressed and keeps replaying it every frame until the
+/// level ends.
+/// </summary>
+public class KapiAc3 : MonoBehaviour
+{
+	
+	// Update is called once per frame
+	void Update()
+	{
+		bool t = true;
+		// Update restarts the door animations and a new coroutine every frame while this holds,
+		// not just once.
+		if (Kontrol3.dugmesayisi == 1 && Kontrol3.bolumbitti != t) {
+			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
+			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
+			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
+			StartCoroutine(dur());
+		}
+	}
+
+	IEnumerator dur()
+	{
+		// After half a second the doors are stopped and snapped to fixed open positions, so the
+		// final pose never depends on how far the animation ran.
+		yield return new WaitForSeconds(0.5f);
+		GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
+		GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position = new Vector3(-0.72f, 6.56f, -8.08f);
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position = new Vector3(-1.11f, 2.73f, -7.7f);
+	}
+}

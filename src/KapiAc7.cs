@@ -1,0 +1,59 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class KapiAc7 : MonoBehaviour
+{
+	
+	// Update is called once per frame
+	public virtual void Update ()
+	{
+		
+	
+		bool geciciboolean = true;
+		// bolumbitti is compared to a local true, so this is the same as requiring that the level
+		// is not yet finished.
+		if (Kontrol7.dugmesayisi == 4 && Kontrol7.bolumbitti != geciciboolean)  
+		{
+			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
+			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
+			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true; //kapýlar kilitlenirken arka menu aktif hale geliyor, kapýlar açýlýrken arka plan kolayca kapanabiliyor.
+			// Update keeps this true on every frame until bolumbitti becomes true or dugmesayisi
+			// stops being 4, so a new dur coroutine starts each frame and the animations are
+			// restarted each frame.
+			StartCoroutine(dur());
+		}
+	}
+	
+	public virtual IEnumerator dur() //sadece kapýlarý 0.5 saniye sonra durdur.
+	{
+		// Every waiting coroutine stops the animations and sets the positions again when its wait
+		// ends, so the doors keep being placed for half a second after the condition clears.
+		yield return new WaitForSeconds(0.5f); 
+		GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
+		GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
+		// Each axis is written back separately because transform.position returns a copy, so
+		// assigning one component of it directly does not move the door.
+		Vector3 pozisyon = GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		pozisyon.x = -0.72f; //kullanýlmamýþ bir obje olan sol kapý'yý og kapý animasyonun olduðu objeye getir.
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position = pozisyon;
+		pozisyon = GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		pozisyon.y = 6.56f;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position = pozisyon;
+		pozisyon = GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		pozisyon.z = -8.08f;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position = pozisyon;
+		pozisyon = GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		pozisyon.x = -1.11f; //kullanýlmamýþ bir obje olan sað kapý'yý og kapý animasyonun olduðu objeye getir.
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position = pozisyon;
+		pozisyon = GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		pozisyon.y = 2.73f;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position = pozisyon;
+		pozisyon = GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		pozisyon.z = -7.70f;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position = pozisyon;
+	}
+	
+	public virtual void Main () {}
+	
+}

@@ -1,0 +1,632 @@
+[System.Serializable]
+public class Kontrol : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GUISkin skin;
+	public int hiz;
+	public UnityEngine.GUITexture asagi;
+	public UnityEngine.GUITexture yukari;
+	public UnityEngine.GUITexture sol;
+	public UnityEngine.GUITexture sag;
+	public UnityEngine.GUITexture bas;
+	public UnityEngine.GUITexture durakla;
+	public int batarya;
+	[System.NonSerializedAttribute()]
+	public static int yildizsayisi;
+	public int zaman;
+	public int zamandk;
+	private float bolumbaslangici;
+	public bool gamePaused;
+	public bool satinal;
+	public bool hareketetme;
+	public bool duraklama;
+	[System.NonSerializedAttribute()]
+	public static bool bolumbitti;
+	public int bolum1oynandi;
+	public float gravity = 20f;
+	private bool AltaGitme;
+	private bool UsteGitme;
+	private UnityEngine.Vector3 moveDirection = UnityEngine.Vector3.forward;
+	private bool SolaGitme;
+	private bool SagaGitme;
+	private bool TusKapama;
+	private UnityEngine.Vector2 startTouchPos;
+	[System.NonSerializedAttribute()]
+	public static int dugmesayisi;
+	[System.NonSerializedAttribute()]
+	public static bool Alinabilirlik1;
+	public string dil = string.Empty;
+	public int bolum1CalismaSayisi;
+	public UnityEngine.Color32 renk = ((UnityEngine.Color32)new UnityEngine.Color(0.2f, 0.3f, 0.4f, 0.5f));
+	public Kontrol() {}
+	
+	/// <summary>
+	/// Static fields and Time.timeScale outlive a scene load, so retry and next-level loads depend
+	/// on this reset. The end screen and pause leave timeScale at 0.
+	/// </summary>
+	public virtual void Start()
+	{
+		// -1 is SleepTimeout.NeverSleep, which keeps the screen on during play.
+		UnityEngine.Screen.sleepTimeout = -1;
+		hiz = 15;
+		Alinabilirlik1 = false;
+		bolumbitti = false;
+		dugmesayisi = 0;
+		// The timer counts from here. Time.time is scaled, so time spent paused at timeScale 0 is
+		// not counted.
+		bolumbaslangici = UnityEngine.Time.time;
+		UnityEngine.Time.timeScale = 1f;
+		// GetInt returns 0 for a missing key, so a first install starts with zero and counts as
+		// the first run.
+		batarya = UnityEngine.PlayerPrefs.GetInt("batarya");
+		bolum1CalismaSayisi = UnityEngine.PlayerPrefs.GetInt("bolum1calismasayisi");
+		UnityEngine.PlayerPrefs.Save();
+		dil = UnityEngine.PlayerPrefs.GetString("dil");
+		// First run only: the arrows the tutorial has not reached yet are tinted with renk, and
+		// the left arrow pulses first.
+		if(UnityEngine.PlayerPrefs.GetInt("bolum1calismasayisi") == 0)
+		{
+			sag.guiTexture.color = renk;
+			asagi.guiTexture.color = renk;
+			yukari.guiTexture.color = renk;
+			sol.animation.Play();
+		}
+	}
+	
+	/// <summary>
+	/// The click sound is played from the door object's AudioSource, not from a source of its own.
+	/// </summary>
+	public virtual void butonses()
+	{
+		UnityEngine.GameObject.FindGameObjectWithTag("KapiSag").audio.Play();
+	}
+	
+	/// <summary>
+	/// Update keeps running at timeScale 0, so this runs every frame after the level ends.
+	/// </summary>
+	public virtual void Update()
+	{
+		bool dogru = true;
+		if(!(bolumbitti))
+		{
+			MoveUpdate();
+		}
+		if(bolumbitti == dogru)
+		{
+			// The written value is the same every frame because batarya is read only once, in
+			// Start. Stars are therefore added once per level load, not once per frame.
+			if(UnityEngine.PlayerPrefs.GetInt("bolum1calismasayisi") == 1)
+			{
+				UnityEngine.PlayerPrefs.SetInt("batarya", (batarya + yildizsayisi));
+				UnityEngine.PlayerPrefs.Save();
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Input is taken only when the piece has no x or z velocity. A move slides at speed hiz until
+	/// something stops it, and it cannot be redirected mid-slide.
+	/// </summary>
+	public virtual void MoveUpdate()
+	{
+		bool dogru = true;
+		int i;
+		UnityEngine.Touch[] dokunuslar;
+		int dokunusSayisi;
+		if(rigidbody.velocity.x == 0)
+		{
+			if(rigidbody.velocity.z == 0)
+			{
+				// Every platform except Android uses the keyboard. Android uses touches.
+				if(UnityEngine.Application.platform != UnityEngine.RuntimePlatform.Android)
+				{
+					// P toggles pause. TusKapama records whether the pause menu is currently
+					// shown.
+					if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.P))
+					{
+						if(TusKapama == dogru)
+						{
+							UnityEngine.Time.timeScale = 1f;
+							UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
+							UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").animation.enabled = false;
+							UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = false;
+							UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = false;
+							UnityEngine.GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
+							UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
+							UnityEngine.GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
+							TusKapama = false;
+						}
+						else
+						{
+							UnityEngine.Time.timeScale = 0f;
+							UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
+							UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").animation.enabled = true;
+							UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = true;
+							UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = true;
+							UnityEngine.GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = true;
+							UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = true;
+							UnityEngine.GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = true;
+							TusKapama = true;
+						}
+						// This reads TusKapama after it has been flipped, so the arrows hide while
+						// paused and show again on resume.
+						if(TusKapama == dogru)
+						{
+							sol.guiTexture.enabled = false;
+							sag.guiTexture.enabled = false;
+							asagi.guiTexture.enabled = false;
+							yukari.guiTexture.enabled = false;
+							bas.guiTexture.enabled = false;
+							UnityEngine.GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
+						}
+						else
+						{
+							sol.guiTexture.enabled = true;
+							sag.guiTexture.enabled = true;
+							asagi.guiTexture.enabled = true;
+							yukari.guiTexture.enabled = true;
+							bas.guiTexture.enabled = true;
+							UnityEngine.GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
+						}
+					}
+					// The else-if chain lets only one key act per frame, and W takes precedence.
+					if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.W))
+					{
+						rigidbody.velocity = (UnityEngine.Vector3.forward * hiz);
+					}
+					else
+					{
+						if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.S))
+						{
+							rigidbody.velocity = (UnityEngine.Vector3.back * hiz);
+						}
+						else
+						{
+							if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.D))
+							{
+								rigidbody.velocity = (UnityEngine.Vector3.right * hiz);
+							}
+							else
+							{
+								if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.A))
+								{
+									rigidbody.velocity = (UnityEngine.Vector3.left * hiz);
+								}
+								else
+								{
+									if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Space))
+									{
+										// The switch works only while the piece is inside the
+										// "Dokun" trigger zone.
+										if(Alinabilirlik1 == dogru)
+										{
+											UnityEngine.GameObject.FindGameObjectWithTag("Buton").animation.Play();
+											// The doors open only while the count is exactly 1.
+											dugmesayisi++;
+											butonses();
+											UnityEngine.GameObject.FindGameObjectWithTag("Buton").audio.Play();
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+				else
+				{
+					i = 0;
+					dokunuslar = UnityEngine.Input.touches;
+					// Touches are handled one by one, so several fingers can each trigger a
+					// control in the same frame.
+					for(dokunusSayisi = System.Linq.Enumerable.Count<UnityEngine.Touch>(dokunuslar); i < dokunusSayisi; i = i + 1)
+					{
+						if(dokunuslar[i].phase == UnityEngine.TouchPhase.Began)
+						{
+							startTouchPos = dokunuslar[i].position;
+						}
+						// The stop check is repeated per touch because an earlier touch in this
+						// loop may already have set a velocity.
+						if(rigidbody.velocity.x == 0)
+						{
+							if(rigidbody.velocity.z == 0)
+							{
+								if(yukari.HitTest(dokunuslar[i].position))
+								{
+									if(!(duraklama))
+									{
+										// Blocks movement while this object's own animation plays.
+										// That animation starts when the exit is reached.
+										if(!(animation.isPlaying))
+										{
+											// Tutorial step: the up arrow is the last hint.
+											// Tapping it ends the tutorial and greys every arrow.
+											if(yukari.animation.isPlaying == dogru)
+											{
+												yukari.animation.enabled = false;
+												yukari.guiTexture.color = UnityEngine.Color.grey;
+												sag.guiTexture.color = UnityEngine.Color.grey;
+												asagi.guiTexture.color = UnityEngine.Color.grey;
+												sol.guiTexture.color = UnityEngine.Color.grey;
+											}
+											rigidbody.velocity = (UnityEngine.Vector3.forward * hiz);
+										}
+									}
+								}
+								if(asagi.HitTest(dokunuslar[i].position))
+								{
+									if(!(duraklama))
+									{
+										if(!(animation.isPlaying))
+										{
+											rigidbody.velocity = (UnityEngine.Vector3.back * hiz);
+										}
+									}
+								}
+								if(sol.HitTest(dokunuslar[i].position))
+								{
+									if(!(duraklama))
+									{
+										if(!(animation.isPlaying))
+										{
+											rigidbody.velocity = (UnityEngine.Vector3.left * hiz);
+											// Tutorial step: after the left arrow is used, the
+											// switch button starts pulsing.
+											if(sol.animation.isPlaying == dogru)
+											{
+												sol.animation.enabled = false;
+												sol.guiTexture.color = UnityEngine.Color.grey;
+												sag.guiTexture.color = UnityEngine.Color.grey;
+												asagi.guiTexture.color = UnityEngine.Color.grey;
+												yukari.guiTexture.color = UnityEngine.Color.grey;
+												bas.animation.Play();
+											}
+										}
+									}
+								}
+								if(sag.HitTest(dokunuslar[i].position))
+								{
+									if(!(duraklama))
+									{
+										if(!(animation.isPlaying))
+										{
+											rigidbody.velocity = (UnityEngine.Vector3.right * hiz);
+										}
+									}
+								}
+								if(bas.HitTest(dokunuslar[i].position))
+								{
+									if(Alinabilirlik1 == dogru)
+									{
+										if(!(duraklama))
+										{
+											UnityEngine.GameObject.FindGameObjectWithTag("Buton").animation.Play();
+											// This is set to 1 rather than incremented, so
+											// repeated taps keep the exact value the door checks
+											// compare against.
+											dugmesayisi = 1;
+											butonses();
+											bas.audio.Play();
+											// Tutorial step: pressing the switch hands the hint
+											// over to the up arrow.
+											if(bas.animation.isPlaying == dogru)
+											{
+												bas.animation.enabled = false;
+												yukari.animation.Play();
+												sag.guiTexture.color = renk;
+												asagi.guiTexture.color = renk;
+												sol.guiTexture.color = renk;
+											}
+										}
+									}
+								}
+							}
+						}
+						// Pause freezes physics with timeScale 0. The menu buttons below keep
+						// working because Update still runs.
+						if(durakla.HitTest(dokunuslar[i].position))
+						{
+							if(!(duraklama))
+							{
+								durakla.audio.Play();
+								duraklama = true;
+								UnityEngine.Time.timeScale = 0f;
+								UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
+								UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").animation.Play();
+								UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = true;
+								UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = true;
+								UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = true;
+								// English uses the object named "pause". Every other language uses
+								// the object tagged "DuraklamaMenusu".
+								if(UnityEngine.PlayerPrefs.GetString("dil") == "en")
+								{
+									UnityEngine.GameObject.Find("pause").guiTexture.enabled = true;
+								}
+								else
+								{
+									UnityEngine.GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = true;
+								}
+								// Shows whichever sound icon matches the saved "muzik" setting,
+								// with "acik" meaning on.
+								if(UnityEngine.PlayerPrefs.GetString("muzik") == "acik")
+								{
+									UnityEngine.GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = true;
+									UnityEngine.GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
+								}
+								else
+								{
+									UnityEngine.GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
+									UnityEngine.GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = true;
+								}
+								TusKapama = true;
+							}
+						}
+						// Retry and Menu act only while paused. The same hit areas are ignored
+						// during play.
+						if(UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(dokunuslar[i].position))
+						{
+							if(duraklama == dogru)
+							{
+								UnityEngine.Application.LoadLevel("gecis01");
+							}
+						}
+						if(UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(dokunuslar[i].position))
+						{
+							if(duraklama == dogru)
+							{
+								UnityEngine.PlayerPrefs.Save();
+								UnityEngine.Application.LoadLevel("genelgecis");
+							}
+						}
+						// These end-screen buttons act only after the level is finished.
+						if(UnityEngine.GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(dokunuslar[i].position))
+						{
+							if(bolumbitti == dogru)
+							{
+								UnityEngine.PlayerPrefs.Save();
+								UnityEngine.Application.LoadLevel("gecis12");
+							}
+						}
+						if(UnityEngine.GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(dokunuslar[i].position))
+						{
+							if(bolumbitti == dogru)
+							{
+								UnityEngine.PlayerPrefs.Save();
+								UnityEngine.Application.LoadLevel("bolumsec");
+							}
+						}
+						if(UnityEngine.GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(dokunuslar[i].position))
+						{
+							if(bolumbitti == dogru)
+							{
+								UnityEngine.Application.LoadLevel("gecis01");
+							}
+						}
+						if(UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(dokunuslar[i].position))
+						{
+							if(duraklama == dogru)
+							{
+								duraklama = false;
+								UnityEngine.Time.timeScale = 1f;
+								UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
+								UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = false;
+								UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = false;
+								UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
+								UnityEngine.GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
+								UnityEngine.GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
+								TusKapama = false;
+								if(UnityEngine.PlayerPrefs.GetString("dil") == "en")
+								{
+									UnityEngine.GameObject.Find("pause").guiTexture.enabled = false;
+								}
+								else
+								{
+									UnityEngine.GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
+								}
+							}
+						}
+						// This runs for every touch, so the arrow visibility always follows the
+						// pause state.
+						if(TusKapama == dogru)
+						{
+							sol.guiTexture.enabled = false;
+							sag.guiTexture.enabled = false;
+							asagi.guiTexture.enabled = false;
+							yukari.guiTexture.enabled = false;
+							bas.guiTexture.enabled = false;
+							UnityEngine.GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
+						}
+						else
+						{
+							sol.guiTexture.enabled = true;
+							sag.guiTexture.enabled = true;
+							asagi.guiTexture.enabled = true;
+							yukari.guiTexture.enabled = true;
+							bas.guiTexture.enabled = true;
+							UnityEngine.GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
+						}
+					}
+				}
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Declared as IEnumerator, so Unity runs it as a coroutine. That lets it wait before freezing
+	/// time.
+	/// </summary>
+	public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other)
+	{
+		if(other.tag == "Dokun")
+		{
+			Alinabilirlik1 = true;
+			UnityEngine.GameObject.FindGameObjectWithTag("ButonUstu").renderer.material.SetColor("_Color", UnityEngine.Color.red);
+		}
+		if(other.tag == "KapiGiris")
+		{
+			// Reaching the exit does nothing until the switch has been pressed.
+			if(dugmesayisi == 1)
+			{
+				UnityEngine.GameObject.FindGameObjectWithTag("KapiSol").audio.Play();
+				animation.Play();
+				if(dil == "tr")
+				{
+					UnityEngine.GameObject.FindGameObjectWithTag("BolumSonu").guiTexture.enabled = true;
+					UnityEngine.GameObject.FindGameObjectWithTag("BolumSonu").animation.Play();
+				}
+				else
+				{
+					UnityEngine.GameObject.FindGameObjectWithTag("BolumSonuEn").guiTexture.enabled = true;
+					UnityEngine.GameObject.FindGameObjectWithTag("BolumSonuEn").animation.Play();
+				}
+				UnityEngine.GameObject.FindGameObjectWithTag("BolumSonuArkaPlan").animation.Play();
+				sol.guiTexture.enabled = false;
+				sag.guiTexture.enabled = false;
+				asagi.guiTexture.enabled = false;
+				yukari.guiTexture.enabled = false;
+				bas.guiTexture.enabled = false;
+				UnityEngine.GameObject.FindGameObjectWithTag("Zaman").guiTexture.enabled = false;
+				UnityEngine.GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
+				UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
+				UnityEngine.GameObject.FindGameObjectWithTag("ileri").guiTexture.enabled = true;
+				UnityEngine.GameObject.FindGameObjectWithTag("menu").guiTexture.enabled = true;
+				UnityEngine.GameObject.FindGameObjectWithTag("tekrar").guiTexture.enabled = true;
+				// zaman holds the seconds part and zamandk the minutes, both updated in OnGUI. Up
+				// to 00:07 gives 3 stars, 00:08–00:09 gives 2, and anything else gives 1. For
+				// example, 01:05 gives 1 star because the minutes part is 1.
+				if((zaman < 7 || zaman == 7) && zamandk < 1)
+				{
+					UnityEngine.GameObject.FindGameObjectWithTag("SolYildiz").guiTexture.enabled = true;
+					UnityEngine.GameObject.Find("orta").guiTexture.enabled = true;
+					UnityEngine.GameObject.FindGameObjectWithTag("SolYildiz").animation.Play();
+					UnityEngine.GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
+					UnityEngine.GameObject.Find("OrtaYildiz").animation.Play();
+					UnityEngine.GameObject.Find("SagYildiz").guiTexture.enabled = true;
+					UnityEngine.GameObject.Find("SagYildiz").animation.Play();
+					yildizsayisi = 3;
+					// The star count is saved so later scenes can read it. The Update loop above
+					// also adds it to batarya.
+					UnityEngine.PlayerPrefs.SetInt("YildizSayisi", yildizsayisi);
+					UnityEngine.PlayerPrefs.Save();
+				}
+				else
+				{
+					if((zaman > 7 && zaman < 10) && zamandk < 1)
+					{
+						UnityEngine.GameObject.Find("SolYildiz").guiTexture.enabled = true;
+						UnityEngine.GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
+						UnityEngine.GameObject.Find("orta").guiTexture.enabled = true;
+						UnityEngine.GameObject.FindGameObjectWithTag("SolYildiz").animation.Play();
+						UnityEngine.GameObject.Find("SagYildiz").guiTexture.enabled = true;
+						UnityEngine.GameObject.Find("SagYildiz").animation.Play();
+						yildizsayisi = 2;
+						UnityEngine.PlayerPrefs.SetInt("YildizSayisi", yildizsayisi);
+						UnityEngine.PlayerPrefs.Save();
+					}
+					else
+					{
+						UnityEngine.GameObject.Find("SolYildiz").guiTexture.enabled = true;
+						UnityEngine.GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
+						UnityEngine.GameObject.Find("SagYildiz").guiTexture.enabled = true;
+						UnityEngine.GameObject.Find("orta").guiTexture.enabled = true;
+						UnityEngine.GameObject.Find("OrtaYildiz").animation.Play();
+						yildizsayisi = 1;
+						UnityEngine.PlayerPrefs.SetInt("YildizSayisi", yildizsayisi);
+					}
+				}
+				UnityEngine.PlayerPrefs.SetInt("bolum1oynandi", 1);
+				// The play count going from 0 to 1 is what enables the star credit in Update on
+				// the first completion.
+				UnityEngine.PlayerPrefs.SetInt("bolum1calismasayisi", (bolum1CalismaSayisi + 1));
+				UnityEngine.PlayerPrefs.Save();
+				// Setting this stops MoveUpdate and switches OnGUI to the end-screen layout.
+				bolumbitti = true;
+				// This wait is in scaled time, and timeScale is still 1 here. It lets the
+				// end-screen animations run for 0.75 s before everything freezes.
+				yield return new UnityEngine.WaitForSeconds(0.75f);
+				UnityEngine.Time.timeScale = 0f;
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Leaving the switch zone disarms the switch and returns its top to cyan.
+	/// </summary>
+	public virtual void OnTriggerExit(UnityEngine.Collider other)
+	{
+		if(other.tag == "Dokun")
+		{
+			Alinabilirlik1 = false;
+			UnityEngine.GameObject.FindGameObjectWithTag("ButonUstu").renderer.material.SetColor("_Color", UnityEngine.Color.cyan);
+		}
+	}
+	
+	public virtual void OnGUI()
+	{
+		bool dogru = true;
+		UnityEngine.GUI.skin = skin;
+		// The font scales with screen height. For example, 720 px gives 36.
+		skin.label.fontSize = (UnityEngine.Screen.height / 20);
+		// The time is recomputed on every GUI pass, and the star thresholds read it from zaman and
+		// zamandk.
+		float gecenSure = (UnityEngine.Time.time - bolumbaslangici);
+		int dakika = ((int)(gecenSure / 60));
+		int saniye = ((int)(gecenSure % 60));
+		string sureYazisi = string.Format("{0:00}:{1:00}", dakika, saniye);
+		zaman = saniye;
+		zamandk = dakika;
+		if(duraklama == dogru)
+		{
+			// A clear background turns these GUI buttons into invisible hit areas over the
+			// textures drawn underneath.
+			UnityEngine.GUI.backgroundColor = UnityEngine.Color.clear;
+			if(UnityEngine.GUI.Button(new UnityEngine.Rect((UnityEngine.Screen.width / 2.5f), (UnityEngine.Screen.height / 3.02f), (UnityEngine.Screen.width / 10.7f), (UnityEngine.Screen.height / 6.7f)), string.Empty))
+			{
+				// This button only switches music off, and it destroys the "Muzik" object to stop
+				// playback.
+				if(UnityEngine.PlayerPrefs.GetString("muzik") == "acik")
+				{
+					UnityEngine.PlayerPrefs.SetString("muzik", "kapali");
+					UnityEngine.GameObject.Find("muzikacik").guiTexture.enabled = false;
+					UnityEngine.GameObject.Find("muzikkapali").guiTexture.enabled = true;
+					UnityEngine.PlayerPrefs.Save();
+					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Muzik"));
+				}
+			}
+		}
+		if(!(bolumbitti))
+		{
+			UnityEngine.GUI.Label(new UnityEngine.Rect((UnityEngine.Screen.width / 1.135f), (UnityEngine.Screen.height / 17), (UnityEngine.Screen.width / 4), (UnityEngine.Screen.height / 2)), sureYazisi);
+		}
+		else
+		{
+			if(bolumbitti == dogru)
+			{
+				// The end screen shows the final time larger, for example 720 / 6.5 ≈ 110 px.
+				skin.label.fontSize = ((int)(UnityEngine.Screen.height / 6.5f));
+				UnityEngine.GUI.color = UnityEngine.Color.yellow;
+				UnityEngine.GUI.Label(new UnityEngine.Rect((UnityEngine.Screen.width / 2.41f), (UnityEngine.Screen.height / 2), (UnityEngine.Screen.width / 4), (UnityEngine.Screen.height / 2)), sureYazisi);
+				UnityEngine.GUI.backgroundColor = UnityEngine.Color.clear;
+				// Three hit areas in one row, sized as screen fractions so they line up with the
+				// end-screen textures at any resolution.
+				if(UnityEngine.GUI.Button(new UnityEngine.Rect((UnityEngine.Screen.width / 2.765f), (UnityEngine.Screen.height / 1.465f), (UnityEngine.Screen.width / 13), (UnityEngine.Screen.height / 8)), string.Empty))
+				{
+					UnityEngine.PlayerPrefs.Save();
+					UnityEngine.Application.LoadLevel("bolumsec");
+				}
+				if(UnityEngine.GUI.Button(new UnityEngine.Rect((UnityEngine.Screen.width / 2.165f), (UnityEngine.Screen.height / 1.465f), (UnityEngine.Screen.width / 13), (UnityEngine.Screen.height / 8)), string.Empty))
+				{
+					UnityEngine.PlayerPrefs.Save();
+					UnityEngine.Application.LoadLevel("gecis01");
+				}
+				if(UnityEngine.GUI.Button(new UnityEngine.Rect((UnityEngine.Screen.width / 1.785f), (UnityEngine.Screen.height / 1.465f), (UnityEngine.Screen.width / 13), (UnityEngine.Screen.height / 8)), string.Empty))
+				{
+					UnityEngine.PlayerPrefs.Save();
+					UnityEngine.Application.LoadLevel("gecis12");
+				}
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}
