@@ -567,7 +567,7 @@ public class Kontrol10 : MonoBehaviour{
 				
 				// Setting bolumbitti stops MoveUpdate, switches OnGUI to the finish screen and
 				// arms the reward write in Update.
-				bolumbitti =doo();
+				bolumbitti =true;
 				
 				PlayerPrefs.SetInt("bolum10oynandi",1);
 				// The counter goes up after the star count is stored. Update pays the reward while

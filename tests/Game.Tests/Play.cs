@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Linq;
+using Host;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+	/// <summary>A fresh engine and host with a prefs file of its own, driven by typed commands.</summary>
+	public sealed class Play : IDisposable
+	{
+		readonly StringWriter output = new StringWriter();
+		readonly string prefs = Path.GetTempFileName();
+		public readonly GameHost Game;
+
+		public Play(string prefsLines = "", RuntimePlatform platform = RuntimePlatform.Android)
+		{
+			File.WriteAllText(prefs, prefsLines.Replace(' ', '\n'));
+			Game = new GameHost(prefs, platform, output);
+			Game.Start();
+		}
+
+		/// <summary>Runs the commands, one a line, and returns what the host printed for them.</summary>
+		public string Do(string commands)
+		{
+			int from = output.GetStringBuilder().Length;
+			foreach (string line in commands.Split('\n')) Game.Execute(line);
+			return output.ToString().Substring(from);
+		}
+
+		/// <summary>One line of `look NAME` for a component, e.g. Look("sol", "guiTexture").</summary>
+		public string Look(string name, string component)
+		{
+			return Do("look " + name).Split('\n').First(l => l.StartsWith(name + " " + component + " "));
+		}
+
+		public string Prefs { get { return Do("prefs"); } }
+
+		public string Scene { get { return Application.loadedLevelName; } }
+
+		public void Dispose() { File.Delete(prefs); }
+	}
+}
