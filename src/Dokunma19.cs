@@ -10,7 +10,7 @@ dokunmaDurumu= true;
 			// Each zone sets the obstacle's speed outright, so a later touch replaces the earlier
 			// push rather than adding to it.
 			GameObject.Find("engel").rigidbody.velocity=Vector3.right*20;
-			GameObject.Find("SagaGonder").animation.Play();
+			GameObject.Find("SagaGonderb19").animation.Play();
 					// dokunmaDurumu stays true for one second after a right or back push, then
 					// clears.
 					yield return new WaitForSeconds(1.0f);

@@ -634,9 +634,9 @@ public class Kontrol16 : MonoBehaviour {
 
 
 
-            // Three stars need zero whole minutes and at most 30 seconds, for example "00:30". The
-            // next branch tests only the seconds field. A time such as "01:40" therefore falls
-            // through to one star, while "01:35" gets two.
+            // Three stars need zero whole minutes and at most 30 seconds, for example "00:30"; two
+            // need zero minutes and 31 to 44 seconds. Any time past a minute, such as "01:35",
+            // gets one star.
             if ((zaman < 30 || zaman == 30) && zamandk < 1)
             {
                 GameObject.Find("orta").guiTexture.enabled = true;
@@ -652,7 +652,7 @@ public class Kontrol16 : MonoBehaviour {
                 PlayerPrefs.SetInt("YildizSayisi16", yildizsayisi16);
                 PlayerPrefs.Save();
             }
-            else if (zaman > 30 && zaman < 45)
+            else if (zaman > 30 && zaman < 45 && zamandk < 1)
             {
                 GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
                 GameObject.Find("orta").guiTexture.enabled = true;

@@ -339,8 +339,8 @@ public class Kontrol2 : MonoBehaviour {
 			GameObject.FindGameObjectWithTag("menu").guiTexture.enabled=true;
 			GameObject.FindGameObjectWithTag("tekrar").guiTexture.enabled=true;
 			// zaman holds seconds and zamandk holds minutes. For example, 0:06 gives three stars,
-			// 0:07 gives three, 0:08 or 0:09 gives two, and 0:10 gives one.
-			if(zaman<7 || ( zaman==7 && zamandk<1)){
+			// 0:07 gives three, 0:08 or 0:09 gives two, and 0:10 or any time past a minute gives one.
+			if((zaman<7 || zaman==7) && zamandk<1){
 				GameObject.Find("orta").guiTexture.enabled=true;
 				GameObject.FindGameObjectWithTag("SolYildiz").guiTexture.enabled=true;
 				GameObject.FindGameObjectWithTag("SolYildiz").animation.Play();

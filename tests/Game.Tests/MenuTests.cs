@@ -9,7 +9,7 @@ namespace Game.Tests
 		{
 			using (Play p = new Play())
 			{
-				Assert.Equal("calismasayisi=1\ndil=\"tr\"\nmuzik=\"acik\"\nsarjrakam=100\n", p.Prefs);
+				Assert.Equal("\ncalismasayisi=1\ndil=\"tr\"\nmuzik=\"acik\"\nsarjrakam=100\n", p.Prefs);
 				Assert.Contains("playing=True", p.Look("Muzik", "audio"));
 			}
 		}

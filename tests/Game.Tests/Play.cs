@@ -37,7 +37,20 @@ namespace Game.Tests
 			return Do("look " + name).Split('\n').First(l => l.StartsWith(name + " " + component + " "));
 		}
 
-		public string Prefs { get { return Do("prefs"); } }
+		public string Prefs { get { return "\n" + Do("prefs"); } }
+
+		/// <summary>Opens level n from the menu through the level select (its button must be open).</summary>
+		public string OpenLevel(int n)
+		{
+			int slot = (n - 1) % 10;
+			return Do("tap playmenu" + (n > 10 ? "\ntap sag" : "") + "\nclick " + (new[] { 421, 671, 919, 1169, 1418 }[slot % 5]) + " " + (slot < 5 ? 300 : 540));
+		}
+
+		/// <summary>Prefs of a player who has rated level n, so that its button is open.</summary>
+		public static string Rated(int n, string dil = "tr")
+		{
+			return "calismasayisi=1 dil=\"" + dil + "\" muzik=\"acik\" sarjrakam=100 YildizSayisi" + (n == 1 ? "" : n.ToString()) + "=1";
+		}
 
 		public string Scene { get { return Application.loadedLevelName; } }
 
