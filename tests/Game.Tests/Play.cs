@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -19,6 +20,10 @@ namespace Game.Tests
 		public Play(string prefsLines = "", RuntimePlatform platform = RuntimePlatform.Android)
 		{
 			File.WriteAllText(prefs, prefsLines.Replace(' ', '\n'));
+			// A fresh game: the scripts' static fields back to their initial (default) values.
+			foreach (Type t in typeof(Kontrol).Assembly.GetTypes())
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 			Game = new GameHost(prefs, platform, output);
 			Game.Start();
 		}
