@@ -128,7 +128,7 @@ namespace UnityEngine
 
 		static bool Ready(Coroutine c)
 		{
-			return !c.done && Alive(c.owner) && frame >= c.wakeFrame && Time.now + 1e-6 >= c.wakeAt && (c.waitFor == null || c.waitFor.done);
+			return !c.done && Alive(c.owner) && frame >= c.wakeFrame && Time.now + 1e-6 >= c.wakeAt;
 		}
 
 		static void Step(Coroutine c)
@@ -141,7 +141,6 @@ namespace UnityEngine
 			object y = c.routine.Current;
 			c.wakeFrame = frame + 1;
 			c.wakeAt = y is WaitForSeconds ? Time.now + ((WaitForSeconds)y).seconds : 0;
-			c.waitFor = y as Coroutine;
 		}
 
 		static void Log(Exception e, MonoBehaviour script, string method)

@@ -105,7 +105,6 @@ namespace UnityEngine
 		internal MonoBehaviour owner;
 		internal double wakeAt;
 		internal long wakeFrame;
-		internal Coroutine waitFor;
 		internal string method;
 		internal bool done;
 	}
