@@ -86,11 +86,14 @@ namespace UnityEngine
 			foreach (MonoBehaviour s in Scripts(null)) if (s.started && s.enabled && Alive(s)) Send(s, "Update");
 			foreach (Coroutine c in routines.ToArray()) if (Ready(c)) Step(c);
 			routines.RemoveAll(c => c.done || !Alive(c.owner));
-			Drawn.Clear();
-			foreach (MonoBehaviour s in Scripts(null)) if (s.started && s.enabled && Alive(s)) Send(s, "OnGUI");
+			// A click gets the event pass and then, as Unity's repaint, a pass with none: the second is shown.
+			for (int pass = click.HasValue ? 2 : 1; pass > 0; pass--, GUI.click = null)
+			{
+				Drawn.Clear();
+				foreach (MonoBehaviour s in Scripts(null)) if (s.started && s.enabled && Alive(s)) Send(s, "OnGUI");
+			}
 			Input.frameTouches = new Touch[0];
 			Input.frameKeys.Clear();
-			GUI.click = null;
 			if (pendingLevel == null) return false;
 			LoadLevel(pendingLevel);
 			return true;

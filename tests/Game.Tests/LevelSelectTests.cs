@@ -126,7 +126,9 @@ namespace Game.Tests
 				Assert.Equal("scene genelgecis\nscene bolumsec\nscene sarjekle\n", p.Do("tap playmenu"));
 				Assert.Contains("texture=ing ", p.Look("sarj", "guiTexture"));
 				Assert.Contains("enabled=True text=3", p.Look("batarya", "guiText"));
-				p.Do("click 900 320\nclick 900 320");
+				string screen = p.Do("click 900 320\nclick 900 320\nshow");
+				Assert.Contains("box 2 at", screen);
+				Assert.Contains("box 40% at", screen);
 				Assert.Equal("\nbatarya=3\ncalismasayisi=1\ndil=\"en\"\nmuzik=\"acik\"\nsarjrakam=0\n", p.Prefs);
 				Assert.Equal("scene bolumsec\n", p.Do("click 900 790"));
 				Assert.Contains("\nbatarya=1\n", p.Prefs);
@@ -142,9 +144,9 @@ namespace Game.Tests
 			{
 				p.Do("tap playmenu");
 				Assert.Equal("", p.Do("click 590 320\nclick 900 790"));
-				Assert.Contains("box 0 at", p.Do("wait 0.1\nshow"));
+				Assert.Contains("box 0 at", p.Do("show"));
 				Assert.Contains("box 0% at", p.Do("show"));
-				p.Do("click 900 320\nclick 900 320\nclick 900 320\nclick 900 320\nclick 900 320\nclick 900 320\nwait 0.1");
+				p.Do("click 900 320\nclick 900 320\nclick 900 320\nclick 900 320\nclick 900 320\nclick 900 320");
 				Assert.Contains("box 5 at", p.Do("show"));
 				Assert.Contains("box 100% at", p.Do("show"));
 				Assert.Equal("", p.Do("click 900 790"));
