@@ -8,8 +8,8 @@ public class KapiAc : UnityEngine.MonoBehaviour
 	public KapiAc() {}
 	public virtual void Update()
 	{
-		// Once the switch count is exactly 1 and the level is still running, this restarts the
-		// door animations and the coroutine every frame.
+		// Once the switch count is exactly 1 and the level is still running, this starts the door
+		// animations and the coroutine, then turns itself off so that they start once.
 		bool dogru = true;
 		if(Kontrol.dugmesayisi == 1)
 		{
@@ -19,6 +19,7 @@ public class KapiAc : UnityEngine.MonoBehaviour
 				UnityEngine.GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 				UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
 				StartCoroutine_Auto(dur());
+				enabled = false;
 			}
 		}
 	}

@@ -12,14 +12,15 @@ public class KapiAc10 : MonoBehaviour
     public virtual void Update()
     {
         var bolumbittiTrue = true;
-        // Runs every frame; until Kontrol10.bolumbitti becomes true, each frame with four buttons
-        // pressed replays the animations and starts another dur coroutine.
+        // Once four buttons are pressed and Kontrol10.bolumbitti is not true, this plays the
+        // animations, starts the dur coroutine and turns itself off, so that they start once.
         if (Kontrol10.dugmesayisi == 4 && Kontrol10.bolumbitti != bolumbittiTrue)
         {
             GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
             GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
             GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
             StartCoroutine(dur());
+            enabled = false;
         }
     }
     

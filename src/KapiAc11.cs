@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Each frame, once Kontrol11 reports two buttons pressed and the level unfinished, starts both
-/// door animations, shows the menu background, then stops the doors at fixed positions.
+/// Once Kontrol11 reports two buttons pressed and the level unfinished, starts both door
+/// animations, shows the menu background, then stops the doors at fixed positions.
 /// </summary>
 public class KapiAc11 : MonoBehaviour {
     void  Update ()
@@ -16,14 +16,15 @@ public class KapiAc11 : MonoBehaviour {
 			
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
 			
-			// dur runs in the same frame as Play, so the animations are stopped before they
-			// advance.
-			dur();
+			// dur lets the animations run half a second; the script turns itself off so they start once.
+			StartCoroutine(dur());
+			enabled = false;
 		}
 	}
     
-    void  dur ()
+    System.Collections.IEnumerator  dur ()
 	{
+        yield return new WaitForSeconds(0.5f);
         GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
         GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
         Vector3 solKonum = GameObject.FindGameObjectWithTag("KapiSol").transform.position;

@@ -12,17 +12,19 @@ public class KapiAc12 : MonoBehaviour
         bool mase = true;
         if (Kontrol12.dugmesayisi == 4 && Kontrol12.bolumbitti != mase)
         {
-            // This repeats every frame while four buttons are pressed and bolumbitti isn't true,
-            // since nothing here changes either value.
+            // This runs once four buttons are pressed and bolumbitti isn't true: the script then
+            // turns itself off.
             GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
             GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
             GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
-            this.dur();
+            StartCoroutine(this.dur());
+            enabled = false;
         }
     }
 
-    virtual public void dur()
+    virtual public System.Collections.IEnumerator dur()
     {
+        yield return new WaitForSeconds(0.5f);
         // The clips are stopped before snapping, so a still-playing clip can't overwrite the
         // positions set below.
         GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();

@@ -8,8 +8,8 @@ public class KapiAc13 : MonoBehaviour {
       bool ssss = true;
 
 		
-		// Fires on every frame while two buttons are counted and the level is not finished, so the
-		// doors restart each frame.
+		// Fires once two buttons are counted and the level is not finished; the script then turns
+		// itself off.
 		if(Kontrol13.dugmesayisi==2 &&Kontrol13.bolumbitti!=ssss){
 
 			GameObject.FindWithTag("KapiSol").animation.Play();
@@ -17,11 +17,13 @@ public class KapiAc13 : MonoBehaviour {
 		
 			GameObject.FindWithTag("MenuArkasi").renderer.enabled = true;
 			
-			// Stopping right after Play leaves the animation at rest.
-			dur();
+			// dur lets the animations run half a second before it stops them.
+			StartCoroutine(dur());
+			enabled = false;
 		}
 	}
-	public virtual void dur(){
+	public virtual System.Collections.IEnumerator dur(){
+		yield return new WaitForSeconds(0.5f);
 		
 			GameObject.FindWithTag("KapiSol").animation.Stop();
 			GameObject.FindWithTag("KapiSag").animation.Stop();

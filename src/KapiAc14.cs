@@ -8,8 +8,8 @@ public class KapiAc14 : MonoBehaviour {
 	{
 		bool deger = true;
 		
-		// Runs every frame while the condition holds, so it restarts both animations and starts
-		// another coroutine each frame until bolumbitti becomes true.
+		// Once the condition holds, it starts both animations and the coroutine and turns itself
+		// off, so that they start once.
 		if(Kontrol14.dugmesayisi == 7 && Kontrol14.bolumbitti != deger)
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
@@ -17,6 +17,7 @@ public class KapiAc14 : MonoBehaviour {
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
 
 			StartCoroutine(dur());
+			enabled = false;
 
 		}
 	}

@@ -7,13 +7,14 @@ public class KapiAc15 : MonoBehaviour {
 	public virtual void Update () {
 	
 	
-		// Runs every frame while six buttons are pressed and bolumbitti is not true, so the
-		// animations restart and a new dur coroutine starts each frame.
+		// Once six buttons are pressed and bolumbitti is not true, the animations and the dur
+		// coroutine start, and the script turns itself off so that they start once.
 		if(Kontrol15.dugmesayisi==6 && Kontrol15.bolumbitti!=true){
 				GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 				GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 				GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled=true;
 			StartCoroutine(dur());
+			enabled = false;
 		}
 		}
 		public virtual IEnumerator dur (){

@@ -3,8 +3,8 @@ using UnityEngine;
 [System.Serializable()]
 public class KapiAc16 : MonoBehaviour {
 	/// <summary>
-	/// Runs every frame while the condition holds, so play, stop and reposition repeat each frame;
-	/// the doors end each frame at the fixed coordinates below.
+	/// Once the condition holds, plays the doors and starts dur, then turns itself off; the doors
+	/// end at the fixed coordinates below.
 	/// </summary>
 	public virtual void  Update (){
 		bool x=true;
@@ -12,15 +12,17 @@ public class KapiAc16 : MonoBehaviour {
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
-			dur();
+			StartCoroutine(dur());
+			enabled = false;
 		}
 	}
 
 	/// <summary>
-	/// Stopping right after Play means the animation never advances; the open pose comes only from
-	/// the fixed positions set here.
+	/// The animation runs half a second before it is stopped; the open pose comes from the fixed
+	/// positions set here.
 	/// </summary>
-	public virtual void  dur (){
+	public virtual System.Collections.IEnumerator  dur (){
+		yield return new WaitForSeconds(0.5f);
 		GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
 		GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
 		float x=-0.72F;

@@ -8,14 +8,15 @@ public class KapiAc17 : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         bool x = true;
-        // Runs every frame while the count is 4 and the level is not finished, so the doors replay
-        // and snap open again each frame.
+        // Runs once the count is 4 and the level is not finished: the doors play, then snap open
+        // half a second later, and the script turns itself off.
         if (Kontrol17.dugmesayisi == 4 && Kontrol17.bolumbitti != x)
         {
             UnityEngine.GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
             UnityEngine.GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
             UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
-            dur();
+            StartCoroutine(dur());
+            enabled = false;
         }
     }
 
@@ -23,8 +24,9 @@ public class KapiAc17 : UnityEngine.MonoBehaviour
     /// Stopping the animations before setting positions keeps them from moving the doors off these
     /// fixed open positions.
     /// </summary>
-    public virtual void dur()
+    public virtual System.Collections.IEnumerator dur()
     {
+        yield return new UnityEngine.WaitForSeconds(0.5f);
         UnityEngine.GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
         UnityEngine.GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
 

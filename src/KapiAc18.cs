@@ -5,16 +5,17 @@ public class KapiAc18 : MonoBehaviour {
     public virtual void Update() {
         bool BölümTamamlandı = true;
 
-    // This check passes on every frame while two buttons are pressed and bolumbitti is not true,
-    // so the doors, background and dur run again each frame.
+    // This check passes once two buttons are pressed and bolumbitti is not true; the script then
+    // turns itself off, so the doors, background and dur run once.
     if(Kontrol18.dugmesayisi==2 && Kontrol18.bolumbitti != BölümTamamlandı)
     {
         GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
         GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
         GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled=true;
-        // dur stops the animations started just above, so the doors end at the fixed positions it
-        // sets.
-        dur();
+        // dur stops the animations started just above half a second later, so the doors end at the
+        // fixed positions it sets.
+        StartCoroutine(dur());
+        enabled = false;
     }
         
     }
@@ -23,7 +24,8 @@ public class KapiAc18 : MonoBehaviour {
     /// transform.position returns a Vector3 copy, so each axis is changed on a copy and written
     /// back. The left door ends at (-0.72, 6.56, -8.08) and the right door at (-1.11, 2.73, -7.7).
     /// </summary>
-    public virtual void dur() {
+    public virtual System.Collections.IEnumerator dur() {
+        yield return new WaitForSeconds(0.5f);
         GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
         GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
         Vector3 solX = GameObject.FindGameObjectWithTag("KapiSol").transform.position;

@@ -4,16 +4,18 @@ public class KapiAc19:MonoBehaviour{
 public virtual void Update(){
 
 				bool x= true;
-		// Runs every frame while four buttons are pressed and the level is not marked finished, so
-		// the animations restart and dur() snaps the doors back each frame.
+		// Runs once four buttons are pressed and the level is not marked finished: the animations
+		// start, dur() snaps the doors half a second later, and the script turns itself off.
 		if(Kontrol19.dugmesayisi==4 && Kontrol19.bolumbitti!=x){
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
-			dur();
+			StartCoroutine(dur());
+			enabled = false;
 		}
 }
-public virtual void dur(){
+public virtual System.Collections.IEnumerator dur(){
+					yield return new WaitForSeconds(0.5f);
 					// Animations are stopped before placement so they do not move the doors away
 					// from the fixed spots.
 					GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();

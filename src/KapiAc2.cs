@@ -3,8 +3,8 @@ using System.Collections;
 [System.Serializable]
 public class KapiAc2 : MonoBehaviour {
 	/// <summary>
-	/// Runs every frame while both switches count as pressed and the level is not finished. Once
-	/// bolumbitti is true, the door is no longer driven from here.
+	/// Opens the door once both switches count as pressed and the level is not finished, then
+	/// turns itself off, so the door is opened once.
 	/// </summary>
 	public void Update () {
 		if(Kontrol2.dugmesayisi==2 && Kontrol2.bolumbitti!=true){
@@ -12,6 +12,7 @@ public class KapiAc2 : MonoBehaviour {
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled=true;
 			StartCoroutine(dur());
+			enabled = false;
 		}	
 	}
 	public IEnumerator dur(){

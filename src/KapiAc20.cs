@@ -3,8 +3,8 @@ using UnityEngine;
 [System.Serializable]
 public class KapiAc20 : MonoBehaviour {
 	/// <summary>
-	/// Runs every frame while two buttons are counted and the level is unfinished, so the
-	/// animations restart and dur snaps the doors back each frame.
+	/// Runs once two buttons are counted and the level is unfinished: the animations start, dur
+	/// snaps the doors half a second later, and the script turns itself off.
 	/// </summary>
 	public virtual void  Update (){
 		bool iki=true;
@@ -14,17 +14,19 @@ public class KapiAc20 : MonoBehaviour {
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled=true;
 			
-			// Called right after Play, so the door animations are stopped the same frame and the
-			// doors are placed at the fixed positions below.
-			dur();
+			// dur lets the door animations run half a second, then places the doors at the fixed
+			// positions below.
+			StartCoroutine(dur());
+			enabled = false;
 		}
 	}
 	
 	/// <summary>
-	/// Stops both door animations, then writes each world axis separately; the final positions are
+	/// After half a second, stops both door animations, then writes each world axis separately; the final positions are
 	/// left door (-0.72, 6.56, -8.08) and right door (-1.11, 2.73, -7.7).
 	/// </summary>
-	public virtual void  dur (){
+	public virtual System.Collections.IEnumerator  dur (){
+		yield return new WaitForSeconds(0.5f);
 		GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
 		GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
 		

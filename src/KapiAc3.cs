@@ -2,8 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Opens the door once the button has been pressed and keeps replaying it every frame until the
-/// level ends.
+/// Opens the door once the button has been pressed, then turns itself off.
 /// </summary>
 public class KapiAc3 : MonoBehaviour
 {
@@ -12,13 +11,13 @@ public class KapiAc3 : MonoBehaviour
 	void Update()
 	{
 		bool t = true;
-		// Update restarts the door animations and a new coroutine every frame while this holds,
-		// not just once.
+		// The door animations and the coroutine start once: the script then turns itself off.
 		if (Kontrol3.dugmesayisi == 1 && Kontrol3.bolumbitti != t) {
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
 			StartCoroutine(dur());
+			enabled = false;
 		}
 	}
 

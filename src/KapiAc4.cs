@@ -12,14 +12,15 @@ public class KapiAc4 : MonoBehaviour
 	void Update ()
 	{
 		bool deger = true;
-		// Keeps firing every frame while the count is 2 and the level is unfinished, so the
-		// animations restart and a new coroutine starts each frame until the level ends.
+		// Fires once the count is 2 and the level is unfinished; the script then turns itself off,
+		// so the animations and the coroutine start once.
 		if(Kontrol4.dugmesayisi == 2 && Kontrol4.bolumbitti != deger )
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled= true;
 			StartCoroutine(dur());
+			enabled = false;
 		}
 	}
 	/// <summary>

@@ -4,8 +4,8 @@ using System.Collections;
 [System.Serializable]
 public class KapiAc5 : MonoBehaviour {
 	/// <summary>
-	/// Runs every frame while the condition holds, so Play and a new dur coroutine are started
-	/// again each frame until Kontrol5.bolumbitti becomes true.
+	/// Once the condition holds, starts Play and the dur coroutine and turns itself off, so they
+	/// start once.
 	/// </summary>
 	public virtual void  Update (){
 		var kullanilsinmi = true;
@@ -15,6 +15,7 @@ public class KapiAc5 : MonoBehaviour {
 			GameObject.FindGameObjectWithTag ("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag ("MenuArkasi").renderer.enabled = true;
 			StartCoroutine(dur());
+			enabled = false;
 		}
 	}
 		/// <summary>

@@ -7,14 +7,15 @@ public class KapiAc6 : MonoBehaviour
 	public virtual void Update()
 	{
         bool bitti = true;
-		// The check runs every frame, so while four buttons are pressed and bolumbitti is not
-		// true, the animations restart and a new dur coroutine starts each frame.
+		// Once four buttons are pressed and bolumbitti is not true, the animations and the dur
+		// coroutine start, and the script turns itself off so that they start once.
 		if (Kontrol6.dugmesayisi == 4 && Kontrol6.bolumbitti != bitti)
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
             GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
 			StartCoroutine(dur());
+			enabled = false;
 		}
 		
 	}

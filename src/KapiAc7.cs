@@ -18,17 +18,15 @@ public class KapiAc7 : MonoBehaviour
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true; //kapýlar kilitlenirken arka menu aktif hale geliyor, kapýlar açýlýrken arka plan kolayca kapanabiliyor.
-			// Update keeps this true on every frame until bolumbitti becomes true or dugmesayisi
-			// stops being 4, so a new dur coroutine starts each frame and the animations are
-			// restarted each frame.
+			// The script turns itself off, so the dur coroutine and the animations start once.
 			StartCoroutine(dur());
+			enabled = false;
 		}
 	}
 	
 	public virtual IEnumerator dur() //sadece kapýlarý 0.5 saniye sonra durdur.
 	{
-		// Every waiting coroutine stops the animations and sets the positions again when its wait
-		// ends, so the doors keep being placed for half a second after the condition clears.
+		// The coroutine stops the animations and sets the positions when its wait ends.
 		yield return new WaitForSeconds(0.5f); 
 		GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
 		GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();

@@ -8,14 +8,15 @@ using System.Collections;
 public class KapiAc8 : MonoBehaviour {
 	void Update () {
 		bool bolumbitti = true;
-		// Runs every frame while the count is 2 and the level is not over, so the door animations
-		// are restarted and another dur coroutine is queued on each of those frames.
+		// Runs once the count is 2 and the level is not over: the door animations and the dur
+		// coroutine start, and the script turns itself off so that they start once.
 		if(Kontrol8.dugmesayisi==2 && Kontrol8.bolumbitti!=bolumbitti )
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled=true;
 			StartCoroutine(dur());
+			enabled = false;
 		}
 	}
 	

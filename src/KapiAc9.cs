@@ -6,14 +6,14 @@ public class KapiAc9 : MonoBehaviour
 {
 	public virtual  void  Update (){
 		bool olduMu = true;
-		// Checked every frame, so while three buttons are pressed and the level is unfinished, the
-		// animations restart and a new dur coroutine starts on each frame; the doors keep being
-		// snapped to place.
+		// Once three buttons are pressed and the level is unfinished, the animations and the dur
+		// coroutine start, and the script turns itself off so that they start once.
 		if(Kontrol9.dugmesayisi==3 && Kontrol9.bolumbitti != olduMu){
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play("BermudaKapiIN");
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play("BermudaKapiIN");
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
 			StartCoroutine(dur());
+			enabled = false;
 		}
 	}
 

@@ -55,7 +55,9 @@ namespace Game.Tests
 					p.Do("tap bas\nexit " + Zone("Dokun", k));
 					Assert.Contains("_Color=RGBA(0.000, 1.000, 1.000, 1.000)", p.Look(Zone("ButonUstu", k), "renderer"));
 				}
+				Assert.Contains("playing=True", p.Look("KapiSol", "animation"));
 				p.Do("wait 0.6");
+				Assert.Contains("playing=False", p.Look("KapiSol", "animation"));
 				Assert.Contains("position=(-0.7, 6.6, -8.1)", p.Look("KapiSol", "transform"));
 				Assert.Contains("position=(-1.1, 2.7, -7.7)", p.Look("KapiSag", "transform"));
 
