@@ -169,6 +169,8 @@ public class Kontrol : UnityEngine.MonoBehaviour
 						}
 					}
 					// The else-if chain lets only one key act per frame, and W takes precedence.
+					// While the pause menu is shown, the keys neither move the piece nor press a switch.
+					if(!TusKapama)
 					if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.W))
 					{
 						rigidbody.velocity = (UnityEngine.Vector3.forward * hiz);
@@ -200,8 +202,9 @@ public class Kontrol : UnityEngine.MonoBehaviour
 										if(Alinabilirlik1 == dogru)
 										{
 											UnityEngine.GameObject.FindGameObjectWithTag("Buton").animation.Play();
-											// The doors open only while the count is exactly 1.
-											dugmesayisi++;
+											// Set to 1, as a tap sets it: the doors open only while
+											// the count is exactly 1.
+											dugmesayisi = 1;
 											butonses();
 											UnityEngine.GameObject.FindGameObjectWithTag("Buton").audio.Play();
 										}

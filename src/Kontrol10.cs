@@ -45,6 +45,8 @@ public class Kontrol10 : MonoBehaviour{
 	private Vector2 startTouchPos;
 	
 	public static  int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[5];
 	public static bool Alinabilirlik1;
 	public static bool Alinabilirlik2;
 	public static bool Alinabilirlik3;
@@ -194,6 +196,8 @@ public class Kontrol10 : MonoBehaviour{
 			
 			// else-if allows at most one direction, or one press of Space, per frame. W has
 			// priority.
+			// While the pause menu is shown, the keys neither move the piece nor press a switch.
+			if(!TusKapama)
 			if(Input.GetKeyDown(KeyCode.W))
 			       rigidbody.velocity = Vector3.forward * hiz;
 			else if(Input.GetKeyDown(KeyCode.S))
@@ -213,25 +217,25 @@ public class Kontrol10 : MonoBehaviour{
 				if (Alinabilirlik1==doo && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 				{
 				GameObject.FindGameObjectWithTag("Buton").animation.Play();
-				dugmesayisi++;
+				if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 				
 				}
 				else if (Alinabilirlik2==doo && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 				{
 			GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-			dugmesayisi++;
+			if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 			
 				}
 				else if (Alinabilirlik3==doo&& !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
 				{
 						GameObject.FindGameObjectWithTag("Buton3").animation.Play();
-			dugmesayisi++;
+			if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 			
 				}
 				else if (Alinabilirlik4==doo && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
 				{
 					GameObject.FindGameObjectWithTag("Buton4").animation.Play();
-		dugmesayisi++;
+		if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 			
 				}
 				
@@ -271,7 +275,7 @@ public class Kontrol10 : MonoBehaviour{
 				GameObject.FindGameObjectWithTag("Buton").animation.Play();
 				butonses();
 					bas.audio.Play();
-				dugmesayisi++;
+				if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 				
 				}
 				else if (Alinabilirlik2==doo && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
@@ -279,7 +283,7 @@ public class Kontrol10 : MonoBehaviour{
 			GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 						butonses();
 					bas.audio.Play();
-			dugmesayisi++;
+			if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 			
 				}
 				else if (Alinabilirlik3==doo&& !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
@@ -287,7 +291,7 @@ public class Kontrol10 : MonoBehaviour{
 						GameObject.FindGameObjectWithTag("Buton3").animation.Play();
 			butonses();
 							bas.audio.Play();
-			dugmesayisi++;
+			if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 			
 				}
 				else if (Alinabilirlik4==doo && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
@@ -295,7 +299,7 @@ public class Kontrol10 : MonoBehaviour{
 					GameObject.FindGameObjectWithTag("Buton4").animation.Play();
 								butonses();
 					bas.audio.Play();
-		dugmesayisi++;
+		if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 			
 				}
 				
@@ -477,7 +481,7 @@ public class Kontrol10 : MonoBehaviour{
 		if (other.tag=="KapiGiris")
 		{
 			
-			// dugmesayisi goes up once per switch press. The door opens only when it is exactly 4.
+			// dugmesayisi goes up once per switch. The door opens only when it is exactly 4.
 			if (dugmesayisi==4)
 			{
 				

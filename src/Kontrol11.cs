@@ -64,6 +64,8 @@ public class Kontrol11 : MonoBehaviour
 
 	[NonSerialized]
 	public static int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[3];
 
 	[NonSerialized]
 	public static bool Alinabilirlik1;
@@ -208,6 +210,8 @@ public class Kontrol11 : MonoBehaviour
 						bas.guiTexture.enabled = true;
 						GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
 					}
+					// While the pause menu is shown, the keys neither move the piece nor press a switch.
+					if(!TusKapama)
 					if (Input.GetKeyDown(KeyCode.W))
 					{
 						rigidbody.velocity = Vector3.forward * hiz;
@@ -232,12 +236,12 @@ public class Kontrol11 : MonoBehaviour
 						if (Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 						{
 							GameObject.FindGameObjectWithTag("Buton").animation.Play();
-							dugmesayisi++;
+							if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 						}
 						else if (Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 						{
 							GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-							dugmesayisi++;
+							if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 						}
 						else if (usteitilme)
 						{
@@ -325,14 +329,14 @@ public class Kontrol11 : MonoBehaviour
 									GameObject.FindGameObjectWithTag("Buton").animation.Play();
 									butonses();
 									bas.audio.Play();
-									dugmesayisi++;
+									if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 								}
 								else if (Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 								{
 									GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 									butonses();
 									bas.audio.Play();
-									dugmesayisi++;
+									if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 								}
 								else if (usteitilme)
 								{
@@ -472,7 +476,7 @@ public class Kontrol11 : MonoBehaviour
 			GameObject.FindGameObjectWithTag("ButonUstu2").renderer.material.SetColor("_Color", Color.red);
 		}
 		// Finishing needs both switches pressed, which is counted by dugmesayisi reaching exactly
-		// 2. Entering the door with fewer presses ends the coroutine and does nothing else.
+		// 2. Entering the door with fewer switches ends the coroutine and does nothing else.
 		if (!(other.tag == "KapiGiris") || dugmesayisi != 2)
 		{
 			yield break;

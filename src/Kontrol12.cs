@@ -34,6 +34,8 @@ public class Kontrol12 : MonoBehaviour {
 	public bool hareketetme=false;
 	public bool duraklama=false;
 	public static int dugmesayisi=0;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[5];
 	public static bool bolumbitti=false;
 	public static bool Alinabilirlik1=false;
 	public static bool Alinabilirlik2=false;
@@ -143,15 +145,17 @@ public class Kontrol12 : MonoBehaviour {
 			}
 		// W, S, D and A set a constant velocity of hiz, which is 15 after Start, along one axis.
 		// Only one key counts per frame, in this order.
+		// While the pause menu is shown, the keys neither move the piece nor press a switch.
+		if(!TusKapama)
 		if(Input.GetKeyDown(KeyCode.W))rigidbody.velocity=Vector3.forward*hiz;
 		else if(Input.GetKeyDown(KeyCode.S))rigidbody.velocity=Vector3.back*hiz;
 		else if(Input.GetKeyDown(KeyCode.D))rigidbody.velocity=Vector3.right*hiz;
 		else if(Input.GetKeyDown(KeyCode.A))rigidbody.velocity=Vector3.left*hiz;
 		else if(Input.GetKeyDown(KeyCode.Space))
-				if (Alinabilirlik1==true && !GameObject.FindGameObjectWithTag ("Buton").animation.isPlaying) {GameObject.FindGameObjectWithTag ("Buton").animation.Play();dugmesayisi+=1;}
-				else if (Alinabilirlik2==true && !GameObject.FindGameObjectWithTag ("Buton2").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton2").animation.Play();dugmesayisi+=1;}
-				else if(Alinabilirlik3==true && !GameObject.FindGameObjectWithTag ("Buton3").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton3").animation.Play();dugmesayisi+=1;}
-				else if(Alinabilirlik4==true && !GameObject.FindGameObjectWithTag ("Buton4").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton4").animation.Play();dugmesayisi+=1;}
+				if (Alinabilirlik1==true && !GameObject.FindGameObjectWithTag ("Buton").animation.isPlaying) {GameObject.FindGameObjectWithTag ("Buton").animation.Play();if(!basildi[1]){ basildi[1]=true; dugmesayisi+=1; }}
+				else if (Alinabilirlik2==true && !GameObject.FindGameObjectWithTag ("Buton2").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton2").animation.Play();if(!basildi[2]){ basildi[2]=true; dugmesayisi+=1; }}
+				else if(Alinabilirlik3==true && !GameObject.FindGameObjectWithTag ("Buton3").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton3").animation.Play();if(!basildi[3]){ basildi[3]=true; dugmesayisi+=1; }}
+				else if(Alinabilirlik4==true && !GameObject.FindGameObjectWithTag ("Buton4").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton4").animation.Play();if(!basildi[4]){ basildi[4]=true; dugmesayisi+=1; }}
 				else	if (solaitilme==true){
 							// When no switch is available, the obstacle is pushed. It is made
 							// non-kinematic so physics can move it, sent at hiz for one scaled
@@ -185,10 +189,10 @@ public class Kontrol12 : MonoBehaviour {
 				if(bas.HitTest(touchT.position)&& !duraklama)
 					if (Alinabilirlik1==true && !GameObject.FindGameObjectWithTag ("Buton").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton").animation.Play();
 				
-						butonses();bas.audio.Play();dugmesayisi+=1;}
-					else if (Alinabilirlik2==true && !GameObject.FindGameObjectWithTag ("Buton2").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton2").animation.Play();butonses();bas.audio.Play();dugmesayisi+=1;}
-					else if(Alinabilirlik3==true && !GameObject.FindGameObjectWithTag ("Buton3").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton3").animation.Play();butonses();bas.audio.Play();dugmesayisi+=1;}
-					else if(Alinabilirlik4==true && !GameObject.FindGameObjectWithTag ("Buton4").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton4").animation.Play();butonses();bas.audio.Play();dugmesayisi+=1;}
+						butonses();bas.audio.Play();if(!basildi[1]){ basildi[1]=true; dugmesayisi+=1; }}
+					else if (Alinabilirlik2==true && !GameObject.FindGameObjectWithTag ("Buton2").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton2").animation.Play();butonses();bas.audio.Play();if(!basildi[2]){ basildi[2]=true; dugmesayisi+=1; }}
+					else if(Alinabilirlik3==true && !GameObject.FindGameObjectWithTag ("Buton3").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton3").animation.Play();butonses();bas.audio.Play();if(!basildi[3]){ basildi[3]=true; dugmesayisi+=1; }}
+					else if(Alinabilirlik4==true && !GameObject.FindGameObjectWithTag ("Buton4").animation.isPlaying){GameObject.FindGameObjectWithTag ("Buton4").animation.Play();butonses();bas.audio.Play();if(!basildi[4]){ basildi[4]=true; dugmesayisi+=1; }}
 					else	if (solaitilme==true){
 							GameObject.Find("engel").rigidbody.isKinematic=false;
 							GameObject.Find ("engel").rigidbody.velocity=Vector3.left*hiz;
@@ -315,7 +319,7 @@ public class Kontrol12 : MonoBehaviour {
 			GameObject.Find("AltaGonder").animation.Play();
 			}
 			
-			// The exit only works after all four switch presses have been counted.
+			// The exit only works after all four switches have been counted.
 			if(other.tag =="KapiGiris" && dugmesayisi==4){
 					animation.Play();
 				if(dil=="tr"){

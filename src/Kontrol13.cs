@@ -34,6 +34,8 @@ public class Kontrol13 : MonoBehaviour
 	private bool TusKapama;
 	private Vector2 startTouchPos;
 	public static int dugmesayisi=0;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[3];
 	public static bool Alinabilirlik1=false;
 	public static bool Alinabilirlik2=false;
 	public static bool solaitilme = false;
@@ -170,6 +172,8 @@ public class Kontrol13 : MonoBehaviour
 						bas.guiTexture.enabled = true;
 						GameObject.FindGameObjectWithTag ("DuraklaButon").guiTexture.enabled = true;
 					}
+					// While the pause menu is shown, the keys neither move the piece nor press a switch.
+					if(!TusKapama)
 					if (Input.GetKeyDown (KeyCode.W)) 
 					{
 						rigidbody.velocity = Vector3.forward * hiz;	
@@ -189,12 +193,12 @@ public class Kontrol13 : MonoBehaviour
 					else if (Input.GetKeyDown (KeyCode.Space) && Alinabilirlik1 == true && GameObject.FindGameObjectWithTag("Buton").animation.isPlaying==false)
 					{
 						GameObject.FindGameObjectWithTag("Buton").animation.Play();
-						dugmesayisi+=1;
+						if(!basildi[1]){ basildi[1]=true; dugmesayisi+=1; }
 					}
 					else if (Input.GetKeyDown (KeyCode.Space) && Alinabilirlik2 == true && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying==false)
 					{
 						GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-						dugmesayisi+=1;
+						if(!basildi[2]){ basildi[2]=true; dugmesayisi+=1; }
 					}
 					else if ((Input.GetKeyDown (KeyCode.Space)) && solaitilme == true) 
 					{
@@ -299,14 +303,14 @@ public class Kontrol13 : MonoBehaviour
 										GameObject.FindGameObjectWithTag ("Buton").animation.Play ();
 										butonses ();
 										bas.audio.Play ();
-										dugmesayisi += 1;
+										if(!basildi[1]){ basildi[1]=true; dugmesayisi += 1; }
 									} 
 									else if (Alinabilirlik2 == true && GameObject.FindGameObjectWithTag ("Buton2").animation.isPlaying == false) 
 									{
 										GameObject.FindGameObjectWithTag ("Buton2").animation.Play ();
 										butonses ();
 										bas.audio.Play ();
-										dugmesayisi += 1;
+										if(!basildi[2]){ basildi[2]=true; dugmesayisi += 1; }
 									} 
 									else if (solaitilme == true) 
 									{
@@ -527,7 +531,7 @@ public class Kontrol13 : MonoBehaviour
 			rigidbody.velocity = Vector3.right * hiz;
 			GameObject.Find ("SagaGonder").animation.Play ();
 		} 
-		// The exit only opens after both switches have been pressed, counting exactly two presses.
+		// The exit only opens after both switches have been pressed, counting exactly two switches.
 		if (other.tag=="KapiGiris" && dugmesayisi==2)
 		{
 

@@ -40,6 +40,8 @@ public class Kontrol14 : MonoBehaviour
     private Vector2 startTouchPos;
     [NonSerialized]
     public static Int32 dugmesayisi = 0;
+    // The switches already counted, by number (Buton is 1), so that each counts once.
+    bool[] basildi = new bool[8];
     [NonSerialized]
     public static Boolean Alinabilirlik1;
     [NonSerialized]
@@ -182,6 +184,8 @@ public class Kontrol14 : MonoBehaviour
                 GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
             }
             // The movement keys are checked before Space, so a frame with both pressed only moves.
+            // While the pause menu is shown, the keys neither move the piece nor press a switch.
+            if(!this.TusKapama)
             if (Input.GetKeyDown(KeyCode.W)) this.rigidbody.velocity = Vector3.forward * this.hiz; else if (Input.GetKeyDown(KeyCode.S)) this.rigidbody.velocity = Vector3.back * this.hiz; else if (Input.GetKeyDown(KeyCode.D)) this.rigidbody.velocity = Vector3.right * this.hiz; else if (Input.GetKeyDown(KeyCode.A)) this.rigidbody.velocity = Vector3.left * this.hiz; else if (Input.GetKeyDown(KeyCode.Space))
             {
                 // Each switch counts only while the player stands in its zone, which
@@ -191,37 +195,37 @@ public class Kontrol14 : MonoBehaviour
                 if (Kontrol14.Alinabilirlik1 == x3 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton").animation.Play();
-                    Kontrol14.dugmesayisi++;
+                    if(!basildi[1]){ basildi[1]=true; Kontrol14.dugmesayisi++; }
                 }
                 if (Kontrol14.Alinabilirlik2 == x3 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-                    Kontrol14.dugmesayisi++;
+                    if(!basildi[2]){ basildi[2]=true; Kontrol14.dugmesayisi++; }
                 }
                 if (Kontrol14.Alinabilirlik3 == x3 && !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton3").animation.Play();
-                    Kontrol14.dugmesayisi++;
+                    if(!basildi[3]){ basildi[3]=true; Kontrol14.dugmesayisi++; }
                 }
                 if (Kontrol14.Alinabilirlik4 == x3 && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton4").animation.Play();
-                    Kontrol14.dugmesayisi++;
+                    if(!basildi[4]){ basildi[4]=true; Kontrol14.dugmesayisi++; }
                 }
                 if (Kontrol14.Alinabilirlik5 == x3 && !GameObject.FindGameObjectWithTag("Buton5").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton5").animation.Play();
-                    Kontrol14.dugmesayisi++;
+                    if(!basildi[5]){ basildi[5]=true; Kontrol14.dugmesayisi++; }
                 }
                 if (Kontrol14.Alinabilirlik6 == x3 && !GameObject.FindGameObjectWithTag("Buton6").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton6").animation.Play();
-                    Kontrol14.dugmesayisi++;
+                    if(!basildi[6]){ basildi[6]=true; Kontrol14.dugmesayisi++; }
                 }
                 if (Kontrol14.Alinabilirlik7 == x3 && !GameObject.FindGameObjectWithTag("Buton7").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton7").animation.Play();
-                    Kontrol14.dugmesayisi++;
+                    if(!basildi[7]){ basildi[7]=true; Kontrol14.dugmesayisi++; }
                 }
             }
         }
@@ -254,49 +258,49 @@ public class Kontrol14 : MonoBehaviour
                             GameObject.FindGameObjectWithTag("Buton").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
-                            Kontrol14.dugmesayisi++;
+                            if(!basildi[1]){ basildi[1]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik2 == x3 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton2").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
-                            Kontrol14.dugmesayisi++;
+                            if(!basildi[2]){ basildi[2]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik3 == x3 && !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton3").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
-                            Kontrol14.dugmesayisi++;
+                            if(!basildi[3]){ basildi[3]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik4 == x3 && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton4").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
-                            Kontrol14.dugmesayisi++;
+                            if(!basildi[4]){ basildi[4]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik5 == x3 && !GameObject.FindGameObjectWithTag("Buton5").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton5").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
-                            Kontrol14.dugmesayisi++;
+                            if(!basildi[5]){ basildi[5]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik6 == x3 && !GameObject.FindGameObjectWithTag("Buton6").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton6").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
-                            Kontrol14.dugmesayisi++;
+                            if(!basildi[6]){ basildi[6]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik7 == x3 && !GameObject.FindGameObjectWithTag("Buton7").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton7").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
-                            Kontrol14.dugmesayisi++;
+                            if(!basildi[7]){ basildi[7]=true; Kontrol14.dugmesayisi++; }
                         }
                     }
                 }
@@ -427,7 +431,7 @@ public class Kontrol14 : MonoBehaviour
             Kontrol14.Alinabilirlik7 = true;
             GameObject.FindGameObjectWithTag("ButonUstu7").renderer.material.SetColor("_Color", Color.red);
         }
-        // The exit opens only after exactly seven counted presses. Reaching the door with fewer
+        // The exit opens only after exactly seven counted switches. Reaching the door with fewer
         // does nothing, and the player can come back later.
         if (other.tag == "KapiGiris" && Kontrol14.dugmesayisi == 7)
         {

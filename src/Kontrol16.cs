@@ -38,6 +38,8 @@ public class Kontrol16 : MonoBehaviour {
     bool TusKapama = false;
     Vector2 startTouchPos;
     public static int dugmesayisi;
+    // The switches already counted, by number (Buton is 1), so that each counts once.
+    bool[] basildi = new bool[3];
 
     public static bool Alinabilirlik1;
     public static bool Alinabilirlik2;
@@ -172,6 +174,8 @@ public class Kontrol16 : MonoBehaviour {
 
                 }
 
+                // While the pause menu is shown, the keys neither move the piece nor press a switch.
+                if(!TusKapama)
                 if (Input.GetKeyDown(KeyCode.W))
                 {
 
@@ -204,20 +208,19 @@ public class Kontrol16 : MonoBehaviour {
                 else if (Input.GetKeyDown(KeyCode.Space))
                 {
                     // Only one action happens per Space press: switch 1, then switch 2, then the
-                    // obstacle pushes, in that order. A switch counts again only after its
-                    // animation has finished.
+                    // obstacle pushes, in that order. A switch counts only once.
                     if (Alinabilirlik1 == true && GameObject.FindGameObjectWithTag("Buton").animation.isPlaying == false)
                     {
                         GameObject.FindGameObjectWithTag("Buton").animation.Play();
 
-                        dugmesayisi++;
+                        if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 
                     }
                     else if (Alinabilirlik2 == true && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying == false)
                     {
                         GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 
-                        dugmesayisi++;
+                        if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
                     }
                     else if (solaitilme == true)
                     {
@@ -332,14 +335,14 @@ public class Kontrol16 : MonoBehaviour {
                         butonses();
                         bas.audio.Play(); 
 
-                        dugmesayisi++;
+                        if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 					}
 					else if (Alinabilirlik2 == true && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying == false)
 					{
 						GameObject.FindGameObjectWithTag("Buton2").animation.Play();
                         butonses();
                         bas.audio.Play(); 
-                        dugmesayisi++;
+                        if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 					}
 					else if (solaitilme == true)
 					{

@@ -37,6 +37,8 @@ public class Kontrol17 : MonoBehaviour {
 	private bool TusKapama;
 	private Vector2 startTouchPos;
 	public static int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[5];
 	public static bool Alinabilirlik1;
 	public static bool Alinabilirlik2;
 	public static bool Alinabilirlik3;
@@ -142,6 +144,8 @@ public class Kontrol17 : MonoBehaviour {
 		
 		
 		
+		// While the pause menu is shown, the keys neither move the piece nor press a switch.
+		if(!TusKapama)
 		if (Input.GetKeyDown (KeyCode.W)){
 		rigidbody.velocity=(Vector3.forward * hiz);
 		}
@@ -160,19 +164,19 @@ public class Kontrol17 : MonoBehaviour {
 		else if(Input.GetKeyDown (KeyCode.Space))
 		if(Alinabilirlik1==t&& !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying ){
 			GameObject.FindGameObjectWithTag("Buton").animation.Play();
-			dugmesayisi++;	
+			if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }	
 		}
 		else if(Alinabilirlik2==t&& !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-			dugmesayisi++;
+			if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 		}
 		else if(Alinabilirlik3==t&& !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton3").animation.Play();
-			dugmesayisi++;
+			if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 		}
 		else if(Alinabilirlik4==t&& !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton4").animation.Play();
-			dugmesayisi++;
+			if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 		}
 			}
 			else{
@@ -207,27 +211,27 @@ public class Kontrol17 : MonoBehaviour {
 			GameObject.FindGameObjectWithTag("Buton").animation.Play();
 			butonses();
 			bas.audio.Play();
-			dugmesayisi++;
+			if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 			
 		}
 		else if(Alinabilirlik2==t&&!GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 			butonses();
 			bas.audio.Play();
-			dugmesayisi++;
+			if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 			
 		}
 		else if(Alinabilirlik3==t&&!GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton3").animation.Play();
 			butonses();
 			bas.audio.Play();
-			dugmesayisi++;
+			if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 		}
 		else if(Alinabilirlik4==t&&!GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton4").animation.Play();
 			butonses();
 			bas.audio.Play();
-			dugmesayisi++;
+			if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 		}
 			}
 		
@@ -425,8 +429,7 @@ public class Kontrol17 : MonoBehaviour {
 		Alinabilirlik4 = true;
 		GameObject.FindGameObjectWithTag("ButonUstu4").renderer.material.SetColor("_Color",Color.red);}
 		// The door only ends the level after all four switches have been pressed. dugmesayisi
-		// increments once per press, not once per distinct switch, so re-pressing one switch after
-		// its animation ends also counts toward 4.
+		// increments once per distinct switch, so re-pressing one switch does not count toward 4.
 		if(other.tag == "KapiGiris" && dugmesayisi==4){
 			GetComponent<Animation>().Play();	
 			

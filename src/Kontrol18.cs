@@ -37,6 +37,8 @@ public class Kontrol18 : MonoBehaviour
 	private Vector2 startTouchPos;
 	[NonSerialized]
 	public static int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[3];
 	[NonSerialized]
 	public static bool Alinabilirlik1;
 	[NonSerialized]
@@ -174,6 +176,8 @@ public class Kontrol18 : MonoBehaviour
 						bas.guiTexture.enabled = true;
 						GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
 					}
+					// While the pause menu is shown, the keys neither move the piece nor press a switch.
+					if(!TusKapama)
 					if (Input.GetKeyDown(KeyCode.W))
 					{
 						rigidbody.velocity = Vector3.forward * hiz;
@@ -209,14 +213,14 @@ public class Kontrol18 : MonoBehaviour
 											GameObject.FindGameObjectWithTag("Buton").animation.Play();
 											// The exit in OnTriggerEnter needs this count to be
 											// exactly 2.
-											dugmesayisi++;
+											if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 										}
 										else
 										{
 											if (Alinabilirlik2 == i && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-												dugmesayisi++;
+												if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 											}
 											else
 											{
@@ -335,7 +339,7 @@ public class Kontrol18 : MonoBehaviour
 										// Each press plays two sounds, one from the object tagged
 										// KapiSag and one from the button itself.
 										bas.audio.Play();
-										dugmesayisi++;
+										if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 									}
 									else
 									{
@@ -344,7 +348,7 @@ public class Kontrol18 : MonoBehaviour
 											GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 											butonses();
 											bas.audio.Play();
-											dugmesayisi++;
+											if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 										}
 										else
 										{

@@ -44,6 +44,8 @@ public class Kontrol19 : MonoBehaviour
 	private Vector2 startTouchPos;
 	
 	public static int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[5];
 	
 	public static bool Alinabilirlik1;
 	public static bool Alinabilirlik2;
@@ -209,6 +211,8 @@ public class Kontrol19 : MonoBehaviour
 							
 							
 							// Only one key is handled per frame, in the order W, S, D, A, Space.
+							// While the pause menu is shown, the keys neither move the piece nor press a switch.
+							if(!TusKapama)
 							if(Input.GetKeyDown(KeyCode.W))
 							{
 								rigidbody.velocity = Vector3.forward * hiz;
@@ -233,26 +237,26 @@ public class Kontrol19 : MonoBehaviour
 							  if(Alinabilirlik1 == true && GameObject.FindGameObjectWithTag("Buton").animation.isPlaying == false)
 							  {
 								   GameObject.FindGameObjectWithTag("Buton").animation.Play();
-									dugmesayisi += 1;
+									if(!basildi[1]){ basildi[1]=true; dugmesayisi += 1; }
 							  }
 							  else
 							  if(Alinabilirlik2 == true && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying == false)
 							  {
 								 GameObject.FindGameObjectWithTag("Buton2").animation.Play(); 
 									
-								dugmesayisi += 1;
+								if(!basildi[2]){ basildi[2]=true; dugmesayisi += 1; }
 							  }
 								 else
 								  if(Alinabilirlik3 == true && GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying == false)
 							  {
 								GameObject.FindGameObjectWithTag("Buton3").animation.Play();
-										dugmesayisi += 1;
+										if(!basildi[3]){ basildi[3]=true; dugmesayisi += 1; }
 							  }
 									 else
 									  if(Alinabilirlik4 == true && GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying == false)
 							  {
 								GameObject.FindGameObjectWithTag("Buton4").animation.Play();
-										dugmesayisi += 1;
+										if(!basildi[4]){ basildi[4]=true; dugmesayisi += 1; }
 							  }
 							  
 							  else
@@ -325,7 +329,7 @@ public class Kontrol19 : MonoBehaviour
 								   GameObject.FindGameObjectWithTag("Buton").animation.Play();
 									butonses();
 									 bas.audio.Play ();
-									dugmesayisi += 1;
+									if(!basildi[1]){ basildi[1]=true; dugmesayisi += 1; }
 							  }
 							  else
 							  if(Alinabilirlik2 == true && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying == false)
@@ -333,7 +337,7 @@ public class Kontrol19 : MonoBehaviour
 								 GameObject.FindGameObjectWithTag("Buton2").animation.Play(); 
 									butonses();
 									bas.audio.Play ();
-								dugmesayisi += 1;
+								if(!basildi[2]){ basildi[2]=true; dugmesayisi += 1; }
 							  }
 								 else
 								  if(Alinabilirlik3 == true && GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying == false)
@@ -341,7 +345,7 @@ public class Kontrol19 : MonoBehaviour
 								GameObject.FindGameObjectWithTag("Buton3").animation.Play();
 										butonses();
 										bas.audio.Play ();
-										dugmesayisi += 1;
+										if(!basildi[3]){ basildi[3]=true; dugmesayisi += 1; }
 							  }
 									 else
 									  if(Alinabilirlik4 == true && GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying == false)
@@ -349,7 +353,7 @@ public class Kontrol19 : MonoBehaviour
 								GameObject.FindGameObjectWithTag("Buton4").animation.Play();
 										butonses();
 										bas.audio.Play ();
-										dugmesayisi += 1;
+										if(!basildi[4]){ basildi[4]=true; dugmesayisi += 1; }
 							  }
 							  
 							  else
@@ -578,7 +582,7 @@ public class Kontrol19 : MonoBehaviour
 			
 			
 			
-			// The exit works only once exactly four presses were counted.
+			// The exit works only once exactly four switches were counted.
 			if(other.tag == "KapiGiris" && dugmesayisi == 4)
 			{
 				animation.Play();

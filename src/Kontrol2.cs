@@ -37,6 +37,8 @@ public class Kontrol2 : MonoBehaviour {
 	public int zamandk;
 	[NonSerialized]
 	public static int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[3];
 
 	private float bolumbaslangici;
 	public bool gamePaused;
@@ -138,6 +140,8 @@ public class Kontrol2 : MonoBehaviour {
 				GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled=true;
 			}
 			
+			// While the pause menu is shown, the keys neither move the piece nor press a switch.
+			if(!TusKapama)
 			if(Input.GetKeyDown(KeyCode.W))
 				rigidbody.velocity=Vector3.forward*hiz;				
 			else if(Input.GetKeyDown(KeyCode.S))
@@ -151,16 +155,20 @@ public class Kontrol2 : MonoBehaviour {
 						GameObject.FindGameObjectWithTag("Buton").animation.Play();
 						// The press count goes 0 to 1 to 2 and then stays at 2. KapiAc2 and the
 						// exit trigger both wait for 2.
+						if(!basildi[1]){ basildi[1]=true;
 						if(dugmesayisi==0)
 						dugmesayisi=1;
 						else if(dugmesayisi==1)
 						dugmesayisi=2;
+						}
 				}else if(Alinabilirlik2==true && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying){
 							GameObject.FindGameObjectWithTag("Buton2").animation.Play();
+							if(!basildi[2]){ basildi[2]=true;
 							if(dugmesayisi==0)
 						dugmesayisi=1;
 						else if(dugmesayisi==1)
 						dugmesayisi=2;
+							}
 				}
 
 		}else{
@@ -199,19 +207,23 @@ public class Kontrol2 : MonoBehaviour {
 								butonses();
 								bas.audio.Play();
 								GameObject.FindGameObjectWithTag("Buton").animation.Play();
+								if(!basildi[1]){ basildi[1]=true;
 								if(dugmesayisi==0)
 								dugmesayisi=1;
 								else if(dugmesayisi==1)
 								dugmesayisi=2;
+								}
 								
 						}else if(Alinabilirlik2==true && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying){
 									butonses();
 									bas.audio.Play();
 									GameObject.FindGameObjectWithTag("Buton2").animation.Play();
+									if(!basildi[2]){ basildi[2]=true;
 									if(dugmesayisi==0)
 								dugmesayisi=1;
 								else if(dugmesayisi==1)
 								dugmesayisi=2;
+									}
 						}
 			   }
 				// Touch pause. Music on or off decides which of the two sound icons is shown in

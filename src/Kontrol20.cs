@@ -52,6 +52,8 @@ public class Kontrol20 : MonoBehaviour
 
     [System.NonSerialized]
     public static int dugmesayisi = 0;
+    // The switches already counted, by number (Buton is 1), so that each counts once.
+    bool[] basildi = new bool[3];
 
     [System.NonSerialized]
     public static bool Alinabilirlik1;
@@ -216,6 +218,8 @@ public class Kontrol20 : MonoBehaviour
                 GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
             }
 
+            // While the pause menu is shown, the keys neither move the piece nor press a switch.
+            if(!TusKapama)
             if (Input.GetKeyDown(KeyCode.W))
                 rigidbody.velocity = Vector3.forward * hiz;
             else if (Input.GetKeyDown(KeyCode.S))
@@ -232,13 +236,13 @@ public class Kontrol20 : MonoBehaviour
                 if (Alinabilirlik1 == true && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton").animation.Play();
-                    dugmesayisi++;
+                    if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
                 }
                     
                 else if (Alinabilirlik2 == true && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-                    dugmesayisi++;
+                    if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
                 }
 
                 else if (solaitilme == true)
@@ -339,13 +343,13 @@ public class Kontrol20 : MonoBehaviour
                         if (Alinabilirlik1 == true && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton").animation.Play();
-                            dugmesayisi++;
+                            if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
                         }
 
                         else if (Alinabilirlik2 == true && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-                            dugmesayisi++;
+                            if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
                         }
 
                         else if (solaitilme == true)
@@ -616,8 +620,8 @@ public class Kontrol20 : MonoBehaviour
 
 
 
-        // The exit door only opens after two switch presses. Each switch counts once per animation
-        // play, so both switches, or one switch pressed twice, reach 2.
+        // The exit door only opens after two switch presses. Each switch counts once, so only both
+        // switches reach 2.
         if (other.tag == "KapiGiris" && dugmesayisi == 2)
         {
 			animation.Play();

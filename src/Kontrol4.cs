@@ -33,6 +33,8 @@ public class Kontrol4 : MonoBehaviour {
 	Vector2 startTouchPos;
 	[System.NonSerialized] 
 	public static int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[3];
 	[System.NonSerialized] 
 		public static bool Alinabilirlik1;
 	[System.NonSerialized] 
@@ -160,6 +162,8 @@ public class Kontrol4 : MonoBehaviour {
 				// The else-if chain means only one key is handled per frame. Space only counts a
 				// switch that is lit and whose press animation is idle, so holding or spamming
 				// does not count twice.
+				// While the pause menu is shown, the keys neither move the piece nor press a switch.
+				if(!TusKapama)
 				if (Input.GetKeyDown(KeyCode.W)) 
 				{
 					rigidbody.velocity = Vector3.forward*hiz;
@@ -184,12 +188,12 @@ public class Kontrol4 : MonoBehaviour {
 					if(Alinabilirlik1==deger && GameObject.FindGameObjectWithTag("Buton").animation.isPlaying==false)
 					{
 						GameObject.FindGameObjectWithTag("Buton").animation.Play();
-						dugmesayisi++;
+						if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 					}
 					if(Alinabilirlik2==deger && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying==false)
 					{
 						GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-						dugmesayisi++;
+						if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 					}
 				}
 				
@@ -236,14 +240,14 @@ public class Kontrol4 : MonoBehaviour {
 								GameObject.FindGameObjectWithTag("Buton").animation.Play();
 								butonses();
 								bas.audio.Play();
-								dugmesayisi++;
+								if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 							}
 							if(Alinabilirlik2==deger && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying==false)
 							{
 								GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 								butonses();
 								bas.audio.Play();
-								dugmesayisi++;
+								if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 							}
 						} 
 						

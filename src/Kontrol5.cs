@@ -37,6 +37,8 @@ public class Kontrol5 : MonoBehaviour {
 	private Vector2 startTouchPos = new Vector2(0, 0);
 	
 	public static int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[6];
 	public static bool Alinabilirlik1;
 	public static bool Alinabilirlik2;
 	public static bool Alinabilirlik3;
@@ -143,6 +145,8 @@ public class Kontrol5 : MonoBehaviour {
 						
 				}
 			}
+			// While the pause menu is shown, the keys neither move the piece nor press a switch.
+			if(!TusKapama)
 			if(Input.GetKeyDown(KeyCode.W))
 			{
 				rigidbody.velocity=Vector3.forward*hiz;
@@ -163,35 +167,35 @@ public class Kontrol5 : MonoBehaviour {
 			{
 				if(Alinabilirlik1==true){
 					// The isPlaying check keeps a repeated press during the switch animation from
-					// counting twice. A switch pressed again after its animation ends is counted
-					// again, so dugmesayisi is a count of presses, not of distinct switches.
+					// counting twice, and basildi counts each switch once, so dugmesayisi is a count of
+					// distinct switches.
 					if(!GameObject.FindGameObjectWithTag("Buton").animation.isPlaying){
 						GameObject.FindGameObjectWithTag("Buton").animation.Play();
-						dugmesayisi++;
+						if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 					}
 				}
 				if(Alinabilirlik2==true){
 					if(!GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying){
 						GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-						dugmesayisi++;
+						if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 					}
 				}
 				if(Alinabilirlik3==true){
 					if(!GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying){
 						GameObject.FindGameObjectWithTag("Buton3").animation.Play();
-						dugmesayisi++;
+						if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 					}
 				}
 				if(Alinabilirlik4==true){
 					if(!GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying){
 						GameObject.FindGameObjectWithTag("Buton4").animation.Play();
-						dugmesayisi++;
+						if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 					}
 				}
 				if(Alinabilirlik5==true){
 					if(!GameObject.FindGameObjectWithTag("Buton5").animation.isPlaying){
 						GameObject.FindGameObjectWithTag("Buton5").animation.Play();
-						dugmesayisi++;
+						if(!basildi[5]){ basildi[5]=true; dugmesayisi++; }
 					}
 				}
 			}
@@ -231,7 +235,7 @@ public class Kontrol5 : MonoBehaviour {
 									GameObject.FindGameObjectWithTag("Buton").animation.Play();
 									butonses();
 									bas.audio.Play();
-									dugmesayisi++;	
+									if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }	
 								}
 							}
 							if(Alinabilirlik2==true){
@@ -239,7 +243,7 @@ public class Kontrol5 : MonoBehaviour {
 									GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 									butonses();
 									bas.audio.Play();
-									dugmesayisi++;
+									if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 								}
 							}
 							if(Alinabilirlik3==true){
@@ -247,7 +251,7 @@ public class Kontrol5 : MonoBehaviour {
 									GameObject.FindGameObjectWithTag("Buton3").animation.Play();
 									butonses();
 									bas.audio.Play();
-									dugmesayisi++;
+									if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 								}
 							}
 							if(Alinabilirlik4==true){
@@ -255,7 +259,7 @@ public class Kontrol5 : MonoBehaviour {
 									GameObject.FindGameObjectWithTag("Buton4").animation.Play();
 									butonses();
 									bas.audio.Play();
-									dugmesayisi++;
+									if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 								}
 							}
 							if(Alinabilirlik5==true){
@@ -263,7 +267,7 @@ public class Kontrol5 : MonoBehaviour {
 									GameObject.FindGameObjectWithTag("Buton5").animation.Play();
 									butonses();
 									bas.audio.Play();
-									dugmesayisi++;
+									if(!basildi[5]){ basildi[5]=true; dugmesayisi++; }
 								}
 							}
 						}
@@ -394,8 +398,7 @@ public class Kontrol5 : MonoBehaviour {
 			Alinabilirlik5=true;
 			GameObject.FindGameObjectWithTag("ButonUstu5").renderer.material.SetColor("_Color",Color.red);
 		}
-		// The door opens only when dugmesayisi is exactly 5. Any other count, including more than
-		// 5, leaves it shut.
+		// The door opens only when dugmesayisi is exactly 5, so when all five switches are counted.
 		if(other.tag=="KapiGiris" && dugmesayisi==5){
 			GameObject.FindGameObjectWithTag("KapiSol").audio.Play();
 			animation.Play();

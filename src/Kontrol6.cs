@@ -36,6 +36,8 @@ public class Kontrol6 : MonoBehaviour {
 	Vector2 startTouchPos;
 	
 	public static int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[5];
 	public static bool Alinabilirlik1 = false;
 	public static bool Alinabilirlik2 = false;
 	public static bool Alinabilirlik3 = false;
@@ -152,6 +154,8 @@ public class Kontrol6 : MonoBehaviour {
 					}
 					
 					
+				// While the pause menu is shown, the keys neither move the piece nor press a switch.
+				if(!TusKapama)
 				if(Input.GetKeyDown(KeyCode.W))
 				
 				rigidbody.velocity=Vector3.forward*hiz;
@@ -176,22 +180,22 @@ public class Kontrol6 : MonoBehaviour {
 					if(Alinabilirlik1==true&&!GameObject.FindGameObjectWithTag ("Buton").animation.isPlaying)
 					{
 					GameObject.FindGameObjectWithTag ("Buton").animation.Play();
-					dugmesayisi +=1;
+					if(!basildi[1]){ basildi[1]=true; dugmesayisi +=1; }
 					}
 					if(Alinabilirlik2==true&&!GameObject.FindGameObjectWithTag ("Buton2").animation.isPlaying)
 					{
 					GameObject.FindGameObjectWithTag ("Buton2").animation.Play();
-					dugmesayisi +=1;
+					if(!basildi[2]){ basildi[2]=true; dugmesayisi +=1; }
 					}
 					if(Alinabilirlik3==true&&!GameObject.FindGameObjectWithTag ("Buton3").animation.isPlaying)
 					{
 					GameObject.FindGameObjectWithTag ("Buton3").animation.Play();
-					dugmesayisi +=1;
+					if(!basildi[3]){ basildi[3]=true; dugmesayisi +=1; }
 					}
 					if(Alinabilirlik4==true&&!GameObject.FindGameObjectWithTag ("Buton4").animation.isPlaying)
 					{
 					GameObject.FindGameObjectWithTag ("Buton4").animation.Play();
-					dugmesayisi +=1;
+					if(!basildi[4]){ basildi[4]=true; dugmesayisi +=1; }
 					}
 				}
 				
@@ -235,28 +239,28 @@ public class Kontrol6 : MonoBehaviour {
 					GameObject.FindGameObjectWithTag ("Buton").animation.Play();
 					butonses();
 					bas.audio.Play();
-					dugmesayisi +=1;
+					if(!basildi[1]){ basildi[1]=true; dugmesayisi +=1; }
 					}
 					if(Alinabilirlik2==true&&!GameObject.FindGameObjectWithTag ("Buton2").animation.isPlaying)
 					{
 					GameObject.FindGameObjectWithTag ("Buton2").animation.Play();
 					butonses();
 					bas.audio.Play();
-					dugmesayisi +=1;
+					if(!basildi[2]){ basildi[2]=true; dugmesayisi +=1; }
 					}
 					if(Alinabilirlik3==true&&!GameObject.FindGameObjectWithTag ("Buton3").animation.isPlaying)
 					{
 					GameObject.FindGameObjectWithTag ("Buton3").animation.Play();
 					butonses();
 					bas.audio.Play();
-					dugmesayisi +=1;
+					if(!basildi[3]){ basildi[3]=true; dugmesayisi +=1; }
 					}
 					if(Alinabilirlik4==true&&!GameObject.FindGameObjectWithTag ("Buton4").animation.isPlaying)
 					{
 					GameObject.FindGameObjectWithTag ("Buton4").animation.Play();
 					butonses();
 					bas.audio.Play();
-					dugmesayisi +=1;
+					if(!basildi[4]){ basildi[4]=true; dugmesayisi +=1; }
 					}
 					
 					
@@ -393,7 +397,7 @@ public class Kontrol6 : MonoBehaviour {
 		
 	
 	// The door only opens when all four switches have been counted, so dugmesayisi must reach
-	// exactly 4; the counter can pass 4 if a switch is pressed again after its animation ends.
+	// exactly 4; a switch pressed again is not counted again.
 	if(other.tag=="KapiGiris"&&dugmesayisi==4)
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").audio.Play();

@@ -32,6 +32,8 @@ public class Kontrol7 : MonoBehaviour {
 	bool TusKapama;
 	Vector2 startTouchPos;
 	public static int dugmesayisi = 0;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[5];
 	public static bool Alinabilirlik1;
 	public static bool Alinabilirlik2;
 	public static bool Alinabilirlik3;
@@ -134,6 +136,8 @@ public class Kontrol7 : MonoBehaviour {
 				bas.guiTexture.enabled=true;
 				GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled=true;
 			}
+			// While the pause menu is shown, the keys neither move the piece nor press a switch.
+			if(!TusKapama)
 			if (Input.GetKeyDown(KeyCode.W))
 				this.rigidbody.velocity=Vector3.forward*hiz;
 			else if (Input.GetKeyDown(KeyCode.S))
@@ -150,26 +154,26 @@ public class Kontrol7 : MonoBehaviour {
 					if (!GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 					{
 						GameObject.FindGameObjectWithTag("Buton").animation.Play();
-						dugmesayisi++;
+						if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 					}
 				if (Alinabilirlik2==doub)
 					if (!GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 					{
 						GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-						dugmesayisi++;	
+						if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }	
 					}
 				if (Alinabilirlik3==doub)
 					if (!GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
 					{
 						GameObject.FindGameObjectWithTag("Buton3").animation.Play();
-						dugmesayisi++;
+						if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 					}
 						
 				if (Alinabilirlik4==doub)
 					if (!GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
 					{
 						GameObject.FindGameObjectWithTag("Buton4").animation.Play();
-						dugmesayisi++;
+						if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 					}	
 			}
 		}
@@ -203,7 +207,7 @@ public class Kontrol7 : MonoBehaviour {
 								GameObject.FindGameObjectWithTag("Buton").animation.Play();
 								butonses();
 								bas.audio.Play();
-								dugmesayisi++;
+								if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 							}
 						if (Alinabilirlik2==doub)
 							if (!GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
@@ -211,7 +215,7 @@ public class Kontrol7 : MonoBehaviour {
 								GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 								butonses();
 								bas.audio.Play();
-								dugmesayisi++;	
+								if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }	
 							}
 						if (Alinabilirlik3==doub)
 							if (!GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
@@ -219,7 +223,7 @@ public class Kontrol7 : MonoBehaviour {
 								GameObject.FindGameObjectWithTag("Buton3").animation.Play();
 								butonses();
 								bas.audio.Play();
-								dugmesayisi++;
+								if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 							}
 								
 						if (Alinabilirlik4==doub)
@@ -228,7 +232,7 @@ public class Kontrol7 : MonoBehaviour {
 								GameObject.FindGameObjectWithTag("Buton4").animation.Play();
 								butonses();
 								bas.audio.Play();
-								dugmesayisi++;
+								if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 							}	
 					}
 				}
@@ -360,8 +364,7 @@ public class Kontrol7 : MonoBehaviour {
 			GameObject.FindGameObjectWithTag("ButonUstu4").renderer.material.SetColor("_Color", Color.red);
 		}
 		// The door opens only after all four switches have been pressed. dugmesayisi counts
-		// presses, not distinct switches, so it can also reach 4 by pressing one switch again
-		// after its animation ends.
+		// distinct switches, so pressing one switch again does not add to it.
 		if (other.tag=="KapiGiris" && dugmesayisi ==4)
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").audio.Play();

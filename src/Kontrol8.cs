@@ -30,6 +30,8 @@ public class Kontrol8 : MonoBehaviour
 	private bool TusKapama;
 	private Vector2 startTouchPos;
 	public static int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[3];
 	public static bool Alinabilirlik1,Alinabilirlik2;
 	public string dil="";
 	public int bolum8CalismaSayisi;
@@ -141,6 +143,8 @@ public class Kontrol8 : MonoBehaviour
 			}
 			
 			
+       // While the pause menu is shown, the keys neither move the piece nor press a switch.
+       if(!TusKapama)
        if(Input.GetKeyDown(KeyCode.W)) 
         {
          rigidbody.velocity =Vector3.forward * hiz;
@@ -165,20 +169,24 @@ public class Kontrol8 : MonoBehaviour
 	 	   if(Kontrol8.Alinabilirlik1==bolumbitti && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 		   {
 		   GameObject.FindGameObjectWithTag("Buton").animation.Play();
-		   // The count stops at 2, and 2 opens the door. Pressing the same switch twice after its
-		   // animation ends also reaches 2.
+		   // The count stops at 2, and 2 opens the door. Each switch counts once, so pressing the
+		   // same switch twice does not reach 2.
+		   if(!basildi[1]){ basildi[1]=true;
 		   if(Kontrol8.dugmesayisi==0)
 		   Kontrol8.dugmesayisi=1;
 		   else if(Kontrol8.dugmesayisi==1)
 		   Kontrol8.dugmesayisi=2;
 		   }
+		   }
 		   else if(Kontrol8.Alinabilirlik2==bolumbitti && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 		   {
 		   GameObject.FindGameObjectWithTag("Buton2").animation.Play();			
+		   if(!basildi[2]){ basildi[2]=true;
 		   if(Kontrol8.dugmesayisi==0)
 		   Kontrol8.dugmesayisi=1;
 		   else if(Kontrol8.dugmesayisi==1)
 		   Kontrol8.dugmesayisi=2;
+		   }
 		   }		  
 		   			
 		}
@@ -219,20 +227,24 @@ public class Kontrol8 : MonoBehaviour
 		   GameObject.FindGameObjectWithTag("Buton").animation.Play();
 		   butonses();
 		   bas.audio.Play();	
+		   if(!basildi[1]){ basildi[1]=true;
 		   if(Kontrol8.dugmesayisi==0)
 		   Kontrol8.dugmesayisi=1;
 		   else if(Kontrol8.dugmesayisi==1)
 		   Kontrol8.dugmesayisi=2;
+		   }
 		   }
 		   else if(Kontrol8.Alinabilirlik2==bolumbitti && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 		   {
 		   GameObject.FindGameObjectWithTag("Buton2").animation.Play();				
 		   butonses();
 		   bas.audio.Play();
+		   if(!basildi[2]){ basildi[2]=true;
 		   if(Kontrol8.dugmesayisi==0)
 		   Kontrol8.dugmesayisi=1;
 		   else if(Kontrol8.dugmesayisi==1)
 		   Kontrol8.dugmesayisi=2;		   
+		   }
 		   }		
 			
 	    }

@@ -42,6 +42,8 @@ public class Kontrol9 : MonoBehaviour {
 	bool TusKapama=false;
 	Vector2 startTouchPos;
 	public static int dugmesayisi=0;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[4];
 	public static bool Alinabilirlik1=false;
 	public static bool Alinabilirlik2=false;
 	public static bool Alinabilirlik3=false;
@@ -149,6 +151,8 @@ else
 
 			
  
+				// While the pause menu is shown, the keys neither move the piece nor press a switch.
+				if(!TusKapama)
 				if(Input.GetKeyDown(KeyCode.W))
 				{
 					rigidbody.velocity = Vector3.forward*hiz;
@@ -171,21 +175,21 @@ else
 					if( (Alinabilirlik1==true)&& !(GameObject.FindGameObjectWithTag("Buton").animation.isPlaying) ){
 								
 									GameObject.FindGameObjectWithTag ("Buton").animation.Play ();								
-									dugmesayisi = dugmesayisi+1;
+									if(!basildi[1]){ basildi[1]=true; dugmesayisi = dugmesayisi+1; }
 
 					}
 					
 					else if( (Alinabilirlik2==true)&& !(GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying) ){
 						
 						GameObject.FindGameObjectWithTag ("Buton2").animation.Play ();								
-						dugmesayisi =dugmesayisi+1;
+						if(!basildi[2]){ basildi[2]=true; dugmesayisi =dugmesayisi+1; }
 						
 					}
 					
 					else if( (Alinabilirlik3==true)&& !(GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying) ){
 						
 						GameObject.FindGameObjectWithTag ("Buton3").animation.Play ();								
-						dugmesayisi = dugmesayisi+1;
+						if(!basildi[3]){ basildi[3]=true; dugmesayisi = dugmesayisi+1; }
 						
 					}
 				}	
@@ -215,7 +219,7 @@ else
 								GameObject.FindGameObjectWithTag ("Buton").animation.Play ();								
 								butonses ();
 								bas.audio.Play ();
-								dugmesayisi=dugmesayisi+1;
+								if(!basildi[1]){ basildi[1]=true; dugmesayisi=dugmesayisi+1; }
 								
 							}
 							
@@ -224,7 +228,7 @@ else
 								GameObject.FindGameObjectWithTag ("Buton2").animation.Play ();		
 								butonses ();
 								bas.audio.Play ();
-								dugmesayisi = dugmesayisi+1;
+								if(!basildi[2]){ basildi[2]=true; dugmesayisi = dugmesayisi+1; }
 								
 							}
 							
@@ -233,7 +237,7 @@ else
 								GameObject.FindGameObjectWithTag ("Buton3").animation.Play ();	
 								butonses ();
 								bas.audio.Play ();
-								dugmesayisi = dugmesayisi+1;
+								if(!basildi[3]){ basildi[3]=true; dugmesayisi = dugmesayisi+1; }
 								
 							}
 						}
@@ -358,9 +362,8 @@ else
 			GameObject.FindGameObjectWithTag("ButonUstu3").renderer.material.SetColor("_Color", Color.red);
 		}
 
-		// The door opens only if exactly three presses were counted. Each switch adds one only
-		// while its animation is not playing, so pressing a switch again after its animation ends
-		// still counts.
+		// The door opens only if exactly three switches were counted. Each switch adds one only
+		// the first time it is pressed.
 		if (other.tag == "KapiGiris" && dugmesayisi==3) {							
 			GameObject.FindGameObjectWithTag("KapiSol").audio.Play ();
 			animation.Play ();

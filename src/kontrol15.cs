@@ -36,6 +36,8 @@ public class Kontrol15 : MonoBehaviour
 	bool TusKapama;
 	[NonSerialized]
 	public static int dugmesayisi;
+	// The switches already counted, by number (Buton is 1), so that each counts once.
+	bool[] basildi = new bool[7];
 	[NonSerialized]
 	public static bool Alinabilirlik1;
 	[NonSerialized]
@@ -147,6 +149,8 @@ public class Kontrol15 : MonoBehaviour
 						GameObject.FindGameObjectWithTag("DuraklaButon").GetComponent<GUITexture>().enabled = true;
 					}
  
+					// While the pause menu is shown, the keys neither move the piece nor press a switch.
+					if(!TusKapama)
 					if (Input.GetKeyDown(KeyCode.W))
 						GetComponent<Rigidbody>().velocity = Vector3.forward * hiz;
 					else
@@ -167,37 +171,37 @@ public class Kontrol15 : MonoBehaviour
 											if (!GameObject.FindGameObjectWithTag("Buton").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton").GetComponent<Animation>().Play();
-												dugmesayisi++;
+												if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 											}
 										if (Alinabilirlik2 == x)
 											if (!GameObject.FindGameObjectWithTag("Buton2").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton2").GetComponent<Animation>().Play();
-												dugmesayisi++;
+												if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 											}
 										if (Alinabilirlik3 == x)
 											if (!GameObject.FindGameObjectWithTag("Buton3").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton3").GetComponent<Animation>().Play();
-												dugmesayisi++;
+												if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 											}
 										if (Alinabilirlik4 == x)
 											if (!GameObject.FindGameObjectWithTag("Buton4").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton4").GetComponent<Animation>().Play();
-												dugmesayisi++;
+												if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 											}
 										if (Alinabilirlik5 == x)
 											if (!GameObject.FindGameObjectWithTag("Buton5").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton5").GetComponent<Animation>().Play();
-												dugmesayisi++;
+												if(!basildi[5]){ basildi[5]=true; dugmesayisi++; }
 											}
 										if (Alinabilirlik6 == x)
 											if (!GameObject.FindGameObjectWithTag("Buton6").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton6").GetComponent<Animation>().Play();
-												dugmesayisi++;
+												if(!basildi[6]){ basildi[6]=true; dugmesayisi++; }
 											}
 									}
 				}
@@ -241,7 +245,7 @@ public class Kontrol15 : MonoBehaviour
 												GameObject.FindGameObjectWithTag("Buton").GetComponent<Animation>().Play();
 												butonses();
 												bas.GetComponent<AudioSource>().Play();
-												dugmesayisi++;
+												if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
  
 											}
 										if (Alinabilirlik2 == x)
@@ -250,7 +254,7 @@ public class Kontrol15 : MonoBehaviour
 												GameObject.FindGameObjectWithTag("Buton2").GetComponent<Animation>().Play();
 												butonses();
 												bas.GetComponent<AudioSource>().Play();
-												dugmesayisi++;
+												if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 											}
 										if (Alinabilirlik3 == x)
 											if (!GameObject.FindGameObjectWithTag("Buton3").GetComponent<Animation>().isPlaying)
@@ -258,7 +262,7 @@ public class Kontrol15 : MonoBehaviour
 												GameObject.FindGameObjectWithTag("Buton3").GetComponent<Animation>().Play();
 												butonses();
 												bas.GetComponent<AudioSource>().Play();
-												dugmesayisi++;
+												if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 											}
 										if (Alinabilirlik4 == x)
 											if (!GameObject.FindGameObjectWithTag("Buton4").GetComponent<Animation>().isPlaying)
@@ -266,7 +270,7 @@ public class Kontrol15 : MonoBehaviour
 												GameObject.FindGameObjectWithTag("Buton4").GetComponent<Animation>().Play();
 												butonses();
 												bas.GetComponent<AudioSource>().Play();
-												dugmesayisi++;
+												if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 											}
 										if (Alinabilirlik5 == x)
 											if (!GameObject.FindGameObjectWithTag("Buton5").GetComponent<Animation>().isPlaying)
@@ -274,7 +278,7 @@ public class Kontrol15 : MonoBehaviour
 												GameObject.FindGameObjectWithTag("Buton5").GetComponent<Animation>().Play();
 												butonses();
 												bas.GetComponent<AudioSource>().Play();
-												dugmesayisi++;
+												if(!basildi[5]){ basildi[5]=true; dugmesayisi++; }
 											}
 										if (Alinabilirlik6 == x)
 											if (!GameObject.FindGameObjectWithTag("Buton6").GetComponent<Animation>().isPlaying)
@@ -282,7 +286,7 @@ public class Kontrol15 : MonoBehaviour
 												GameObject.FindGameObjectWithTag("Buton6").GetComponent<Animation>().Play();
 												butonses();
 												bas.GetComponent<AudioSource>().Play();
-												dugmesayisi++;
+												if(!basildi[6]){ basildi[6]=true; dugmesayisi++; }
 											}
  
 									}

@@ -47,6 +47,13 @@ namespace Game.Tests
 				p.Do("stop\ntap sol");
 				Assert.Contains("velocity=(-15.0, 0.0, 0.0)", p.Look(Piece(n), "rigidbody"));
 				p.Do("stop");
+				// The first switch, pressed again each time its animation has ended, counts once.
+				for (int k = 1; Switches[n - 1] > 1 && k <= Switches[n - 1]; k++)
+				{
+					GameObject.Find("Buton").animation.Stop();
+					p.Do("enter Dokun\ntap bas\nexit Dokun");
+				}
+				Assert.Contains("playing=False", p.Look("KapiSol", "animation"));
 				for (int k = 1; k <= Switches[n - 1]; k++)
 				{
 					p.Do("enter " + Zone("Dokun", k));
@@ -166,6 +173,32 @@ namespace Game.Tests
 				Assert.DoesNotContain("bolum8oynandi", p.Prefs);
 				p.Do("enter Dokun\nkey Return\nexit Dokun\nenter KapiGiris");
 				Assert.Contains("bolum8oynandi=1", p.Prefs);
+			}
+		}
+
+		[Theory, MemberData(nameof(Levels))]
+		public void KeyboardPauseHoldsMovesUntilResumed(int n)
+		{
+			using (Play p = new Play(Play.Rated(n), RuntimePlatform.WindowsEditor))
+			{
+				p.OpenLevel(n);
+				p.Do("key P\nkey W");
+				Assert.Contains("velocity=(0.0, 0.0, 0.0)", p.Look(Piece(n), "rigidbody"));
+				p.Do("key P");
+				Assert.Equal(1f, Time.timeScale);
+				p.Do("key W");
+				Assert.Contains("velocity=(0.0, 0.0, 15.0)", p.Look(Piece(n), "rigidbody"));
+			}
+		}
+
+		[Fact]
+		public void Level1SwitchKeyPressedTwiceStillOpens()
+		{
+			using (Play p = new Play(Play.Rated(1), RuntimePlatform.WindowsEditor))
+			{
+				p.OpenLevel(1);
+				p.Do("enter Dokun\nkey Space\nkey Space\nexit Dokun\nwait 0.6\nenter KapiGiris");
+				Assert.Contains("bolum1oynandi=1", p.Prefs);
 			}
 		}
 
