@@ -363,6 +363,7 @@ public class Kontrol14 : MonoBehaviour
                     GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
                     GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
                     GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
+                    GameObject.Find("pause").guiTexture.enabled = false;
                     GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
                     this.TusKapama = false;
                 }

@@ -493,6 +493,7 @@ public class Kontrol16 : MonoBehaviour {
 				GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
 				GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
 				GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
+				GameObject.Find("pause").guiTexture.enabled = false;
 				GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
 				TusKapama = false;
 			}

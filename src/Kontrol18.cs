@@ -472,8 +472,7 @@ public class Kontrol18 : MonoBehaviour
 						{
 							Application.LoadLevel("gecis1718");
 						}
-						// Resuming hides the overlay but leaves the English "pause" title as it
-						// is.
+						// Resuming hides the overlay and both pause titles.
 						if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(t.position) && duraklama == i)
 						{
 							duraklama = false;
@@ -484,6 +483,7 @@ public class Kontrol18 : MonoBehaviour
 							GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
 							GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
 							GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
+							GameObject.Find("pause").guiTexture.enabled = false;
 							GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
 							TusKapama = false;
 						}

@@ -464,6 +464,7 @@ public class Kontrol19 : MonoBehaviour
 								GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
 								
 								GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
+								GameObject.Find("pause").guiTexture.enabled = false;
 								
 								GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
 								

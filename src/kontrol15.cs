@@ -363,6 +363,7 @@ public class Kontrol15 : MonoBehaviour
 								GameObject.FindGameObjectWithTag("SesAcik").GetComponent<GUITexture>().enabled = false;
 								GameObject.FindGameObjectWithTag("Tekrarla").GetComponent<GUITexture>().enabled = false;
 								GameObject.FindGameObjectWithTag("DuraklamaMenusu").GetComponent<GUITexture>().enabled = false;
+								GameObject.Find("pause").GetComponent<GUITexture>().enabled = false;
 								GameObject.FindGameObjectWithTag("SesKapali").GetComponent<GUITexture>().enabled = false;
 								TusKapama = false;
 							}

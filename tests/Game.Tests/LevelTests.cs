@@ -177,6 +177,19 @@ namespace Game.Tests
 		}
 
 		[Theory, MemberData(nameof(Levels))]
+		public void TouchResumeHidesThePauseTitle(int n)
+		{
+			using (Play p = new Play(Play.Rated(n, "en")))
+			{
+				p.OpenLevel(n);
+				p.Do("tap durakla\ntap Oyna");
+				Assert.Equal(1f, Time.timeScale);
+				Assert.Contains("enabled=False", p.Look("pause", "guiTexture"));
+				Assert.Contains("enabled=False", p.Look("DuraklamaMenusu", "guiTexture"));
+			}
+		}
+
+		[Theory, MemberData(nameof(Levels))]
 		public void KeyboardPauseHoldsMovesUntilResumed(int n)
 		{
 			using (Play p = new Play(Play.Rated(n), RuntimePlatform.WindowsEditor))
