@@ -229,6 +229,8 @@ public class Kontrol13 : MonoBehaviour
 					{
 						GameObject.Find ("engel").rigidbody.isKinematic = false;
 						GameObject.Find ("engel").rigidbody.velocity = Vector3.forward*hiz;
+						yield return new WaitForSeconds (0.5f);
+						GameObject.Find ("engel").rigidbody.isKinematic = true;
 					} 
 					else if ((Input.GetKeyDown (KeyCode.Space)) && solaitilme2 == true) 
 					{
@@ -339,6 +341,8 @@ public class Kontrol13 : MonoBehaviour
 										// On touch this push uses a fixed speed of 18, while the
 										// keyboard path uses hiz.
 										GameObject.Find ("engel").rigidbody.velocity = Vector3.forward * 18;
+										yield return new WaitForSeconds (0.5f);
+										GameObject.Find ("engel").rigidbody.isKinematic = true;
 									} 
 									else if (solaitilme2 == true) 
 									{

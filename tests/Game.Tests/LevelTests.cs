@@ -286,12 +286,14 @@ namespace Game.Tests
 			}
 		}
 
-		[Fact]
-		public void TekerZoneLetsAPressPushTheObstacle()
+		[Theory]
+		[InlineData(11, "(0.0, 0.0, 15.0)")]
+		[InlineData(13, "(0.0, 0.0, 18.0)")]
+		public void TekerZoneLetsAPressPushTheObstacle(int n, string velocity)
 		{
-			using (Play p = new Play(Play.Rated(11)))
+			using (Play p = new Play(Play.Rated(n)))
 			{
-				p.OpenLevel(11);
+				p.OpenLevel(n);
 				p.Do("tap bas");
 				Assert.Contains("velocity=(0.0, 0.0, 0.0)", p.Look("engel", "rigidbody"));
 				p.Do("enter TekerUstten\nexit TekerUstten");
@@ -299,7 +301,7 @@ namespace Game.Tests
 				p.Do("enter TekerAlttan");
 				Assert.Contains("playing=False", p.Look("tekerlekli", "animation"));
 				p.Do("tap bas");
-				Assert.Contains("velocity=(0.0, 0.0, 15.0) isKinematic=False", p.Look("engel", "rigidbody"));
+				Assert.Contains("velocity=" + velocity + " isKinematic=False", p.Look("engel", "rigidbody"));
 				p.Do("wait 1");
 				Assert.Contains("isKinematic=True", p.Look("engel", "rigidbody"));
 				p.Do("exit TekerAlttan");
