@@ -16,7 +16,8 @@ public class KapiAc11 : MonoBehaviour {
 			
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
 			
-			// dur lets the animations run half a second; the script turns itself off so they start once.
+			// dur lets the animations run half a second; the script turns itself off so that they
+			// start once.
 			StartCoroutine(dur());
 			enabled = false;
 		}

@@ -22,8 +22,8 @@ public class KapiAc20 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// After half a second, stops both door animations, then writes each world axis separately; the final positions are
-	/// left door (-0.72, 6.56, -8.08) and right door (-1.11, 2.73, -7.7).
+	/// After half a second, stops both door animations, then writes each world axis separately; the
+	/// final positions are left door (-0.72, 6.56, -8.08) and right door (-1.11, 2.73, -7.7).
 	/// </summary>
 	public virtual System.Collections.IEnumerator  dur (){
 		yield return new WaitForSeconds(0.5f);

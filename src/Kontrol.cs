@@ -169,7 +169,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 						}
 					}
 					// The else-if chain lets only one key act per frame, and W takes precedence.
-					// While the pause menu is shown, the keys neither move the piece nor press a switch.
+					// While the pause menu is shown, the keys move and press nothing.
 					if(!TusKapama)
 					if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.W))
 					{

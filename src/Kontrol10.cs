@@ -196,7 +196,7 @@ public class Kontrol10 : MonoBehaviour{
 			
 			// else-if allows at most one direction, or one press of Space, per frame. W has
 			// priority.
-			// While the pause menu is shown, the keys neither move the piece nor press a switch.
+			// While the pause menu is shown, the keys move and press nothing.
 			if(!TusKapama)
 			if(Input.GetKeyDown(KeyCode.W))
 			       rigidbody.velocity = Vector3.forward * hiz;

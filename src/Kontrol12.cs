@@ -145,7 +145,7 @@ public class Kontrol12 : MonoBehaviour {
 			}
 		// W, S, D and A set a constant velocity of hiz, which is 15 after Start, along one axis.
 		// Only one key counts per frame, in this order.
-		// While the pause menu is shown, the keys neither move the piece nor press a switch.
+		// While the pause menu is shown, the keys move and press nothing.
 		if(!TusKapama)
 		if(Input.GetKeyDown(KeyCode.W))rigidbody.velocity=Vector3.forward*hiz;
 		else if(Input.GetKeyDown(KeyCode.S))rigidbody.velocity=Vector3.back*hiz;

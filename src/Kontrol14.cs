@@ -184,7 +184,7 @@ public class Kontrol14 : MonoBehaviour
                 GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
             }
             // The movement keys are checked before Space, so a frame with both pressed only moves.
-            // While the pause menu is shown, the keys neither move the piece nor press a switch.
+            // While the pause menu is shown, the keys move and press nothing.
             if(!this.TusKapama)
             if (Input.GetKeyDown(KeyCode.W)) this.rigidbody.velocity = Vector3.forward * this.hiz; else if (Input.GetKeyDown(KeyCode.S)) this.rigidbody.velocity = Vector3.back * this.hiz; else if (Input.GetKeyDown(KeyCode.D)) this.rigidbody.velocity = Vector3.right * this.hiz; else if (Input.GetKeyDown(KeyCode.A)) this.rigidbody.velocity = Vector3.left * this.hiz; else if (Input.GetKeyDown(KeyCode.Space))
             {

@@ -176,7 +176,7 @@ public class Kontrol18 : MonoBehaviour
 						bas.guiTexture.enabled = true;
 						GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
 					}
-					// While the pause menu is shown, the keys neither move the piece nor press a switch.
+					// While the pause menu is shown, the keys move and press nothing.
 					if(!TusKapama)
 					if (Input.GetKeyDown(KeyCode.W))
 					{

@@ -211,7 +211,7 @@ public class Kontrol19 : MonoBehaviour
 							
 							
 							// Only one key is handled per frame, in the order W, S, D, A, Space.
-							// While the pause menu is shown, the keys neither move the piece nor press a switch.
+							// While the pause menu is shown, the keys move and press nothing.
 							if(!TusKapama)
 							if(Input.GetKeyDown(KeyCode.W))
 							{

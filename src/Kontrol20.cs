@@ -218,7 +218,7 @@ public class Kontrol20 : MonoBehaviour
                 GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
             }
 
-            // While the pause menu is shown, the keys neither move the piece nor press a switch.
+            // While the pause menu is shown, the keys move and press nothing.
             if(!TusKapama)
             if (Input.GetKeyDown(KeyCode.W))
                 rigidbody.velocity = Vector3.forward * hiz;

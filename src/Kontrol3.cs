@@ -133,7 +133,7 @@ public class Kontrol3 : MonoBehaviour
 					
 				// Keys form an else-if chain, so only one action is taken per frame, with W
 				// winning over S, D, A and Space.
-				// While the pause menu is shown, the keys neither move the piece nor press a switch.
+				// While the pause menu is shown, the keys move and press nothing.
 				if(!TusKapama)
 				if (Input.GetKeyDown(KeyCode.W))
 						rigidbody.velocity = Vector3.forward * hiz;

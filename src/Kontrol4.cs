@@ -162,7 +162,7 @@ public class Kontrol4 : MonoBehaviour {
 				// The else-if chain means only one key is handled per frame. Space only counts a
 				// switch that is lit and whose press animation is idle, so holding or spamming
 				// does not count twice.
-				// While the pause menu is shown, the keys neither move the piece nor press a switch.
+				// While the pause menu is shown, the keys move and press nothing.
 				if(!TusKapama)
 				if (Input.GetKeyDown(KeyCode.W)) 
 				{

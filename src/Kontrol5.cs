@@ -145,7 +145,7 @@ public class Kontrol5 : MonoBehaviour {
 						
 				}
 			}
-			// While the pause menu is shown, the keys neither move the piece nor press a switch.
+			// While the pause menu is shown, the keys move and press nothing.
 			if(!TusKapama)
 			if(Input.GetKeyDown(KeyCode.W))
 			{
@@ -167,8 +167,8 @@ public class Kontrol5 : MonoBehaviour {
 			{
 				if(Alinabilirlik1==true){
 					// The isPlaying check keeps a repeated press during the switch animation from
-					// counting twice, and basildi counts each switch once, so dugmesayisi is a count of
-					// distinct switches.
+					// counting twice, and basildi counts each switch once, so dugmesayisi is a count
+					// of distinct switches.
 					if(!GameObject.FindGameObjectWithTag("Buton").animation.isPlaying){
 						GameObject.FindGameObjectWithTag("Buton").animation.Play();
 						if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }

@@ -136,7 +136,7 @@ public class Kontrol7 : MonoBehaviour {
 				bas.guiTexture.enabled=true;
 				GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled=true;
 			}
-			// While the pause menu is shown, the keys neither move the piece nor press a switch.
+			// While the pause menu is shown, the keys move and press nothing.
 			if(!TusKapama)
 			if (Input.GetKeyDown(KeyCode.W))
 				this.rigidbody.velocity=Vector3.forward*hiz;

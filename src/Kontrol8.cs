@@ -143,7 +143,7 @@ public class Kontrol8 : MonoBehaviour
 			}
 			
 			
-       // While the pause menu is shown, the keys neither move the piece nor press a switch.
+       // While the pause menu is shown, the keys move and press nothing.
        if(!TusKapama)
        if(Input.GetKeyDown(KeyCode.W)) 
         {

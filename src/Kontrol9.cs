@@ -151,7 +151,7 @@ else
 
 			
  
-				// While the pause menu is shown, the keys neither move the piece nor press a switch.
+				// While the pause menu is shown, the keys move and press nothing.
 				if(!TusKapama)
 				if(Input.GetKeyDown(KeyCode.W))
 				{

@@ -149,7 +149,7 @@ public class Kontrol15 : MonoBehaviour
 						GameObject.FindGameObjectWithTag("DuraklaButon").GetComponent<GUITexture>().enabled = true;
 					}
  
-					// While the pause menu is shown, the keys neither move the piece nor press a switch.
+					// While the pause menu is shown, the keys move and press nothing.
 					if(!TusKapama)
 					if (Input.GetKeyDown(KeyCode.W))
 						GetComponent<Rigidbody>().velocity = Vector3.forward * hiz;
