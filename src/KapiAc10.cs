@@ -11,10 +11,9 @@ public class KapiAc10 : MonoBehaviour
     
     public virtual void Update()
     {
-        var bolumbittiTrue = true;
         // Once four buttons are pressed and Kontrol10.bolumbitti is not true, this plays the
         // animations, starts the dur coroutine and turns itself off, so that they start once.
-        if (Kontrol10.dugmesayisi == 4 && Kontrol10.bolumbitti != bolumbittiTrue)
+        if (Kontrol10.dugmesayisi == 4 && !Kontrol10.bolumbitti)
         {
             GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
             GameObject.FindGameObjectWithTag("KapiSag").animation.Play();

@@ -7,9 +7,8 @@ using UnityEngine;
 public class KapiAc11 : MonoBehaviour {
     void  Update ()
 	{
-		bool tikladi = true;
 		
-		if (Kontrol11.dugmesayisi ==2 && Kontrol11.bolumbitti != tikladi)
+		if (Kontrol11.dugmesayisi ==2 && !Kontrol11.bolumbitti)
 		{
             GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
             GameObject.FindGameObjectWithTag("KapiSag").animation.Play();

@@ -9,8 +9,7 @@ public class KapiAc12 : MonoBehaviour
 
     public virtual void Update()
     {
-        bool mase = true;
-        if (Kontrol12.dugmesayisi == 4 && Kontrol12.bolumbitti != mase)
+        if (Kontrol12.dugmesayisi == 4 && !Kontrol12.bolumbitti)
         {
             // This runs once four buttons are pressed and bolumbitti isn't true: the script then
             // turns itself off.

@@ -5,12 +5,11 @@ using UnityEngine;
 public class KapiAc13 : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
-      bool ssss = true;
 
 		
 		// Fires once two buttons are counted and the level is not finished; the script then turns
 		// itself off.
-		if(Kontrol13.dugmesayisi==2 &&Kontrol13.bolumbitti!=ssss){
+		if(Kontrol13.dugmesayisi==2 && !Kontrol13.bolumbitti){
 
 			GameObject.FindWithTag("KapiSol").animation.Play();
 			GameObject.FindWithTag("KapiSag").animation.Play();
@@ -30,31 +29,25 @@ public class KapiAc13 : MonoBehaviour {
 		
 		// Each axis is set on a fresh copy of the position, so the door ends at -0.72, 6.56,
 		// -8.08.
-		float x = -0.72f;
 		Vector3 pos = GameObject.FindWithTag("KapiSol").transform.position;
-		pos.x = x;
+		pos.x = -0.72f;
 		GameObject.FindWithTag("KapiSol").transform.position = pos;
-		float y = 6.56f;
 		pos = GameObject.FindWithTag("KapiSol").transform.position;
-		pos.y = y;
+		pos.y = 6.56f;
 		GameObject.FindWithTag("KapiSol").transform.position = pos;
-		float z = -8.08f;
 		pos = GameObject.FindWithTag("KapiSol").transform.position;
-		pos.z = z;
+		pos.z = -8.08f;
 		GameObject.FindWithTag("KapiSol").transform.position = pos;
 		
 		// The right door ends at -1.11, 2.73, -7.7.
-		float x2 = -1.11f;
 		Vector3 pos2 = GameObject.FindWithTag("KapiSag").transform.position;
-		pos2.x = x2;
+		pos2.x = -1.11f;
 		GameObject.FindWithTag("KapiSag").transform.position = pos2;
-		float y2 = 2.73f;
 		pos2 = GameObject.FindWithTag("KapiSag").transform.position;
-		pos2.y = y2;
+		pos2.y = 2.73f;
 		GameObject.FindWithTag("KapiSag").transform.position = pos2;
-		float z2 = -7.7f;
 		pos2 = GameObject.FindWithTag("KapiSag").transform.position;
-		pos2.z = z2;
+		pos2.z = -7.7f;
 		GameObject.FindWithTag("KapiSag").transform.position = pos2;
 		
 	}

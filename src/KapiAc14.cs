@@ -6,11 +6,10 @@ public class KapiAc14 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		bool deger = true;
 		
 		// Once the condition holds, it starts both animations and the coroutine and turns itself
 		// off, so that they start once.
-		if(Kontrol14.dugmesayisi == 7 && Kontrol14.bolumbitti != deger)
+		if(Kontrol14.dugmesayisi == 7 && !Kontrol14.bolumbitti)
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();

@@ -7,8 +7,7 @@ public class KapiAc16 : MonoBehaviour {
 	/// end at the fixed coordinates below.
 	/// </summary>
 	public virtual void  Update (){
-		bool x=true;
-		if(Kontrol16.dugmesayisi==2 && Kontrol16.bolumbitti!=x){
+		if(Kontrol16.dugmesayisi==2 && !Kontrol16.bolumbitti){
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
@@ -25,31 +24,25 @@ public class KapiAc16 : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 		GameObject.FindGameObjectWithTag("KapiSol").animation.Stop();
 		GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
-		float x=-0.72F;
 		// Each axis is read back and written separately, so the other two axes keep their current
 		// values until set.
 		Vector3 konum=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
-		konum.x=x;
+		konum.x=-0.72F;
 		GameObject.FindGameObjectWithTag("KapiSol").transform.position=konum;
-		float y=6.56F;
 		konum=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
-		konum.y=y;
+		konum.y=6.56F;
 		GameObject.FindGameObjectWithTag("KapiSol").transform.position=konum;
-		float z=-8.08F;
 		konum=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
-		konum.z=z;
+		konum.z=-8.08F;
 		GameObject.FindGameObjectWithTag("KapiSol").transform.position=konum;
-		float w=-1.11F;
 		konum=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
-		konum.x= w;
+		konum.x= -1.11F;
 		GameObject.FindGameObjectWithTag("KapiSag").transform.position=konum;
-		float t=2.73F;
 		konum=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
-		konum.y= t;
+		konum.y= 2.73F;
 		GameObject.FindGameObjectWithTag("KapiSag").transform.position=konum;
-		float n=-7.70F;
 		konum=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
-		konum.z= n;
+		konum.z= -7.70F;
 		GameObject.FindGameObjectWithTag("KapiSag").transform.position=konum;
 
 	}

@@ -3,11 +3,9 @@ using UnityEngine;
 [System.Serializable]
 public class KapiAc18 : MonoBehaviour {
     public virtual void Update() {
-        bool BölümTamamlandı = true;
-
     // This check passes once two buttons are pressed and bolumbitti is not true; the script then
     // turns itself off, so the doors, background and dur run once.
-    if(Kontrol18.dugmesayisi==2 && Kontrol18.bolumbitti != BölümTamamlandı)
+    if(Kontrol18.dugmesayisi==2 && !Kontrol18.bolumbitti)
     {
         GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
         GameObject.FindGameObjectWithTag("KapiSag").animation.Play();

@@ -3,10 +3,9 @@ public class KapiAc19:MonoBehaviour{
 
 public virtual void Update(){
 
-				bool x= true;
 		// Runs once four buttons are pressed and the level is not marked finished: the animations
 		// start, dur() snaps the doors half a second later, and the script turns itself off.
-		if(Kontrol19.dugmesayisi==4 && Kontrol19.bolumbitti!=x){
+		if(Kontrol19.dugmesayisi==4 && !Kontrol19.bolumbitti){
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;

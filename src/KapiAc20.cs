@@ -7,8 +7,7 @@ public class KapiAc20 : MonoBehaviour {
 	/// snaps the doors half a second later, and the script turns itself off.
 	/// </summary>
 	public virtual void  Update (){
-		bool iki=true;
-		if(Kontrol20.dugmesayisi==2 && Kontrol20.bolumbitti!=iki)
+		if(Kontrol20.dugmesayisi==2 && !Kontrol20.bolumbitti)
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
@@ -32,36 +31,30 @@ public class KapiAc20 : MonoBehaviour {
 		
 		// Each axis is rewritten from a fresh read of the position, so the earlier axis writes are
 		// kept.
-		float soldurdur=-0.72f;
 		Vector3 solPozisyonX=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
-		solPozisyonX.x=soldurdur;
+		solPozisyonX.x=-0.72f;
 		GameObject.FindGameObjectWithTag("KapiSol").transform.position=solPozisyonX;
 		
-		float soldurdury=6.56f;
 		Vector3 solPozisyonY=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
-		solPozisyonY.y=soldurdury;
+		solPozisyonY.y=6.56f;
 		GameObject.FindGameObjectWithTag("KapiSol").transform.position=solPozisyonY;
 				
-		float soldurdurz=-8.08f;
 		Vector3 solPozisyonZ=GameObject.FindGameObjectWithTag("KapiSol").transform.position;
-		solPozisyonZ.z=soldurdurz;
+		solPozisyonZ.z=-8.08f;
 		GameObject.FindGameObjectWithTag("KapiSol").transform.position=solPozisyonZ;
 		
 		
 		
-		float sagdurdurx=-1.11f;
 		Vector3 sagPozisyonX=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
-		sagPozisyonX.x=sagdurdurx;
+		sagPozisyonX.x=-1.11f;
 		GameObject.FindGameObjectWithTag("KapiSag").transform.position=sagPozisyonX;
 		
-		float sagdurdury=2.73f;
 		Vector3 sagPozisyonY=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
-		sagPozisyonY.y=sagdurdury;
+		sagPozisyonY.y=2.73f;
 		GameObject.FindGameObjectWithTag("KapiSag").transform.position=sagPozisyonY;
 		
-		float sagdurdurz=-7.7f;
 		Vector3 sagPozisyonZ=GameObject.FindGameObjectWithTag("KapiSag").transform.position;
-		sagPozisyonZ.z=sagdurdurz;
+		sagPozisyonZ.z=-7.7f;
 		GameObject.FindGameObjectWithTag("KapiSag").transform.position=sagPozisyonZ;
 	}
 	

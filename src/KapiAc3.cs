@@ -10,9 +10,8 @@ public class KapiAc3 : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		bool t = true;
 		// The door animations and the coroutine start once: the script then turns itself off.
-		if (Kontrol3.dugmesayisi == 1 && Kontrol3.bolumbitti != t) {
+		if (Kontrol3.dugmesayisi == 1 && !Kontrol3.bolumbitti) {
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;

@@ -11,10 +11,9 @@ public class KapiAc4 : MonoBehaviour
 	
 	void Update ()
 	{
-		bool deger = true;
 		// Fires once the count is 2 and the level is unfinished; the script then turns itself off,
 		// so the animations and the coroutine start once.
-		if(Kontrol4.dugmesayisi == 2 && Kontrol4.bolumbitti != deger )
+		if(Kontrol4.dugmesayisi == 2 && !Kontrol4.bolumbitti )
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();

@@ -8,9 +8,8 @@ public class KapiAc5 : MonoBehaviour {
 	/// start once.
 	/// </summary>
 	public virtual void  Update (){
-		var kullanilsinmi = true;
 		// Only exactly five presses opens the doors; the level-finished flag must not be true.
-		if (Kontrol5.dugmesayisi == 5 && Kontrol5.bolumbitti != kullanilsinmi) {
+		if (Kontrol5.dugmesayisi == 5 && !Kontrol5.bolumbitti) {
 			GameObject.FindGameObjectWithTag ("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag ("KapiSag").animation.Play();
 			GameObject.FindGameObjectWithTag ("MenuArkasi").renderer.enabled = true;

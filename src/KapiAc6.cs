@@ -6,10 +6,9 @@ public class KapiAc6 : MonoBehaviour
 {
 	public virtual void Update()
 	{
-        bool bitti = true;
 		// Once four buttons are pressed and bolumbitti is not true, the animations and the dur
 		// coroutine start, and the script turns itself off so that they start once.
-		if (Kontrol6.dugmesayisi == 4 && Kontrol6.bolumbitti != bitti)
+		if (Kontrol6.dugmesayisi == 4 && !Kontrol6.bolumbitti)
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();

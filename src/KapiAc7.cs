@@ -10,10 +10,8 @@ public class KapiAc7 : MonoBehaviour
 	{
 		
 	
-		bool geciciboolean = true;
-		// bolumbitti is compared to a local true, so this is the same as requiring that the level
-		// is not yet finished.
-		if (Kontrol7.dugmesayisi == 4 && Kontrol7.bolumbitti != geciciboolean)  
+		// The doors open once four switches are pressed, while the level is not yet finished.
+		if (Kontrol7.dugmesayisi == 4 && !Kontrol7.bolumbitti)  
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();

@@ -7,10 +7,9 @@ using System.Collections;
 /// </summary>
 public class KapiAc8 : MonoBehaviour {
 	void Update () {
-		bool bolumbitti = true;
 		// Runs once the count is 2 and the level is not over: the door animations and the dur
 		// coroutine start, and the script turns itself off so that they start once.
-		if(Kontrol8.dugmesayisi==2 && Kontrol8.bolumbitti!=bolumbitti )
+		if(Kontrol8.dugmesayisi==2 && !Kontrol8.bolumbitti )
 		{
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play();
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play();

@@ -5,10 +5,9 @@ using System.Collections;
 public class KapiAc9 : MonoBehaviour
 {
 	public virtual  void  Update (){
-		bool olduMu = true;
 		// Once three buttons are pressed and the level is unfinished, the animations and the dur
 		// coroutine start, and the script turns itself off so that they start once.
-		if(Kontrol9.dugmesayisi==3 && Kontrol9.bolumbitti != olduMu){
+		if(Kontrol9.dugmesayisi==3 && !Kontrol9.bolumbitti){
 			GameObject.FindGameObjectWithTag("KapiSol").animation.Play("BermudaKapiIN");
 			GameObject.FindGameObjectWithTag("KapiSag").animation.Play("BermudaKapiIN");
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
