@@ -85,12 +85,11 @@ public class Kontrol : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool dogru = true;
 		if(!(bolumbitti))
 		{
 			MoveUpdate();
 		}
-		if(bolumbitti == dogru)
+		if(bolumbitti)
 		{
 			// The written value is the same every frame because batarya is read only once, in
 			// Start. Stars are therefore added once per level load, not once per frame.
@@ -108,7 +107,6 @@ public class Kontrol : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void MoveUpdate()
 	{
-		bool dogru = true;
 		int i;
 		UnityEngine.Touch[] dokunuslar;
 		int dokunusSayisi;
@@ -123,7 +121,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 					// shown.
 					if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.P))
 					{
-						if(TusKapama == dogru)
+						if(TusKapama)
 						{
 							UnityEngine.Time.timeScale = 1f;
 							UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
@@ -149,7 +147,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 						}
 						// This reads TusKapama after it has been flipped, so the arrows hide while
 						// paused and show again on resume.
-						if(TusKapama == dogru)
+						if(TusKapama)
 						{
 							sol.guiTexture.enabled = false;
 							sag.guiTexture.enabled = false;
@@ -199,7 +197,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 									{
 										// The switch works only while the piece is inside the
 										// "Dokun" trigger zone.
-										if(Alinabilirlik1 == dogru)
+										if(Alinabilirlik1)
 										{
 											UnityEngine.GameObject.FindGameObjectWithTag("Buton").animation.Play();
 											// Set to 1, as a tap sets it: the doors open only while
@@ -242,7 +240,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 										{
 											// Tutorial step: the up arrow is the last hint.
 											// Tapping it ends the tutorial and greys every arrow.
-											if(yukari.animation.isPlaying == dogru)
+											if(yukari.animation.isPlaying)
 											{
 												yukari.animation.enabled = false;
 												yukari.guiTexture.color = UnityEngine.Color.grey;
@@ -273,7 +271,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 											rigidbody.velocity = (UnityEngine.Vector3.left * hiz);
 											// Tutorial step: after the left arrow is used, the
 											// switch button starts pulsing.
-											if(sol.animation.isPlaying == dogru)
+											if(sol.animation.isPlaying)
 											{
 												sol.animation.enabled = false;
 												sol.guiTexture.color = UnityEngine.Color.grey;
@@ -297,7 +295,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 								}
 								if(bas.HitTest(dokunuslar[i].position))
 								{
-									if(Alinabilirlik1 == dogru)
+									if(Alinabilirlik1)
 									{
 										if(!(duraklama))
 										{
@@ -310,7 +308,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 											bas.audio.Play();
 											// Tutorial step: pressing the switch hands the hint
 											// over to the up arrow.
-											if(bas.animation.isPlaying == dogru)
+											if(bas.animation.isPlaying)
 											{
 												bas.animation.enabled = false;
 												yukari.animation.Play();
@@ -366,14 +364,14 @@ public class Kontrol : UnityEngine.MonoBehaviour
 						// during play.
 						if(UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(dokunuslar[i].position))
 						{
-							if(duraklama == dogru)
+							if(duraklama)
 							{
 								UnityEngine.Application.LoadLevel("gecis01");
 							}
 						}
 						if(UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(dokunuslar[i].position))
 						{
-							if(duraklama == dogru)
+							if(duraklama)
 							{
 								UnityEngine.PlayerPrefs.Save();
 								UnityEngine.Application.LoadLevel("genelgecis");
@@ -382,7 +380,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 						// These end-screen buttons act only after the level is finished.
 						if(UnityEngine.GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(dokunuslar[i].position))
 						{
-							if(bolumbitti == dogru)
+							if(bolumbitti)
 							{
 								UnityEngine.PlayerPrefs.Save();
 								UnityEngine.Application.LoadLevel("gecis12");
@@ -390,7 +388,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 						}
 						if(UnityEngine.GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(dokunuslar[i].position))
 						{
-							if(bolumbitti == dogru)
+							if(bolumbitti)
 							{
 								UnityEngine.PlayerPrefs.Save();
 								UnityEngine.Application.LoadLevel("bolumsec");
@@ -398,14 +396,14 @@ public class Kontrol : UnityEngine.MonoBehaviour
 						}
 						if(UnityEngine.GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(dokunuslar[i].position))
 						{
-							if(bolumbitti == dogru)
+							if(bolumbitti)
 							{
 								UnityEngine.Application.LoadLevel("gecis01");
 							}
 						}
 						if(UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(dokunuslar[i].position))
 						{
-							if(duraklama == dogru)
+							if(duraklama)
 							{
 								duraklama = false;
 								UnityEngine.Time.timeScale = 1f;
@@ -428,7 +426,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 						}
 						// This runs for every touch, so the arrow visibility always follows the
 						// pause state.
-						if(TusKapama == dogru)
+						if(TusKapama)
 						{
 							sol.guiTexture.enabled = false;
 							sag.guiTexture.enabled = false;
@@ -564,7 +562,6 @@ public class Kontrol : UnityEngine.MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool dogru = true;
 		UnityEngine.GUI.skin = skin;
 		// The font scales with screen height. For example, 720 px gives 36.
 		skin.label.fontSize = (UnityEngine.Screen.height / 20);
@@ -576,7 +573,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 		string sureYazisi = string.Format("{0:00}:{1:00}", dakika, saniye);
 		zaman = saniye;
 		zamandk = dakika;
-		if(duraklama == dogru)
+		if(duraklama)
 		{
 			// A clear background turns these GUI buttons into invisible hit areas over the
 			// textures drawn underneath.
@@ -601,7 +598,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			if(bolumbitti == dogru)
+			if(bolumbitti)
 			{
 				// The end screen shows the final time larger, for example 720 / 6.5 ≈ 110 px.
 				skin.label.fontSize = ((int)(UnityEngine.Screen.height / 6.5f));

@@ -110,7 +110,6 @@ public class Kontrol10 : MonoBehaviour{
 	
 	public void  Update () {
 		
-			bool bolumbittii= true;
 		
 		if (bolumbitti==false){
 		
@@ -119,7 +118,7 @@ public class Kontrol10 : MonoBehaviour{
 		// This runs every frame while the level is finished and the stored count is 1. It writes
 		// batarya plus the stars, and batarya keeps the value read in Start, so repeated frames
 		// write the same total rather than adding again.
-		if (bolumbitti==bolumbittii && PlayerPrefs.GetInt("bolum10calismasayisi")==1)
+		if (bolumbitti && PlayerPrefs.GetInt("bolum10calismasayisi")==1)
 		{
 			
 		PlayerPrefs.SetInt("batarya",batarya+yildizsayisi10);
@@ -131,8 +130,6 @@ public class Kontrol10 : MonoBehaviour{
 	 
 	 public void MoveUpdate () {
 		 
-		 // doo is always true, so every "== doo" test here is a plain truth test.
-		 bool doo =true;
 	   // Input is only read while the piece is at rest on x and z. A new direction cannot be set
 	   // while it is rolling.
 	   if (rigidbody.velocity.x==0)
@@ -142,11 +139,11 @@ public class Kontrol10 : MonoBehaviour{
 	    
 		{
 			
-			if(Input.GetKeyDown(KeyCode.P)==doo)
+			if(Input.GetKeyDown(KeyCode.P))
 			{ 
 				// TusKapama doubles as the paused flag on the keyboard path. P toggles it together
 				// with timeScale and the menu objects.
-				if (TusKapama==doo){
+				if (TusKapama){
 			Time.timeScale=1;
 			
             
@@ -175,7 +172,7 @@ public class Kontrol10 : MonoBehaviour{
 				}
 			}
 			
-			 if(TusKapama==doo){
+			 if(TusKapama){
 					sol.guiTexture.enabled = false;
 					sag.guiTexture.enabled = false;
 					asagi.guiTexture.enabled = false;
@@ -214,25 +211,25 @@ public class Kontrol10 : MonoBehaviour{
 				// Only the first zone the piece is in and whose switch is not animating is
 				// pressed. The isPlaying check stops one keypress from counting the same switch
 				// twice while it animates.
-				if (Alinabilirlik1==doo && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
+				if (Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 				{
 				GameObject.FindGameObjectWithTag("Buton").animation.Play();
 				if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 				
 				}
-				else if (Alinabilirlik2==doo && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
+				else if (Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 				{
 			GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 			if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 			
 				}
-				else if (Alinabilirlik3==doo&& !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
+				else if (Alinabilirlik3 && !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
 				{
 						GameObject.FindGameObjectWithTag("Buton3").animation.Play();
 			if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 			
 				}
-				else if (Alinabilirlik4==doo && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
+				else if (Alinabilirlik4 && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
 				{
 					GameObject.FindGameObjectWithTag("Buton4").animation.Play();
 		if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
@@ -270,7 +267,7 @@ public class Kontrol10 : MonoBehaviour{
 			      rigidbody.velocity = Vector3.right * hiz;
 			  if (bas.HitTest(touch.position)&& duraklama ==false)
 			  {
-				  if (Alinabilirlik1==doo && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
+				  if (Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 				{
 				GameObject.FindGameObjectWithTag("Buton").animation.Play();
 				butonses();
@@ -278,7 +275,7 @@ public class Kontrol10 : MonoBehaviour{
 				if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 				
 				}
-				else if (Alinabilirlik2==doo && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
+				else if (Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 				{
 			GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 						butonses();
@@ -286,7 +283,7 @@ public class Kontrol10 : MonoBehaviour{
 			if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 			
 				}
-				else if (Alinabilirlik3==doo&& !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
+				else if (Alinabilirlik3 && !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
 					{
 						GameObject.FindGameObjectWithTag("Buton3").animation.Play();
 			butonses();
@@ -294,7 +291,7 @@ public class Kontrol10 : MonoBehaviour{
 			if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 			
 				}
-				else if (Alinabilirlik4==doo && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
+				else if (Alinabilirlik4 && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
 				{
 					GameObject.FindGameObjectWithTag("Buton4").animation.Play();
 								butonses();
@@ -329,12 +326,12 @@ public class Kontrol10 : MonoBehaviour{
 			
 			// The pause-menu buttons only respond while duraklama is set. The end-screen buttons
 			// below only respond once bolumbitti is set.
-			if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touch.position)&& duraklama ==doo)
+			if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touch.position)&& duraklama)
 			{
 			Application.LoadLevel("gecis910"); 
 			
 			}
-			if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touch.position)&& duraklama ==doo)
+			if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touch.position)&& duraklama)
 			{
 					PlayerPrefs.Save();
 			Application.LoadLevel("genelgecis"); 
@@ -342,20 +339,20 @@ public class Kontrol10 : MonoBehaviour{
 			
 			
 			
-			if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touch.position)&& bolumbitti ==doo)
+			if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touch.position)&& bolumbitti)
 			{
 					PlayerPrefs.Save();
 			Application.LoadLevel("gecis1011"); 
 			}
 			
 			
-			if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touch.position)&& bolumbitti ==doo)
+			if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touch.position)&& bolumbitti)
 			{
 				PlayerPrefs.Save();
 			Application.LoadLevel("bolumsec"); 
 			}
 			
-			if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touch.position)&& bolumbitti ==doo)
+			if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touch.position)&& bolumbitti)
 			{
 			Application.LoadLevel("gecis910"); 
 			}
@@ -368,7 +365,7 @@ public class Kontrol10 : MonoBehaviour{
 			
 			// Resume clears duraklama and TusKapama and restores timeScale, so the control loop
 			// below shows the touch buttons again.
-			if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touch.position)&& duraklama ==doo)
+			if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touch.position)&& duraklama)
 			{
 				 durakla.audio.Play();
 		duraklama =false;
@@ -389,7 +386,7 @@ public class Kontrol10 : MonoBehaviour{
 			TusKapama = false;
 			}
 			
-			 if(TusKapama==doo){
+			 if(TusKapama){
 					sol.guiTexture.enabled = false;
 					sag.guiTexture.enabled = false;
 					asagi.guiTexture.enabled = false;
@@ -635,7 +632,6 @@ public class Kontrol10 : MonoBehaviour{
 	public void  OnGUI () {
 		
 		
-		bool doo =true;
 		
 		GUI.skin = skin;
 		
@@ -662,7 +658,7 @@ public class Kontrol10 : MonoBehaviour{
 		
 			
 			
-			if (duraklama==doo){
+			if (duraklama){
 			
 			GUI.backgroundColor = Color.clear;
 			
@@ -700,7 +696,7 @@ public class Kontrol10 : MonoBehaviour{
 				
 				
 			}
-			else  if (bolumbitti==doo){
+			else  if (bolumbitti){
 				
 				// The finish screen enlarges the label font and shows the frozen final time in the
 				// centre.

@@ -113,12 +113,11 @@ public class Kontrol14 : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        Boolean x2 = true;
         if (!Kontrol14.bolumbitti) this.MoveUpdate();
         // This runs only after the finish trigger has raised the stored run count, and only while
         // that count is exactly 1. The battery total written is the points read at Start plus this
         // run's stars.
-        if (Kontrol14.bolumbitti == x2 && PlayerPrefs.GetInt("bolum14calismasayisi") == 1)
+        if (Kontrol14.bolumbitti && PlayerPrefs.GetInt("bolum14calismasayisi") == 1)
         {
             PlayerPrefs.SetInt("batarya", this.batarya + Kontrol14.yildizsayisi14);
             PlayerPrefs.Save();
@@ -131,7 +130,6 @@ public class Kontrol14 : MonoBehaviour
     /// </summary>
     public virtual void MoveUpdate()
     {
-        Boolean x3 = true;
         // A move is accepted only when the horizontal velocity is zero. The player therefore
         // slides in one direction until something stops it, and cannot steer mid-slide.
         if (this.rigidbody.velocity.x == 0 && this.rigidbody.velocity.z == 0 && Application.platform != RuntimePlatform.Android)
@@ -140,7 +138,7 @@ public class Kontrol14 : MonoBehaviour
             // overlay is in, and the next block hides or shows the on-screen controls to match.
             if (Input.GetKeyDown(KeyCode.P))
             {
-                if (this.TusKapama == x3)
+                if (this.TusKapama)
                 {
                     Time.timeScale = 1;
                     GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
@@ -165,7 +163,7 @@ public class Kontrol14 : MonoBehaviour
                     this.TusKapama = true;
                 }
             }
-            if (this.TusKapama == x3)
+            if (this.TusKapama)
             {
                 this.sol.guiTexture.enabled = false;
                 this.sag.guiTexture.enabled = false;
@@ -192,37 +190,37 @@ public class Kontrol14 : MonoBehaviour
                 // OnTriggerEnter and OnTriggerExit set. It also counts only when the switch
                 // animation is idle, so holding the key cannot count the same press twice within
                 // one animation.
-                if (Kontrol14.Alinabilirlik1 == x3 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
+                if (Kontrol14.Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton").animation.Play();
                     if(!basildi[1]){ basildi[1]=true; Kontrol14.dugmesayisi++; }
                 }
-                if (Kontrol14.Alinabilirlik2 == x3 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
+                if (Kontrol14.Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton2").animation.Play();
                     if(!basildi[2]){ basildi[2]=true; Kontrol14.dugmesayisi++; }
                 }
-                if (Kontrol14.Alinabilirlik3 == x3 && !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
+                if (Kontrol14.Alinabilirlik3 && !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton3").animation.Play();
                     if(!basildi[3]){ basildi[3]=true; Kontrol14.dugmesayisi++; }
                 }
-                if (Kontrol14.Alinabilirlik4 == x3 && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
+                if (Kontrol14.Alinabilirlik4 && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton4").animation.Play();
                     if(!basildi[4]){ basildi[4]=true; Kontrol14.dugmesayisi++; }
                 }
-                if (Kontrol14.Alinabilirlik5 == x3 && !GameObject.FindGameObjectWithTag("Buton5").animation.isPlaying)
+                if (Kontrol14.Alinabilirlik5 && !GameObject.FindGameObjectWithTag("Buton5").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton5").animation.Play();
                     if(!basildi[5]){ basildi[5]=true; Kontrol14.dugmesayisi++; }
                 }
-                if (Kontrol14.Alinabilirlik6 == x3 && !GameObject.FindGameObjectWithTag("Buton6").animation.isPlaying)
+                if (Kontrol14.Alinabilirlik6 && !GameObject.FindGameObjectWithTag("Buton6").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton6").animation.Play();
                     if(!basildi[6]){ basildi[6]=true; Kontrol14.dugmesayisi++; }
                 }
-                if (Kontrol14.Alinabilirlik7 == x3 && !GameObject.FindGameObjectWithTag("Buton7").animation.isPlaying)
+                if (Kontrol14.Alinabilirlik7 && !GameObject.FindGameObjectWithTag("Buton7").animation.isPlaying)
                 {
                     GameObject.FindGameObjectWithTag("Buton7").animation.Play();
                     if(!basildi[7]){ basildi[7]=true; Kontrol14.dugmesayisi++; }
@@ -253,49 +251,49 @@ public class Kontrol14 : MonoBehaviour
                     // each switch it counts.
                     if (this.bas.HitTest(ua.position) && !this.duraklama)
                     {
-                        if (Kontrol14.Alinabilirlik1 == x3 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
+                        if (Kontrol14.Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
                             if(!basildi[1]){ basildi[1]=true; Kontrol14.dugmesayisi++; }
                         }
-                        if (Kontrol14.Alinabilirlik2 == x3 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
+                        if (Kontrol14.Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton2").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
                             if(!basildi[2]){ basildi[2]=true; Kontrol14.dugmesayisi++; }
                         }
-                        if (Kontrol14.Alinabilirlik3 == x3 && !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
+                        if (Kontrol14.Alinabilirlik3 && !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton3").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
                             if(!basildi[3]){ basildi[3]=true; Kontrol14.dugmesayisi++; }
                         }
-                        if (Kontrol14.Alinabilirlik4 == x3 && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
+                        if (Kontrol14.Alinabilirlik4 && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton4").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
                             if(!basildi[4]){ basildi[4]=true; Kontrol14.dugmesayisi++; }
                         }
-                        if (Kontrol14.Alinabilirlik5 == x3 && !GameObject.FindGameObjectWithTag("Buton5").animation.isPlaying)
+                        if (Kontrol14.Alinabilirlik5 && !GameObject.FindGameObjectWithTag("Buton5").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton5").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
                             if(!basildi[5]){ basildi[5]=true; Kontrol14.dugmesayisi++; }
                         }
-                        if (Kontrol14.Alinabilirlik6 == x3 && !GameObject.FindGameObjectWithTag("Buton6").animation.isPlaying)
+                        if (Kontrol14.Alinabilirlik6 && !GameObject.FindGameObjectWithTag("Buton6").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton6").animation.Play();
                             this.butonses();
                             this.bas.audio.Play();
                             if(!basildi[6]){ basildi[6]=true; Kontrol14.dugmesayisi++; }
                         }
-                        if (Kontrol14.Alinabilirlik7 == x3 && !GameObject.FindGameObjectWithTag("Buton7").animation.isPlaying)
+                        if (Kontrol14.Alinabilirlik7 && !GameObject.FindGameObjectWithTag("Buton7").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton7").animation.Play();
                             this.butonses();
@@ -334,26 +332,26 @@ public class Kontrol14 : MonoBehaviour
                 }
                 // The restart and menu buttons act only while paused. The next, menu and retry
                 // buttons below act only after the level is finished.
-                if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(ua.position) && this.duraklama == x3) Application.LoadLevel("gecis1314");
-                if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(ua.position) && this.duraklama == x3)
+                if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(ua.position) && this.duraklama) Application.LoadLevel("gecis1314");
+                if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(ua.position) && this.duraklama)
                 {
                     PlayerPrefs.Save();
                     Application.LoadLevel("genelgecis");
                 }
-                if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(ua.position) && Kontrol14.bolumbitti == x3)
+                if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(ua.position) && Kontrol14.bolumbitti)
                 {
                     PlayerPrefs.Save();
                     Application.LoadLevel("gecis1415");
                 }
-                if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(ua.position) && Kontrol14.bolumbitti == x3)
+                if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(ua.position) && Kontrol14.bolumbitti)
                 {
                     PlayerPrefs.Save();
                     Application.LoadLevel("bolumsec");
                 }
-                if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(ua.position) && Kontrol14.bolumbitti == x3) Application.LoadLevel("gecis1314");
+                if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(ua.position) && Kontrol14.bolumbitti) Application.LoadLevel("gecis1314");
                 // Resuming hides both sound icons and clears TusKapama, so the block below turns
                 // the on-screen controls back on in the same frame.
-                if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(ua.position) && this.duraklama == x3)
+                if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(ua.position) && this.duraklama)
                 {
                     this.duraklama = false;
                     Time.timeScale = 1;
@@ -369,7 +367,7 @@ public class Kontrol14 : MonoBehaviour
                 }
                 // This runs for every touch, so the visibility of the controls follows TusKapama
                 // as soon as any finger is down.
-                if (this.TusKapama == x3)
+                if (this.TusKapama)
                 {
                     this.sol.guiTexture.enabled = false;
                     this.sag.guiTexture.enabled = false;
@@ -561,7 +559,6 @@ public class Kontrol14 : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        Boolean x5 = true;
         GUI.skin = this.skin;
         // The font scales with screen height, for example 40 px on an 800 px tall screen.
         this.skin.label.fontSize = Screen.height / 20;
@@ -573,7 +570,7 @@ public class Kontrol14 : MonoBehaviour
         String uf = String.Format("{0:00}:{1:00}", ub, uc);
         this.zaman = uc;
         this.zamandk = ub;
-        if (this.duraklama == x5)
+        if (this.duraklama)
         {
             GUI.backgroundColor = Color.clear;
             // This is an invisible button over the music icon. It only turns music off, and only
@@ -589,7 +586,7 @@ public class Kontrol14 : MonoBehaviour
         }
         // During play the timer sits near the top right. After the finish the same frozen time is
         // shown large and yellow in the middle.
-        if (!Kontrol14.bolumbitti) GUI.Label(new Rect((Single) (Screen.width / 1.135F), (Single) (Screen.height / 17), (Single) (Screen.width / 4), (Single) (Screen.height / 2)), uf); else if (Kontrol14.bolumbitti == x5)
+        if (!Kontrol14.bolumbitti) GUI.Label(new Rect((Single) (Screen.width / 1.135F), (Single) (Screen.height / 17), (Single) (Screen.width / 4), (Single) (Screen.height / 2)), uf); else if (Kontrol14.bolumbitti)
         {
             this.skin.label.fontSize = (Int32) (Screen.height / 6.5F);
             GUI.color = Color.yellow;

@@ -75,7 +75,6 @@ public class Kontrol17 : MonoBehaviour {
 	
 	public void Update () {
 	 
-		bool e=true;
 	  	if(!bolumbitti){
 		MoveUpdate();
 		}
@@ -83,14 +82,13 @@ public class Kontrol17 : MonoBehaviour {
 		// Start plus the stars. Because the base never changes, repeated writes give the same
 		// total. The reward is kept only while the run counter is exactly 1, i.e. the first
 		// completion; later finishes store a larger counter and add nothing.
-		if(bolumbitti==e&&PlayerPrefs.GetInt("bolum17calismasayisi")==1){
+		if(bolumbitti &&PlayerPrefs.GetInt("bolum17calismasayisi")==1){
 			PlayerPrefs.SetInt("batarya", batarya+yildizsayisi17);
 			PlayerPrefs.Save();
 		}
 }
 
 	public void MoveUpdate () {
-		bool t=true;
 		// Input is accepted only while the rigidbody stands still on x and z, so the player moves
 		// in straight runs until something stops it. Keyboard handling runs only on the Windows
 		// player and editor; every other platform uses touch.
@@ -98,7 +96,7 @@ public class Kontrol17 : MonoBehaviour {
 		if(rigidbody.velocity.z==0)
 		if(Application.platform ==RuntimePlatform.WindowsPlayer  || Application.platform ==RuntimePlatform.WindowsEditor ){
 		if(Input.GetKeyDown(KeyCode.P))			
-		if(TusKapama==t){
+		if(TusKapama){
 			Time.timeScale = 1;
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled=false;
 			GameObject.FindGameObjectWithTag("MenuArkasi").animation.enabled=false;	
@@ -123,7 +121,7 @@ public class Kontrol17 : MonoBehaviour {
 			TusKapama=true;
 		}
 			
-		if(TusKapama==t){
+		if(TusKapama){
 			sol.guiTexture.enabled = false;
 			sag.guiTexture.enabled = false;
 			asagi.guiTexture.enabled = false;
@@ -162,19 +160,19 @@ public class Kontrol17 : MonoBehaviour {
 		rigidbody.velocity=(Vector3.left * hiz);
 		}
 		else if(Input.GetKeyDown (KeyCode.Space))
-		if(Alinabilirlik1==t&& !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying ){
+		if(Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying ){
 			GameObject.FindGameObjectWithTag("Buton").animation.Play();
 			if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }	
 		}
-		else if(Alinabilirlik2==t&& !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying){
+		else if(Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 			if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 		}
-		else if(Alinabilirlik3==t&& !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying){
+		else if(Alinabilirlik3 && !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton3").animation.Play();
 			if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 		}
-		else if(Alinabilirlik4==t&& !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying){
+		else if(Alinabilirlik4 && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton4").animation.Play();
 			if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 		}
@@ -207,27 +205,27 @@ public class Kontrol17 : MonoBehaviour {
 		rigidbody.velocity=(Vector3.right * hiz);
 		}
 		if (bas.HitTest(ua.position)&&!duraklama)
-		if(Alinabilirlik1==t&&!GameObject.FindGameObjectWithTag("Buton").animation.isPlaying){
+		if(Alinabilirlik1 &&!GameObject.FindGameObjectWithTag("Buton").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton").animation.Play();
 			butonses();
 			bas.audio.Play();
 			if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 			
 		}
-		else if(Alinabilirlik2==t&&!GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying){
+		else if(Alinabilirlik2 &&!GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 			butonses();
 			bas.audio.Play();
 			if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 			
 		}
-		else if(Alinabilirlik3==t&&!GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying){
+		else if(Alinabilirlik3 &&!GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton3").animation.Play();
 			butonses();
 			bas.audio.Play();
 			if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 		}
-		else if(Alinabilirlik4==t&&!GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying){
+		else if(Alinabilirlik4 &&!GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton4").animation.Play();
 			butonses();
 			bas.audio.Play();
@@ -269,26 +267,26 @@ public class Kontrol17 : MonoBehaviour {
 	
 		// These buttons act on every frame a touch lies over them, with no Began check, so a held
 		// finger triggers the load right away.
-		if(GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(ua.position)&&duraklama==t){		
+		if(GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(ua.position)&&duraklama){		
 			Application.LoadLevel("gecis1617");
 		}
 		
-		if(GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(ua.position)&&duraklama==t){
+		if(GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(ua.position)&&duraklama){
 			PlayerPrefs.Save();
 			Application.LoadLevel("genelgecis");
 		}
 		
-		if(GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(ua.position)&& bolumbitti==t){
+		if(GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(ua.position)&& bolumbitti){
 			PlayerPrefs.Save();
 			Application.LoadLevel("gecis1718");
 		
 		}	
 		  
-		if(GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(ua.position)&& bolumbitti==t){
+		if(GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(ua.position)&& bolumbitti){
 		PlayerPrefs.Save();
 			Application.LoadLevel("bolumsec");
 		}	
-		if(GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(ua.position)&& bolumbitti==t){
+		if(GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(ua.position)&& bolumbitti){
 			Application.LoadLevel("gecis1617");
 		
 		}	
@@ -296,7 +294,7 @@ public class Kontrol17 : MonoBehaviour {
 		
 		// Resuming restores timeScale 1 and hides the menu; the on-screen controls are re-shown by
 		// the TusKapama block below within the same frame.
-		if(GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(ua.position)&&duraklama==t){
+		if(GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(ua.position)&&duraklama){
 			duraklama=false;
 			Time.timeScale = 1;
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled=false;
@@ -311,7 +309,7 @@ public class Kontrol17 : MonoBehaviour {
 
 		}
 		
-		if(TusKapama==t){
+		if(TusKapama){
 			sol.guiTexture.enabled = false;
 			sag.guiTexture.enabled = false;
 			asagi.guiTexture.enabled = false;
@@ -541,7 +539,6 @@ public class Kontrol17 : MonoBehaviour {
 /// finish with height 6.5 divisor.
 /// </summary>
 public void OnGUI () {
-bool t=true;
 GUI.skin = skin;
 skin.label.fontSize= Screen.height/20;
 
@@ -558,7 +555,7 @@ this.zamandk=dakika;
  
 // Invisible button over the pause menu's sound icon. It only turns music off: it destroys the
 // "Muzik" object and saves "kapali"; when music is already off it does nothing.
-if(duraklama==t){
+if(duraklama){
 	GUI.backgroundColor = Color.clear;
 		if (GUI.Button(new Rect(Screen.width/2.5f,Screen.height/3.02f,Screen.width/10.7f,Screen.height/6.7f),"")){
 		if(PlayerPrefs.GetString ("muzik")=="acik"){
@@ -579,7 +576,7 @@ if(duraklama==t){
 		
 if(!bolumbitti)
 GUI.Label(new Rect(Screen.width/1.135f ,Screen.height/17,(Screen.width/4),(Screen.height/2)) ,saat);
-else if(bolumbitti==t){
+else if(bolumbitti){
 	skin.label.fontSize= (int)(Screen.height/6.5f);
 		GUI.color=Color.yellow;
 	GUI.Label(new Rect(Screen.width/2.41f ,Screen.height/2,(Screen.width/4),(Screen.height/2)) ,saat);

@@ -98,7 +98,6 @@ public class Kontrol18 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool dd = true;
 		if (!bolumbitti)
 		{
 			StartCoroutine(MoveUpdate());
@@ -106,7 +105,7 @@ public class Kontrol18 : MonoBehaviour
 		// The bonus is written only when the completion count is exactly 1, which is the value
 		// saved by the first finish. batarya is not changed here, so repeated frames write the
 		// same sum. For example, batarya 10 and 3 stars store 13 each frame.
-		if (bolumbitti == dd && PlayerPrefs.GetInt("bolum18calismasayisi") == 1)
+		if (bolumbitti && PlayerPrefs.GetInt("bolum18calismasayisi") == 1)
 		{
 			PlayerPrefs.SetInt("batarya", batarya + yildizsayisi18);
 			PlayerPrefs.Save();
@@ -120,7 +119,6 @@ public class Kontrol18 : MonoBehaviour
 	public virtual IEnumerator MoveUpdate()
 	{
 		// The flags are compared against this true value throughout.
-		bool i = true;
 		if (rigidbody.velocity.x == 0)
 		{
 			if (rigidbody.velocity.z == 0)
@@ -132,7 +130,7 @@ public class Kontrol18 : MonoBehaviour
 					{
 						// P toggles the pause overlay. TusKapama records whether the overlay is
 						// showing, and timeScale 0 freezes physics and the scaled timer.
-						if (TusKapama == i)
+						if (TusKapama)
 						{
 							Time.timeScale = 1f;
 							GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
@@ -158,7 +156,7 @@ public class Kontrol18 : MonoBehaviour
 						}
 					}
 					// The on-screen controls are hidden exactly while the pause state is set.
-					if (TusKapama == i)
+					if (TusKapama)
 					{
 						sol.guiTexture.enabled = false;
 						sag.guiTexture.enabled = false;
@@ -208,7 +206,7 @@ public class Kontrol18 : MonoBehaviour
 										// in its trigger zone and its animation is not already
 										// playing. This stops one stay from adding several
 										// presses.
-										if (Alinabilirlik1 == i && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
+										if (Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 										{
 											GameObject.FindGameObjectWithTag("Buton").animation.Play();
 											// The exit in OnTriggerEnter needs this count to be
@@ -217,7 +215,7 @@ public class Kontrol18 : MonoBehaviour
 										}
 										else
 										{
-											if (Alinabilirlik2 == i && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
+											if (Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 												if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
@@ -228,7 +226,7 @@ public class Kontrol18 : MonoBehaviour
 												// push, then turns kinematic again so it stops. The
 												// wait uses scaled time, so pausing also delays the
 												// stop.
-												if (solaitilme == i)
+												if (solaitilme)
 												{
 													GameObject.Find("engel").rigidbody.isKinematic = false;
 													GameObject.Find("engel").rigidbody.velocity = Vector3.left * hiz;
@@ -237,7 +235,7 @@ public class Kontrol18 : MonoBehaviour
 												}
 												else
 												{
-													if (sagaitilme == i)
+													if (sagaitilme)
 													{
 														GameObject.Find("engel").rigidbody.isKinematic = false;
 														GameObject.Find("engel").rigidbody.velocity = Vector3.right * hiz;
@@ -246,7 +244,7 @@ public class Kontrol18 : MonoBehaviour
 													}
 													else
 													{
-														if (altaitilme == i)
+														if (altaitilme)
 														{
 															GameObject.Find("engel").rigidbody.isKinematic = false;
 															GameObject.Find("engel").rigidbody.velocity = Vector3.back * hiz;
@@ -258,14 +256,14 @@ public class Kontrol18 : MonoBehaviour
 															// This upward push has no wait and never restores
 															// isKinematic, so the obstacle stays non-kinematic
 															// afterwards.
-															if (usteitilme == i)
+															if (usteitilme)
 															{
 																GameObject.Find("engel").rigidbody.isKinematic = false;
 																GameObject.Find("engel").rigidbody.velocity = Vector3.forward * hiz;
 															}
 															else
 															{
-																if (solaitilme2 == i)
+																if (solaitilme2)
 																{
 																	GameObject.Find("engel2").rigidbody.isKinematic = false;
 																	GameObject.Find("engel2").rigidbody.velocity = Vector3.left * hiz;
@@ -274,7 +272,7 @@ public class Kontrol18 : MonoBehaviour
 																}
 																else
 																{
-																	if (sagaitilme2 == i)
+																	if (sagaitilme2)
 																	{
 																		GameObject.Find("engel2").rigidbody.isKinematic = false;
 																		GameObject.Find("engel2").rigidbody.velocity = Vector3.right * hiz;
@@ -332,7 +330,7 @@ public class Kontrol18 : MonoBehaviour
 								// only the pause state.
 								if (bas.HitTest(t.position) && !duraklama)
 								{
-									if (Alinabilirlik1 == i && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
+									if (Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 									{
 										GameObject.FindGameObjectWithTag("Buton").animation.Play();
 										butonses();
@@ -343,7 +341,7 @@ public class Kontrol18 : MonoBehaviour
 									}
 									else
 									{
-										if (Alinabilirlik2 == i && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
+										if (Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 										{
 											GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 											butonses();
@@ -352,7 +350,7 @@ public class Kontrol18 : MonoBehaviour
 										}
 										else
 										{
-											if (solaitilme == i)
+											if (solaitilme)
 											{
 												GameObject.Find("engel").rigidbody.isKinematic = false;
 												GameObject.Find("engel").rigidbody.velocity = Vector3.left * hiz;
@@ -361,7 +359,7 @@ public class Kontrol18 : MonoBehaviour
 											}
 											else
 											{
-												if (sagaitilme == i)
+												if (sagaitilme)
 												{
 													GameObject.Find("engel").rigidbody.isKinematic = false;
 													GameObject.Find("engel").rigidbody.velocity = Vector3.right * hiz;
@@ -370,7 +368,7 @@ public class Kontrol18 : MonoBehaviour
 												}
 												else
 												{
-													if (altaitilme == i)
+													if (altaitilme)
 													{
 														GameObject.Find("engel").rigidbody.isKinematic = false;
 														GameObject.Find("engel").rigidbody.velocity = Vector3.back * hiz;
@@ -379,7 +377,7 @@ public class Kontrol18 : MonoBehaviour
 													}
 													else
 													{
-														if (usteitilme == i)
+														if (usteitilme)
 														{
 															GameObject.Find("engel").rigidbody.isKinematic = false;
 															// This branch uses a fixed speed of 18 instead of
@@ -388,7 +386,7 @@ public class Kontrol18 : MonoBehaviour
 														}
 														else
 														{
-															if (solaitilme2 == i)
+															if (solaitilme2)
 															{
 																GameObject.Find("engel2").rigidbody.isKinematic = false;
 																GameObject.Find("engel2").rigidbody.velocity = Vector3.left * hiz;
@@ -397,7 +395,7 @@ public class Kontrol18 : MonoBehaviour
 															}
 															else
 															{
-																if (sagaitilme2 == i)
+																if (sagaitilme2)
 																{
 																	GameObject.Find("engel2").rigidbody.isKinematic = false;
 																	GameObject.Find("engel2").rigidbody.velocity = Vector3.right * hiz;
@@ -448,32 +446,32 @@ public class Kontrol18 : MonoBehaviour
 						}
 						// Restarting goes through a transition scene. Progress is not saved here,
 						// while the menu buttons save first.
-						if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(t.position) && duraklama == i)
+						if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(t.position) && duraklama)
 						{
 							Application.LoadLevel("gecis1718");
 						}
-						if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(t.position) && duraklama == i)
+						if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(t.position) && duraklama)
 						{
 							PlayerPrefs.Save();
 							Application.LoadLevel("genelgecis");
 						}
 						// These three buttons react only after the level has ended.
-						if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(t.position) && bolumbitti == i)
+						if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(t.position) && bolumbitti)
 						{
 							PlayerPrefs.Save();
 							Application.LoadLevel("gecis1819");
 						}
-						if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(t.position) && bolumbitti == i)
+						if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(t.position) && bolumbitti)
 						{
 							PlayerPrefs.Save();
 							Application.LoadLevel("bolumsec");
 						}
-						if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(t.position) && bolumbitti == i)
+						if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(t.position) && bolumbitti)
 						{
 							Application.LoadLevel("gecis1718");
 						}
 						// Resuming hides the overlay and both pause titles.
-						if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(t.position) && duraklama == i)
+						if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(t.position) && duraklama)
 						{
 							duraklama = false;
 							Time.timeScale = 1f;
@@ -487,7 +485,7 @@ public class Kontrol18 : MonoBehaviour
 							GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
 							TusKapama = false;
 						}
-						if (TusKapama == i)
+						if (TusKapama)
 						{
 							sol.guiTexture.enabled = false;
 							sag.guiTexture.enabled = false;
@@ -694,7 +692,6 @@ public class Kontrol18 : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool y = true;
 		GUI.skin = skin;
 		skin.label.fontSize = Screen.height / 20;
 		// For example, 75.4 s gives dk 1 and sn 15, shown as "01:15".
@@ -704,7 +701,7 @@ public class Kontrol18 : MonoBehaviour
 		string zamanstr = string.Format("{0:00}:{1:00}", dk, sn);
 		zaman = sn;
 		zamandk = dk;
-		if (duraklama == y)
+		if (duraklama)
 		{
 			GUI.backgroundColor = Color.clear;
 			// This invisible button over the sound icon only turns music off. Once it is off,
@@ -725,7 +722,7 @@ public class Kontrol18 : MonoBehaviour
 		}
 		else
 		{
-			if (bolumbitti == y)
+			if (bolumbitti)
 			{
 				// The end screen shows the final time enlarged, next to invisible buttons for the
 				// level menu, restart and the next level.

@@ -816,7 +816,6 @@ public class Kontrol20 : MonoBehaviour
 
     public void OnGUI()
     {
-        bool dogru = true;
         
         GUI.skin = skin;
 
@@ -837,7 +836,7 @@ public class Kontrol20 : MonoBehaviour
 
         // While paused, a clear button over the music icon turns music off and destroys the
         // "Muzik" object. It does nothing when music is already off.
-        if (duraklama == dogru)
+        if (duraklama)
         {
             GUI.backgroundColor = Color.clear;
 
@@ -868,7 +867,7 @@ public class Kontrol20 : MonoBehaviour
             
         }
 
-        else if (bolumbitti == dogru)
+        else if (bolumbitti)
         {
             // These invisible GUI buttons cover the end-screen icons, so they work with a mouse as
             // well as through the touch tests.

@@ -61,7 +61,6 @@ public class Kontrol3 : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		bool t = true;
 
 		if (!bolumbitti)
 			MoveUpdate();
@@ -69,7 +68,7 @@ public class Kontrol3 : MonoBehaviour
 		// Runs every frame after the finish, but the payout only happens while the stored run
 		// count is exactly 1, and it always writes from the batarya read in Start, so repeats do
 		// not stack.
-		if (bolumbitti == t)
+		if (bolumbitti)
 			if (PlayerPrefs.GetInt("bolum3calismasayisi") == 1)
 			{
 				PlayerPrefs.SetInt("batarya", batarya + yildizsayisi3);
@@ -79,7 +78,6 @@ public class Kontrol3 : MonoBehaviour
 	
 	void MoveUpdate()
 	{
-		bool t = true;
 		// Input is read only while the ball is at rest on x and z, so a move cannot be redirected
 		// mid-slide.
 		if (rigidbody.velocity.x == 0)
@@ -88,7 +86,7 @@ public class Kontrol3 : MonoBehaviour
 			{
 					// Each P press toggles pause; TusKapama records whether the menu is open.
 					if (Input.GetKeyDown(KeyCode.P))
-						if (TusKapama == t)
+						if (TusKapama)
 					{
 						Time.timeScale = 1;
 						GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
@@ -112,7 +110,7 @@ public class Kontrol3 : MonoBehaviour
 						GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = true;
 						TusKapama = true;
 					}
-					if (TusKapama == t)
+					if (TusKapama)
 					{
 						sol.guiTexture.enabled = false;
 						sag.guiTexture.enabled = false;
@@ -160,7 +158,7 @@ public class Kontrol3 : MonoBehaviour
 						
 						else
 							if (Input.GetKeyDown(KeyCode.Space))
-								if (Alinabilirlik1 == t)
+								if (Alinabilirlik1)
 									if (!GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 										{
 											GameObject.FindGameObjectWithTag("Buton").animation.Play();
@@ -201,7 +199,7 @@ public class Kontrol3 : MonoBehaviour
 							
 									if (bas.HitTest(touches[i].position))
 										if (!duraklama)
-											if (Alinabilirlik1 == t)
+											if (Alinabilirlik1)
 											if (!GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton").animation.Play();
@@ -243,31 +241,31 @@ public class Kontrol3 : MonoBehaviour
 							// Retry and menu buttons only react while paused; the end-of-level
 							// buttons below only react after finishing.
 							if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touches[i].position))
-								if (duraklama == t)
+								if (duraklama)
 								Application.LoadLevel("gecis23");
 							if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touches[i].position))
-								if (duraklama == t)
+								if (duraklama)
 							{
 								PlayerPrefs.Save();
 								Application.LoadLevel("genelgecis");
 							}
 							if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touches[i].position))
-								if (bolumbitti == t)
+								if (bolumbitti)
 							{
 								PlayerPrefs.Save();
 								Application.LoadLevel("gecis34");
 							}
 							if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touches[i].position))
-								if (bolumbitti == t)
+								if (bolumbitti)
 							{
 								PlayerPrefs.Save();
 								Application.LoadLevel("bolumsec");
 							}
 							if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touches[i].position))
-								if (bolumbitti == t)
+								if (bolumbitti)
 								Application.LoadLevel("gecis23");
 							if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touches[i].position))
-								if (duraklama == t)
+								if (duraklama)
 									{
 									durakla.audio.Play();
 									duraklama = false;
@@ -287,7 +285,7 @@ public class Kontrol3 : MonoBehaviour
 								}
 							// Movement controls are hidden whenever the pause menu is shown, and
 							// shown again when it closes.
-							if (TusKapama == t)
+							if (TusKapama)
 							{
 								sol.guiTexture.enabled = false;
 								sag.guiTexture.enabled = false;
@@ -418,7 +416,6 @@ public class Kontrol3 : MonoBehaviour
 	
 	void OnGUI()
 	{
-		bool t = true;
 		GUI.skin = skin;
 		// Font size scales with screen height: a 1080 px screen gives 54.
 		skin.label.fontSize = Screen.height / 20;
@@ -433,7 +430,7 @@ public class Kontrol3 : MonoBehaviour
 		zaman = seconds;
 		zamandk = minutes;
 		
-		if (duraklama == t)
+		if (duraklama)
 		{
 			GUI.backgroundColor = Color.clear;
 			// An invisible button over the music icon; it only turns music off and destroys the
@@ -452,7 +449,7 @@ public class Kontrol3 : MonoBehaviour
 		if (!bolumbitti)
 			GUI.Label(new Rect(Screen.width / 1.135f, (Screen.height / 17), (Screen.width / 4), (Screen.height / 2)), timeText);
 		else
-			if (bolumbitti == t)
+			if (bolumbitti)
 		{
 			skin.label.fontSize = (int)(Screen.height / 6.5f);
 			GUI.color = Color.yellow;

@@ -87,11 +87,10 @@ public class Kontrol4 : MonoBehaviour {
 	/// </summary>
 	void Update () 
 	{
-		bool deger=true;
 		if(bolumbitti ==  false)
 			MoveUpdate();
 
-		if(bolumbitti == deger && PlayerPrefs.GetInt("bolum4calismasayisi") == 1)
+		if(bolumbitti && PlayerPrefs.GetInt("bolum4calismasayisi") == 1)
 		{
 			PlayerPrefs.SetInt("batarya",batarya+yildizsayisi4);
 			PlayerPrefs.Save(); 
@@ -100,7 +99,6 @@ public class Kontrol4 : MonoBehaviour {
 	
 	void MoveUpdate () 
 	{
-		bool deger=true;
 		// Input is accepted only while the block is fully stopped on x and z. A slide therefore
 		// runs until a collision ends it, and the block cannot be steered mid-move.
 		if(rigidbody.velocity.x == 0)
@@ -114,7 +112,7 @@ public class Kontrol4 : MonoBehaviour {
 				// then decides whether the on-screen controls are hidden.
 				if(Input.GetKeyDown(KeyCode.P))
 				{
-					if(TusKapama == deger)
+					if(TusKapama)
 					{
 						Time.timeScale = 1;
 						GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
@@ -139,7 +137,7 @@ public class Kontrol4 : MonoBehaviour {
 						TusKapama=true;
 					}
 					
-					if(TusKapama == deger)
+					if(TusKapama)
 					{	
 						sol.guiTexture.enabled = false;
 						sag.guiTexture.enabled = false;
@@ -185,12 +183,12 @@ public class Kontrol4 : MonoBehaviour {
 				}
 				else if (Input.GetKeyDown(KeyCode.Space))
 				{
-					if(Alinabilirlik1==deger && GameObject.FindGameObjectWithTag("Buton").animation.isPlaying==false)
+					if(Alinabilirlik1 && GameObject.FindGameObjectWithTag("Buton").animation.isPlaying==false)
 					{
 						GameObject.FindGameObjectWithTag("Buton").animation.Play();
 						if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 					}
-					if(Alinabilirlik2==deger && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying==false)
+					if(Alinabilirlik2 && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying==false)
 					{
 						GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 						if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
@@ -235,14 +233,14 @@ public class Kontrol4 : MonoBehaviour {
 						if(bas.HitTest(touch.position)&&duraklama==false)
 						{
 							
-							if(Alinabilirlik1==deger && GameObject.FindGameObjectWithTag("Buton").animation.isPlaying==false)
+							if(Alinabilirlik1 && GameObject.FindGameObjectWithTag("Buton").animation.isPlaying==false)
 							{
 								GameObject.FindGameObjectWithTag("Buton").animation.Play();
 								butonses();
 								bas.audio.Play();
 								if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 							}
-							if(Alinabilirlik2==deger && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying==false)
+							if(Alinabilirlik2 && GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying==false)
 							{
 								GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 								butonses();
@@ -284,36 +282,36 @@ public class Kontrol4 : MonoBehaviour {
 					}
 					// The restart and menu buttons work only while paused. The next, menu and
 					// replay buttons work only after the level is finished.
-					if(GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touch.position) && duraklama == deger)
+					if(GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touch.position) && duraklama)
 					{
 						// Restart goes through a transition scene, which then loads this level
 						// again.
 						Application.LoadLevel("gecis34");
 					}
-					if(GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touch.position) && duraklama == deger)
+					if(GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touch.position) && duraklama)
 					{
 						PlayerPrefs.Save();
 						Application.LoadLevel("genelgecis");			
 					}
-					if(GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touch.position) && bolumbitti == deger)
+					if(GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touch.position) && bolumbitti)
 					{
 						PlayerPrefs.Save();
 						Application.LoadLevel("gecis45");
 					}
 					
-					if(GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touch.position) && bolumbitti == deger)
+					if(GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touch.position) && bolumbitti)
 					{
 						PlayerPrefs.Save();
 						Application.LoadLevel("bolumsec");
 					}
 					
-					if(GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touch.position) && bolumbitti == deger)
+					if(GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touch.position) && bolumbitti)
 					{
 						Application.LoadLevel("gecis34");
 					}
 					
 					
-					if(GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touch.position) && duraklama == deger)
+					if(GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touch.position) && duraklama)
 					{
 						durakla.audio.Play();
 						duraklama = false;
@@ -331,7 +329,7 @@ public class Kontrol4 : MonoBehaviour {
 						else	
 							GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled  = false;
 					}
-					if(TusKapama == deger)
+					if(TusKapama)
 					{	
 						sol.guiTexture.enabled = false;
 						sag.guiTexture.enabled = false;
@@ -477,7 +475,6 @@ public class Kontrol4 : MonoBehaviour {
 	/// </summary>
 	void OnGUI ()
 	{
-		bool deger = true;
 		GUI.skin = skin;
 		skin.label.fontSize = Screen.height / 20;
 		// The timer uses Time.time, which still advances while paused, so paused time counts
@@ -493,7 +490,7 @@ public class Kontrol4 : MonoBehaviour {
 		zaman = saniye;
 		zamandk = dakika;
 		
-		if(duraklama == deger)
+		if(duraklama)
 		{
 			GUI.backgroundColor = Color.clear;
 			// This invisible button over the music icon only turns music off, and it destroys the
@@ -512,7 +509,7 @@ public class Kontrol4 : MonoBehaviour {
 		}
 		if(bolumbitti == false)
 			GUI.Label(new Rect(Screen.width/1.135f,Screen.height/17,Screen.width/4,Screen.height /2), timeString);
-		else if(bolumbitti == deger)
+		else if(bolumbitti)
 		{
 			skin.label.fontSize = (int)(Screen.height/6.5f);
 			GUI.color=Color.yellow;

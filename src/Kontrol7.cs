@@ -71,11 +71,10 @@ public class Kontrol7 : MonoBehaviour {
 	/// growing each frame.
 	/// </summary>
 	public virtual void  Update (){
-		bool doubl=true;
 		if (bolumbitti==false) {
 			MoveUpdate();
 		}
-		if (bolumbitti==doubl && PlayerPrefs.GetInt("bolum7calismasayisi")==1)
+		if (bolumbitti && PlayerPrefs.GetInt("bolum7calismasayisi")==1)
 		{
 			PlayerPrefs.SetInt("batarya",batarya+yildizsayisi7);
 			PlayerPrefs.Save();
@@ -83,7 +82,6 @@ public class Kontrol7 : MonoBehaviour {
 	}
 	public virtual void MoveUpdate ()
 	{
-		bool doub=true;
 		int i;
 		// Input is read only while the ball is at rest on x and z, so a new direction cannot be
 		// given mid-roll. Touch input checks this again inside the loop.
@@ -118,7 +116,7 @@ public class Kontrol7 : MonoBehaviour {
 					TusKapama=true;
 				}
 			// While paused (TusKapama true), the on-screen arrows and the pause button are hidden.
-			if (TusKapama==doub)
+			if (TusKapama)
 			{
 				sol.guiTexture.enabled=false;
 				sag.guiTexture.enabled=false;
@@ -150,26 +148,26 @@ public class Kontrol7 : MonoBehaviour {
 			{	
 				// Each switch flag is checked on its own, so one press triggers every switch the
 				// ball is standing on. An animation that is still playing blocks a repeat count.
-				if (Alinabilirlik1==doub)
+				if (Alinabilirlik1)
 					if (!GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 					{
 						GameObject.FindGameObjectWithTag("Buton").animation.Play();
 						if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 					}
-				if (Alinabilirlik2==doub)
+				if (Alinabilirlik2)
 					if (!GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 					{
 						GameObject.FindGameObjectWithTag("Buton2").animation.Play();
 						if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }	
 					}
-				if (Alinabilirlik3==doub)
+				if (Alinabilirlik3)
 					if (!GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
 					{
 						GameObject.FindGameObjectWithTag("Buton3").animation.Play();
 						if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 					}
 						
-				if (Alinabilirlik4==doub)
+				if (Alinabilirlik4)
 					if (!GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
 					{
 						GameObject.FindGameObjectWithTag("Buton4").animation.Play();
@@ -201,7 +199,7 @@ public class Kontrol7 : MonoBehaviour {
 						this.rigidbody.velocity=Vector3.right*hiz;
 					if (bas.HitTest (touches [i].position) && duraklama==false) 
 					{
-						if (Alinabilirlik1==doub)
+						if (Alinabilirlik1)
 							if (!GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 							{
 								GameObject.FindGameObjectWithTag("Buton").animation.Play();
@@ -209,7 +207,7 @@ public class Kontrol7 : MonoBehaviour {
 								bas.audio.Play();
 								if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 							}
-						if (Alinabilirlik2==doub)
+						if (Alinabilirlik2)
 							if (!GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 							{
 								GameObject.FindGameObjectWithTag("Buton2").animation.Play();
@@ -217,7 +215,7 @@ public class Kontrol7 : MonoBehaviour {
 								bas.audio.Play();
 								if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }	
 							}
-						if (Alinabilirlik3==doub)
+						if (Alinabilirlik3)
 							if (!GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
 							{
 								GameObject.FindGameObjectWithTag("Buton3").animation.Play();
@@ -226,7 +224,7 @@ public class Kontrol7 : MonoBehaviour {
 								if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 							}
 								
-						if (Alinabilirlik4==doub)
+						if (Alinabilirlik4)
 							if (!GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
 							{
 								GameObject.FindGameObjectWithTag("Buton4").animation.Play();
@@ -270,27 +268,27 @@ public class Kontrol7 : MonoBehaviour {
 					TusKapama=true;
 				}
 				// gecis67 is the transition scene that reloads this level.
-				if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touches[i].position) && duraklama==doub)
+				if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touches[i].position) && duraklama)
 					Application.LoadLevel("gecis67");
-				if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touches[i].position) && duraklama==doub)
+				if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touches[i].position) && duraklama)
 				{
 					PlayerPrefs.Save();
 					Application.LoadLevel("genelgecis");
 				}
 				// The end-screen buttons respond only after the level is finished.
-				if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touches[i].position) && bolumbitti==doub)
+				if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touches[i].position) && bolumbitti)
 				{
 					PlayerPrefs.Save();
 					Application.LoadLevel("gecis78");
 				}
-				if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touches[i].position) && bolumbitti==doub)
+				if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touches[i].position) && bolumbitti)
 				{
 					PlayerPrefs.Save();
 					Application.LoadLevel("bolumsec");
 				}
-				if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touches[i].position) && bolumbitti==doub)
+				if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touches[i].position) && bolumbitti)
 					Application.LoadLevel("gecis67");
-				if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touches[i].position) && duraklama==doub) 
+				if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touches[i].position) && duraklama) 
 				{
 					durakla.audio.Play();
 					duraklama=false;
@@ -312,7 +310,7 @@ public class Kontrol7 : MonoBehaviour {
 						GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled=false;
 					}
 				}
-				if (TusKapama==doub)
+				if (TusKapama)
 				{
 					sol.guiTexture.enabled=false;
 					sag.guiTexture.enabled=false;
@@ -476,7 +474,6 @@ public class Kontrol7 : MonoBehaviour {
 	/// </summary>
 	public virtual void OnGUI ()
 	{
-		bool doub=true;
 		GUI.skin = skin;
 		skin.label.fontSize = Screen.height / 20;
 		
@@ -494,7 +491,7 @@ public class Kontrol7 : MonoBehaviour {
 		// zamandk to be 0.
 		zaman=sn;
 		zamandk=min;
-		if (duraklama==doub)
+		if (duraklama)
 		{
 			GUI.backgroundColor = Color.clear;	
 			// This is an invisible button over the music icon. It can only turn music off: it
@@ -514,7 +511,7 @@ public class Kontrol7 : MonoBehaviour {
 		if (!bolumbitti)
 			GUI.Label(new Rect(Screen.width/1.135f, 1*Screen.height/17, Screen.width/4, Screen.height/2), zaman1);
 		else 
-		if (bolumbitti==doub)
+		if (bolumbitti)
 		{
 			// The finished time is drawn large in yellow in the middle of the end screen.
 			skin.label.fontSize = (int)(Screen.height / 6.5f);

@@ -64,7 +64,6 @@ public class Kontrol8 : MonoBehaviour
 	}
 	void Update ()
 	{
-		bool bolumbitti=true;
 		// All input stops once the level is finished.
 		if(!Kontrol8.bolumbitti)
 		{
@@ -73,7 +72,7 @@ public class Kontrol8 : MonoBehaviour
 		// This holds on every frame after the finish on the first completion only. It writes the
 		// same sum each time because batarya is read once in Start, so the reward is counted once
 		// rather than added up per frame.
-		if(Kontrol8.bolumbitti==bolumbitti && PlayerPrefs.GetInt("bolum8calismasayisi")==1)
+		if(Kontrol8.bolumbitti && PlayerPrefs.GetInt("bolum8calismasayisi")==1)
 		{
 		PlayerPrefs.SetInt("batarya",batarya+Kontrol8.yildizsayisi8);
 		PlayerPrefs.Save();
@@ -84,7 +83,6 @@ public class Kontrol8 : MonoBehaviour
  	public void MoveUpdate()
 	{
 		
-		 bool bolumbitti=true;
 		
     	// Input is taken only while the piece is at rest on X and Z, so a slide cannot be steered
     	// until it stops.
@@ -166,7 +164,7 @@ public class Kontrol8 : MonoBehaviour
 	 	   // Alinabilirlik1 is true only while the piece is inside the first switch trigger. The
 	 	   // isPlaying check stops a repeated press from counting again while the switch animation
 	 	   // runs.
-	 	   if(Kontrol8.Alinabilirlik1==bolumbitti && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
+	 	   if(Kontrol8.Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 		   {
 		   GameObject.FindGameObjectWithTag("Buton").animation.Play();
 		   // The count stops at 2, and 2 opens the door. Each switch counts once, so pressing the
@@ -178,7 +176,7 @@ public class Kontrol8 : MonoBehaviour
 		   Kontrol8.dugmesayisi=2;
 		   }
 		   }
-		   else if(Kontrol8.Alinabilirlik2==bolumbitti && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
+		   else if(Kontrol8.Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 		   {
 		   GameObject.FindGameObjectWithTag("Buton2").animation.Play();			
 		   if(!basildi[2]){ basildi[2]=true;
@@ -222,7 +220,7 @@ public class Kontrol8 : MonoBehaviour
 		 // The nested if binds to this HitTest, so the switch logic runs only when bas is touched.
 		 // If both switch triggers are active, the first switch takes priority.
 		 if(bas.HitTest(myTouches[i].position) && !duraklama)
-		   if(Kontrol8.Alinabilirlik1==bolumbitti && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
+		   if(Kontrol8.Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
 		   {
 		   GameObject.FindGameObjectWithTag("Buton").animation.Play();
 		   butonses();
@@ -234,7 +232,7 @@ public class Kontrol8 : MonoBehaviour
 		   Kontrol8.dugmesayisi=2;
 		   }
 		   }
-		   else if(Kontrol8.Alinabilirlik2==bolumbitti && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
+		   else if(Kontrol8.Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
 		   {
 		   GameObject.FindGameObjectWithTag("Buton2").animation.Play();				
 		   butonses();
@@ -281,40 +279,40 @@ public class Kontrol8 : MonoBehaviour
 				
 				
 		//tekrarla butonu
-		if(GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(myTouches[i].position) && duraklama==bolumbitti)
+		if(GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(myTouches[i].position) && duraklama)
 				{
 				 // The scene loaded here, gecis78, shows a transition and then reloads this level.
 				 Application.LoadLevel("gecis78");
 				}
 		//ana menü butonu
-		 if(GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(myTouches[i].position) && duraklama==bolumbitti)
+		 if(GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(myTouches[i].position) && duraklama)
 				{
 				   PlayerPrefs.Save();
 			       Application.LoadLevel("genelgecis");
 				}
 		
 		//ileri butonu
-		 if(GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(myTouches[i].position) && Kontrol8.bolumbitti==bolumbitti)
+		 if(GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(myTouches[i].position) && Kontrol8.bolumbitti)
 				{
 				   PlayerPrefs.Save();
 				   Application.LoadLevel("gecis89");
 				}
 				
 		//menü butonu
-		 if(GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(myTouches[i].position) && Kontrol8.bolumbitti==bolumbitti)
+		 if(GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(myTouches[i].position) && Kontrol8.bolumbitti)
 				{
 				   PlayerPrefs.Save();
 			       Application.LoadLevel("bolumsec");
 				}
 		
 		//tekrar butonu
-		 if(GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(myTouches[i].position) && Kontrol8.bolumbitti==bolumbitti)
+		 if(GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(myTouches[i].position) && Kontrol8.bolumbitti)
 				{
 			       Application.LoadLevel("gecis78");
 				}
 		
 			//devam et butonu
-				if(GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(myTouches[i].position) && duraklama==bolumbitti)
+				if(GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(myTouches[i].position) && duraklama)
 				{
 				 durakla.audio.Play();
 			     duraklama=false;
@@ -509,7 +507,6 @@ public class Kontrol8 : MonoBehaviour
 	
 	public void OnGUI()
 	{
-		bool bolumbitti=true;
 		GUI.skin = skin;
 		skin.label.fontSize = Screen.height/20;
 		// Elapsed time is measured from Start using Time.time. For example, t = 83.4 gives 01:23,
@@ -541,7 +538,7 @@ public class Kontrol8 : MonoBehaviour
 		}
 		if(!Kontrol8.bolumbitti)
 		GUI.Label(new Rect(Screen.width/(float)(1.135),Screen.height/17, Screen.width/4, Screen.height/2), time);
-		else if(Kontrol8.bolumbitti==bolumbitti)
+		else if(Kontrol8.bolumbitti)
 		{	
 		skin.label.fontSize = (int)(Screen.height/(float)(6.5));
 		GUI.color=Color.yellow;

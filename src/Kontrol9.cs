@@ -82,14 +82,13 @@ public class Kontrol9 : MonoBehaviour {
 	// Update is called once per frame
 	public void Update()
 	{
-		bool a = true;
 		if (!bolumbitti){
 			MoveUpdate();
 		}
 		// While the level stays finished, this runs every frame and writes the same sum each time.
 		// Only the first completion adds stars, because the run count saved at the exit is 1 only
 		// then.
-		if (bolumbitti == a && PlayerPrefs.GetInt ("bolum9calismasayisi") == 1) {
+		if (bolumbitti && PlayerPrefs.GetInt ("bolum9calismasayisi") == 1) {
 			PlayerPrefs.SetInt ("batarya", batarya + Kontrol9.yildizsayisi9);
 			PlayerPrefs.Save ();
 		}
@@ -98,7 +97,6 @@ public class Kontrol9 : MonoBehaviour {
 	
 	public void MoveUpdate()
 	{
-		bool bas_basilma=true;
 		// Input is read only while the piece is at rest on x and z, so a new direction can never
 		// be given in mid-roll.
 		if (rigidbody.velocity.x == 0)	if (rigidbody.velocity.z == 0 )if(Application.platform != RuntimePlatform.Android){
@@ -464,7 +462,6 @@ else
 	/// </summary>
 	public void OnGUI()
 	{
-		bool aa = true;
 		GUI.skin = skin;
 		skin.label.fontSize = Screen.height/20;
 		float t = Time.time - bolumbaslangici;
@@ -479,7 +476,7 @@ else
 		// run scores one star.
 		zaman = saniye;
 		zamandk = dakika;
-		if (duraklama == aa)
+		if (duraklama)
 		{
 			GUI.backgroundColor = Color.clear;
 			// Transparent button over the music icon. It only turns music off and destroys the
@@ -499,7 +496,7 @@ else
 		
 		if(!bolumbitti)
 			GUI.Label(new Rect(Screen.width/1.135f,Screen.height/17,Screen.width/4,Screen.height/2),sayac);
-		else if (bolumbitti == aa) {
+		else if (bolumbitti) {
 			// On the end screen the same timer text is drawn larger in yellow near the center.
 			skin.label.fontSize = (int)(Screen.height / 6.5f);
 			GUI.color=Color.yellow;

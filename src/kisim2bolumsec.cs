@@ -548,9 +548,6 @@ public virtual void  bolum10 ()
 public virtual void  OnGUI ()
 {
 
-	// Always true, so each test below reduces to whether the flag itself is set.
-	bool evet = true;
-	
 	GUI.skin = skin;
 	// A clear background makes the buttons invisible. The GUITexture art underneath is what the
 	// player sees.
@@ -559,32 +556,32 @@ public virtual void  OnGUI ()
 	// The && short-circuits, so a locked level's button is never drawn and cannot be pressed.
 	// Sizes are fractions of the screen. On 1280x720 this is x = 1280 / 5.165 ≈ 247.8, y = 720 /
 	// 4.455 ≈ 161.6, width = 1280 / 11.5 ≈ 111.3, height = 720 / 6 = 120.
-	if ((bolum11acik == evet) && (GUI.Button(new Rect((Screen.width /5.165f),(Screen.height /4.455f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
+	if (bolum11acik && (GUI.Button(new Rect((Screen.width /5.165f),(Screen.height /4.455f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
 		
 		// Loads the transition scene named for levels 10 to 11 rather than the level itself.
 		Application.LoadLevel("gecis1011");
 		}
 	// Same row and size. Only the x divisor changes per column: 5.165, 3.09, 2.21, 1.715, 1.403.
 	// On a 1280-wide screen that gives x ≈ 248, 414, 579, 746 and 912.
-	if ((bolum12acik == evet) && (GUI.Button(new Rect((Screen.width /3.09f),(Screen.height /4.455f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
+	if (bolum12acik && (GUI.Button(new Rect((Screen.width /3.09f),(Screen.height /4.455f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
 		
 		Application.LoadLevel("gecis1112");
 		}
 	
 	// Third column of the first row.
-	if ((bolum13acik == evet) && (GUI.Button(new Rect((Screen.width /2.21f),(Screen.height /4.455f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
+	if (bolum13acik && (GUI.Button(new Rect((Screen.width /2.21f),(Screen.height /4.455f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
 		
 		Application.LoadLevel("gecis1213");
 		}
 	
 	// Fourth column of the first row.
-	if ((bolum14acik == evet) && (GUI.Button(new Rect((Screen.width /1.715f),(Screen.height /4.455f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
+	if (bolum14acik && (GUI.Button(new Rect((Screen.width /1.715f),(Screen.height /4.455f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
 		
 		Application.LoadLevel("gecis1314");
 		}
 	
 	// Fifth and last column of the first row.
-	if ((bolum15acik == evet) && (GUI.Button(new Rect((Screen.width /1.403f),(Screen.height /4.455f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
+	if (bolum15acik && (GUI.Button(new Rect((Screen.width /1.403f),(Screen.height /4.455f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
 		
 		Application.LoadLevel("gecis1415");
 		}
@@ -592,29 +589,29 @@ public virtual void  OnGUI ()
 	
 	//SATIR2
 	
-	if ((bolum16acik == evet) &&(GUI.Button(new Rect((Screen.width /5.165f),(Screen.height /2.2f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
+	if (bolum16acik &&(GUI.Button(new Rect((Screen.width /5.165f),(Screen.height /2.2f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
 		// The second row uses y = Screen.height / 2.2, e.g. 720 / 2.2 ≈ 327.3. That is about 166
 		// pixels below the first row, so the 120-pixel-high buttons do not overlap.
 		Application.LoadLevel("gecis1516");
 		}
 	
 	// Second column of the second row.
-	if ((bolum17acik == evet) && (GUI.Button(new Rect((Screen.width /3.09f),(Screen.height /2.2f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
+	if (bolum17acik && (GUI.Button(new Rect((Screen.width /3.09f),(Screen.height /2.2f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
 		Application.LoadLevel("gecis1617");
 		}
 	
 	// Third column of the second row.
-	if ((bolum18acik == evet) && (GUI.Button(new Rect((Screen.width /2.21f),(Screen.height /2.2f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
+	if (bolum18acik && (GUI.Button(new Rect((Screen.width /2.21f),(Screen.height /2.2f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
 		Application.LoadLevel("gecis1718");
 		}
 	
 	// Fourth column of the second row.
-	if ((bolum19acik == evet) && (GUI.Button(new Rect((Screen.width /1.715f),(Screen.height /2.2f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
+	if (bolum19acik && (GUI.Button(new Rect((Screen.width /1.715f),(Screen.height /2.2f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
 		Application.LoadLevel("gecis1819");
 		}
 	
 	// Fifth and last column of the second row.
-	if ((bolum20acik == evet) && (GUI.Button(new Rect((Screen.width /1.403f),(Screen.height /2.2f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
+	if (bolum20acik && (GUI.Button(new Rect((Screen.width /1.403f),(Screen.height /2.2f),(Screen.width/11.5f),(Screen.height/6)), string.Empty))){
 		Application.LoadLevel("gecis1920");
 		}
 

@@ -84,11 +84,10 @@ public class Kontrol15 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		 bool x = true;
 		// Move the controller
 		if (!bolumbitti)
 			MoveUpdate();
-		if (bolumbitti == x && PlayerPrefs.GetInt("bolum15calismasayisi") == 1)
+		if (bolumbitti && PlayerPrefs.GetInt("bolum15calismasayisi") == 1)
 		{
 			PlayerPrefs.SetInt("batarya", batarya + yildizsayisi15);
 			PlayerPrefs.Save();
@@ -97,7 +96,6 @@ public class Kontrol15 : MonoBehaviour
  
 	public virtual void MoveUpdate()
 	{
-		 bool x = true;
  		 		Touch[] touches;
  		if (GetComponent<Rigidbody>().velocity.x == 0)
 			if (GetComponent<Rigidbody>().velocity.z == 0)
@@ -105,7 +103,7 @@ public class Kontrol15 : MonoBehaviour
 				{
  
 					if (Input.GetKeyDown(KeyCode.P))
-						if (TusKapama == x)
+						if (TusKapama)
 						{
 							Time.timeScale = 1.0f;
 							GameObject.FindGameObjectWithTag("MenuArkasi").GetComponent<Renderer>().enabled = false;
@@ -130,7 +128,7 @@ public class Kontrol15 : MonoBehaviour
 							TusKapama = true;
 						}
  
-					if (TusKapama == x)
+					if (TusKapama)
 					{
 						sol.enabled = false;
 						sag.enabled = false;
@@ -167,37 +165,37 @@ public class Kontrol15 : MonoBehaviour
 									{
  
  
-										if (Alinabilirlik1 == x)
+										if (Alinabilirlik1)
 											if (!GameObject.FindGameObjectWithTag("Buton").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton").GetComponent<Animation>().Play();
 												if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
 											}
-										if (Alinabilirlik2 == x)
+										if (Alinabilirlik2)
 											if (!GameObject.FindGameObjectWithTag("Buton2").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton2").GetComponent<Animation>().Play();
 												if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 											}
-										if (Alinabilirlik3 == x)
+										if (Alinabilirlik3)
 											if (!GameObject.FindGameObjectWithTag("Buton3").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton3").GetComponent<Animation>().Play();
 												if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 											}
-										if (Alinabilirlik4 == x)
+										if (Alinabilirlik4)
 											if (!GameObject.FindGameObjectWithTag("Buton4").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton4").GetComponent<Animation>().Play();
 												if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 											}
-										if (Alinabilirlik5 == x)
+										if (Alinabilirlik5)
 											if (!GameObject.FindGameObjectWithTag("Buton5").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton5").GetComponent<Animation>().Play();
 												if(!basildi[5]){ basildi[5]=true; dugmesayisi++; }
 											}
-										if (Alinabilirlik6 == x)
+										if (Alinabilirlik6)
 											if (!GameObject.FindGameObjectWithTag("Buton6").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton6").GetComponent<Animation>().Play();
@@ -239,7 +237,7 @@ public class Kontrol15 : MonoBehaviour
  
  
  
-										if (Alinabilirlik1 == x)
+										if (Alinabilirlik1)
 											if (!GameObject.FindGameObjectWithTag("Buton").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton").GetComponent<Animation>().Play();
@@ -248,7 +246,7 @@ public class Kontrol15 : MonoBehaviour
 												if(!basildi[1]){ basildi[1]=true; dugmesayisi++; }
  
 											}
-										if (Alinabilirlik2 == x)
+										if (Alinabilirlik2)
 											if (!GameObject.FindGameObjectWithTag("Buton2").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton2").GetComponent<Animation>().Play();
@@ -256,7 +254,7 @@ public class Kontrol15 : MonoBehaviour
 												bas.GetComponent<AudioSource>().Play();
 												if(!basildi[2]){ basildi[2]=true; dugmesayisi++; }
 											}
-										if (Alinabilirlik3 == x)
+										if (Alinabilirlik3)
 											if (!GameObject.FindGameObjectWithTag("Buton3").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton3").GetComponent<Animation>().Play();
@@ -264,7 +262,7 @@ public class Kontrol15 : MonoBehaviour
 												bas.GetComponent<AudioSource>().Play();
 												if(!basildi[3]){ basildi[3]=true; dugmesayisi++; }
 											}
-										if (Alinabilirlik4 == x)
+										if (Alinabilirlik4)
 											if (!GameObject.FindGameObjectWithTag("Buton4").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton4").GetComponent<Animation>().Play();
@@ -272,7 +270,7 @@ public class Kontrol15 : MonoBehaviour
 												bas.GetComponent<AudioSource>().Play();
 												if(!basildi[4]){ basildi[4]=true; dugmesayisi++; }
 											}
-										if (Alinabilirlik5 == x)
+										if (Alinabilirlik5)
 											if (!GameObject.FindGameObjectWithTag("Buton5").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton5").GetComponent<Animation>().Play();
@@ -280,7 +278,7 @@ public class Kontrol15 : MonoBehaviour
 												bas.GetComponent<AudioSource>().Play();
 												if(!basildi[5]){ basildi[5]=true; dugmesayisi++; }
 											}
-										if (Alinabilirlik6 == x)
+										if (Alinabilirlik6)
 											if (!GameObject.FindGameObjectWithTag("Buton6").GetComponent<Animation>().isPlaying)
 											{
 												GameObject.FindGameObjectWithTag("Buton6").GetComponent<Animation>().Play();
@@ -321,37 +319,37 @@ public class Kontrol15 : MonoBehaviour
 							}
  
 						if (GameObject.FindGameObjectWithTag("Tekrarla").GetComponent<GUITexture>().HitTest(touches[i].position))
-							if (duraklama == x)
+							if (duraklama)
 								Application.LoadLevel ("gecis1415");
  
 						if (GameObject.FindGameObjectWithTag("MenuButon").GetComponent<GUITexture>().HitTest(touches[i].position))
-							if (duraklama == x)
+							if (duraklama)
 							{
 								UnityEngine.PlayerPrefs.Save();
 								Application.LoadLevel ("genelgecis");
 							}
 						if (GameObject.FindGameObjectWithTag("ileri").GetComponent<GUITexture>().HitTest(touches[i].position))
-							if (bolumbitti == x)
+							if (bolumbitti)
 							{
 								UnityEngine.PlayerPrefs.Save();
 								Application.LoadLevel ("gecis1516");
 							}
  
 						if (GameObject.FindGameObjectWithTag("menu").GetComponent<GUITexture>().HitTest(touches[i].position))
-							if (bolumbitti == x)
+							if (bolumbitti)
 							{
 								UnityEngine.PlayerPrefs.Save();
 								Application.LoadLevel ("bolumsec");
 							}
  
 						if (GameObject.FindGameObjectWithTag("tekrar").GetComponent<GUITexture>().HitTest(touches[i].position))
-							if (bolumbitti == x)
+							if (bolumbitti)
 								Application.LoadLevel ("gecis1415");
  
  
  
 						if (GameObject.FindGameObjectWithTag("Oyna").GetComponent<GUITexture>().HitTest(touches[i].position))
-							if (duraklama == x)
+							if (duraklama)
 							{
 								duraklama = false;
 								Time.timeScale = 1.0f;
@@ -370,7 +368,7 @@ public class Kontrol15 : MonoBehaviour
 					}
  
 					//JoyStick Kontrol kodları
-					if (TusKapama == x)
+					if (TusKapama)
 					{
 						sol.enabled = false;
 						sag.enabled = false;
@@ -534,7 +532,6 @@ public class Kontrol15 : MonoBehaviour
  
 	public virtual void OnGUI()
 	{
-		 bool x = true;
 		GUI.skin = skin;
 		skin.label.fontSize = Screen.height / 20;
 		float t = Time.time - bolumbaslangici;
@@ -544,7 +541,7 @@ public class Kontrol15 : MonoBehaviour
 		string passedTimeText = string.Format("{0:00}:{1:00}",dk,sn);
 		zaman = sn;
 		zamandk = dk;
-		if (duraklama == x)
+		if (duraklama)
 		{
 			GUI.backgroundColor = Color.clear;
 			if (GUI.Button(new Rect((Screen.width / 2.5f), (Screen.height / 3.02f), (Screen.width / 10.7f), (Screen.height / 6.7f)), string.Empty))
@@ -563,7 +560,7 @@ public class Kontrol15 : MonoBehaviour
 		if (!bolumbitti)
 			GUI.Label(new Rect((Screen.width / 1.135f), (float)(Screen.height / 17), (float)(Screen.width / 4), (float)(Screen.height / 2)), passedTimeText);
 		else
-			if (bolumbitti == x)
+			if (bolumbitti)
 			{
 				skin.label.fontSize = (int)(Screen.height / 6.5f);
 				GUI.color = Color.yellow;
