@@ -2,14 +2,12 @@ using System;
 using System.Collections;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using String = System.String;
-using Array = System.Array;
 
 [Serializable]
 public class Kontrol14 : MonoBehaviour
 {
     public GUISkin skin;
-    public Int32 hiz;
+    public int hiz;
     public GUITexture asagi;
     public GUITexture yukari;
     public GUITexture sol;
@@ -17,47 +15,47 @@ public class Kontrol14 : MonoBehaviour
     public GUITexture bas;
     public GUITexture durakla;
     public GUITexture sarj;
-    public Int32 batarya;
+    public int batarya;
     [NonSerialized]
-    public static Int32 yildizsayisi14;
-    public Int32 zaman;
-    public Int32 zamandk;
-    private Single bolumbaslangici = 0F;
-    public Boolean gamePaused;
-    public Boolean satinal;
-    public Boolean hareketetme;
-    public Boolean duraklama;
+    public static int yildizsayisi14;
+    public int zaman;
+    public int zamandk;
+    private float bolumbaslangici = 0F;
+    public bool gamePaused;
+    public bool satinal;
+    public bool hareketetme;
+    public bool duraklama;
     [NonSerialized]
-    public static Boolean bolumbitti;
-    public Int32 bolum14oynandi;
-    public Single gravity;
-    private Boolean AltaGitme;
-    private Boolean UsteGitme;
+    public static bool bolumbitti;
+    public int bolum14oynandi;
+    public float gravity;
+    private bool AltaGitme;
+    private bool UsteGitme;
     private Vector3 moveDirection;
-    private Boolean SolaGitme;
-    private Boolean SagaGitme;
-    private Boolean TusKapama;
+    private bool SolaGitme;
+    private bool SagaGitme;
+    private bool TusKapama;
     private Vector2 startTouchPos;
     [NonSerialized]
-    public static Int32 dugmesayisi = 0;
+    public static int dugmesayisi = 0;
     // The switches already counted, by number (Buton is 1), so that each counts once.
     bool[] basildi = new bool[8];
     [NonSerialized]
-    public static Boolean Alinabilirlik1;
+    public static bool Alinabilirlik1;
     [NonSerialized]
-    public static Boolean Alinabilirlik2;
+    public static bool Alinabilirlik2;
     [NonSerialized]
-    public static Boolean Alinabilirlik3;
+    public static bool Alinabilirlik3;
     [NonSerialized]
-    public static Boolean Alinabilirlik4;
+    public static bool Alinabilirlik4;
     [NonSerialized]
-    public static Boolean Alinabilirlik5;
+    public static bool Alinabilirlik5;
     [NonSerialized]
-    public static Boolean Alinabilirlik6;
+    public static bool Alinabilirlik6;
     [NonSerialized]
-    public static Boolean Alinabilirlik7;
-    public String dil = String.Empty;
-    public Int32 bolum14CalismaSayisi;
+    public static bool Alinabilirlik7;
+    public string dil = string.Empty;
+    public int bolum14CalismaSayisi;
     
     /// <summary>
     /// Gravity and the initial move direction are set here; Start later fixes the speed, so an
@@ -65,8 +63,8 @@ public class Kontrol14 : MonoBehaviour
     /// </summary>
     public Kontrol14()
     {
-        this.gravity = 20;
-        this.moveDirection = Vector3.forward;
+        gravity = 20;
+        moveDirection = Vector3.forward;
     }
     
     /// <summary>
@@ -78,7 +76,7 @@ public class Kontrol14 : MonoBehaviour
     {
         // Minus one keeps the screen from dimming while the level is played.
         Screen.sleepTimeout = -1;
-        this.hiz = 15;
+        hiz = 15;
         Kontrol14.Alinabilirlik1 = false;
         Kontrol14.Alinabilirlik2 = false;
         Kontrol14.Alinabilirlik3 = false;
@@ -90,16 +88,16 @@ public class Kontrol14 : MonoBehaviour
         Kontrol14.dugmesayisi = 0;
         // The run clock counts from here. OnGUI subtracts this from Time.time, so the displayed
         // time starts at 00:00 on each load.
-        this.bolumbaslangici = Time.time;
+        bolumbaslangici = Time.time;
         // A level left from the pause menu or the end screen may have frozen time, so it is set
         // back to normal speed before play.
         Time.timeScale = 1;
         // PlayerPrefs returns 0 for a missing key, so a first play starts with zero battery points
         // and a run count of zero.
-        this.batarya = PlayerPrefs.GetInt("batarya");
-        this.bolum14CalismaSayisi = PlayerPrefs.GetInt("bolum14calismasayisi");
+        batarya = PlayerPrefs.GetInt("batarya");
+        bolum14CalismaSayisi = PlayerPrefs.GetInt("bolum14calismasayisi");
         PlayerPrefs.Save();
-        this.dil = PlayerPrefs.GetString("dil") as String;
+        dil = PlayerPrefs.GetString("dil");
     }
     
     public virtual void butonses()
@@ -113,13 +111,13 @@ public class Kontrol14 : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        if (!Kontrol14.bolumbitti) this.MoveUpdate();
+        if (!Kontrol14.bolumbitti) MoveUpdate();
         // This runs only after the finish trigger has raised the stored run count, and only while
         // that count is exactly 1. The battery total written is the points read at Start plus this
         // run's stars.
         if (Kontrol14.bolumbitti && PlayerPrefs.GetInt("bolum14calismasayisi") == 1)
         {
-            PlayerPrefs.SetInt("batarya", this.batarya + Kontrol14.yildizsayisi14);
+            PlayerPrefs.SetInt("batarya", batarya + Kontrol14.yildizsayisi14);
             PlayerPrefs.Save();
         }
     }
@@ -132,13 +130,13 @@ public class Kontrol14 : MonoBehaviour
     {
         // A move is accepted only when the horizontal velocity is zero. The player therefore
         // slides in one direction until something stops it, and cannot steer mid-slide.
-        if (this.rigidbody.velocity.x == 0 && this.rigidbody.velocity.z == 0 && Application.platform != RuntimePlatform.Android)
+        if (rigidbody.velocity.x == 0 && rigidbody.velocity.z == 0 && Application.platform != RuntimePlatform.Android)
         {
             // P toggles the pause overlay from the keyboard. TusKapama records which state the
             // overlay is in, and the next block hides or shows the on-screen controls to match.
             if (Input.GetKeyDown(KeyCode.P))
             {
-                if (this.TusKapama)
+                if (TusKapama)
                 {
                     Time.timeScale = 1;
                     GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
@@ -148,7 +146,7 @@ public class Kontrol14 : MonoBehaviour
                     GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
                     GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
                     GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
-                    this.TusKapama = false;
+                    TusKapama = false;
                 }
                 else
                 {
@@ -160,31 +158,31 @@ public class Kontrol14 : MonoBehaviour
                     GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = true;
                     GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = true;
                     GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = true;
-                    this.TusKapama = true;
+                    TusKapama = true;
                 }
             }
-            if (this.TusKapama)
+            if (TusKapama)
             {
-                this.sol.guiTexture.enabled = false;
-                this.sag.guiTexture.enabled = false;
-                this.asagi.guiTexture.enabled = false;
-                this.yukari.guiTexture.enabled = false;
-                this.bas.guiTexture.enabled = false;
+                sol.guiTexture.enabled = false;
+                sag.guiTexture.enabled = false;
+                asagi.guiTexture.enabled = false;
+                yukari.guiTexture.enabled = false;
+                bas.guiTexture.enabled = false;
                 GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
             }
             else
             {
-                this.sol.guiTexture.enabled = true;
-                this.sag.guiTexture.enabled = true;
-                this.asagi.guiTexture.enabled = true;
-                this.yukari.guiTexture.enabled = true;
-                this.bas.guiTexture.enabled = true;
+                sol.guiTexture.enabled = true;
+                sag.guiTexture.enabled = true;
+                asagi.guiTexture.enabled = true;
+                yukari.guiTexture.enabled = true;
+                bas.guiTexture.enabled = true;
                 GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
             }
             // The movement keys are checked before Space, so a frame with both pressed only moves.
             // While the pause menu is shown, the keys move and press nothing.
-            if(!this.TusKapama)
-            if (Input.GetKeyDown(KeyCode.W)) this.rigidbody.velocity = Vector3.forward * this.hiz; else if (Input.GetKeyDown(KeyCode.S)) this.rigidbody.velocity = Vector3.back * this.hiz; else if (Input.GetKeyDown(KeyCode.D)) this.rigidbody.velocity = Vector3.right * this.hiz; else if (Input.GetKeyDown(KeyCode.A)) this.rigidbody.velocity = Vector3.left * this.hiz; else if (Input.GetKeyDown(KeyCode.Space))
+            if(!TusKapama)
+            if (Input.GetKeyDown(KeyCode.W)) rigidbody.velocity = Vector3.forward * hiz; else if (Input.GetKeyDown(KeyCode.S)) rigidbody.velocity = Vector3.back * hiz; else if (Input.GetKeyDown(KeyCode.D)) rigidbody.velocity = Vector3.right * hiz; else if (Input.GetKeyDown(KeyCode.A)) rigidbody.velocity = Vector3.left * hiz; else if (Input.GetKeyDown(KeyCode.Space))
             {
                 // Each switch counts only while the player stands in its zone, which
                 // OnTriggerEnter and OnTriggerExit set. It also counts only when the switch
@@ -231,73 +229,73 @@ public class Kontrol14 : MonoBehaviour
         {
             // Each touch is handled on its own. Several fingers in one frame can each trigger a
             // button.
-            foreach (Touch ua in Input.touches)
+            foreach (Touch touch in Input.touches)
             {
                 // The start position is kept when a touch begins, but nothing in this class reads
                 // it.
-                if (ua.phase == TouchPhase.Began) this.startTouchPos = ua.position;
+                if (touch.phase == TouchPhase.Began) startTouchPos = touch.position;
                 // As with the keys, arrows and the press button only act while the body is
                 // stopped. They are also blocked while paused, and the arrows are blocked while
                 // this object's own animation plays, which is the exit animation.
-                if (this.rigidbody.velocity.x == 0 && this.rigidbody.velocity.z == 0)
+                if (rigidbody.velocity.x == 0 && rigidbody.velocity.z == 0)
                 {
                     // The four arrow checks are not exclusive. If touches hit two arrows in one
                     // frame, the last one checked sets the velocity.
-                    if (this.yukari.HitTest(ua.position) && !this.duraklama && !this.animation.isPlaying) this.rigidbody.velocity = Vector3.forward * this.hiz;
-                    if (this.asagi.HitTest(ua.position) && !this.duraklama && !this.animation.isPlaying) this.rigidbody.velocity = Vector3.back * this.hiz;
-                    if (this.sol.HitTest(ua.position) && !this.duraklama && !this.animation.isPlaying) this.rigidbody.velocity = Vector3.left * this.hiz;
-                    if (this.sag.HitTest(ua.position) && !this.duraklama && !this.animation.isPlaying) this.rigidbody.velocity = Vector3.right * this.hiz;
+                    if (yukari.HitTest(touch.position) && !duraklama && !animation.isPlaying) rigidbody.velocity = Vector3.forward * hiz;
+                    if (asagi.HitTest(touch.position) && !duraklama && !animation.isPlaying) rigidbody.velocity = Vector3.back * hiz;
+                    if (sol.HitTest(touch.position) && !duraklama && !animation.isPlaying) rigidbody.velocity = Vector3.left * hiz;
+                    if (sag.HitTest(touch.position) && !duraklama && !animation.isPlaying) rigidbody.velocity = Vector3.right * hiz;
                     // The press button also plays the switch sound and the button's own sound for
                     // each switch it counts.
-                    if (this.bas.HitTest(ua.position) && !this.duraklama)
+                    if (bas.HitTest(touch.position) && !duraklama)
                     {
                         if (Kontrol14.Alinabilirlik1 && !GameObject.FindGameObjectWithTag("Buton").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton").animation.Play();
-                            this.butonses();
-                            this.bas.audio.Play();
+                            butonses();
+                            bas.audio.Play();
                             if(!basildi[1]){ basildi[1]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik2 && !GameObject.FindGameObjectWithTag("Buton2").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton2").animation.Play();
-                            this.butonses();
-                            this.bas.audio.Play();
+                            butonses();
+                            bas.audio.Play();
                             if(!basildi[2]){ basildi[2]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik3 && !GameObject.FindGameObjectWithTag("Buton3").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton3").animation.Play();
-                            this.butonses();
-                            this.bas.audio.Play();
+                            butonses();
+                            bas.audio.Play();
                             if(!basildi[3]){ basildi[3]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik4 && !GameObject.FindGameObjectWithTag("Buton4").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton4").animation.Play();
-                            this.butonses();
-                            this.bas.audio.Play();
+                            butonses();
+                            bas.audio.Play();
                             if(!basildi[4]){ basildi[4]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik5 && !GameObject.FindGameObjectWithTag("Buton5").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton5").animation.Play();
-                            this.butonses();
-                            this.bas.audio.Play();
+                            butonses();
+                            bas.audio.Play();
                             if(!basildi[5]){ basildi[5]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik6 && !GameObject.FindGameObjectWithTag("Buton6").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton6").animation.Play();
-                            this.butonses();
-                            this.bas.audio.Play();
+                            butonses();
+                            bas.audio.Play();
                             if(!basildi[6]){ basildi[6]=true; Kontrol14.dugmesayisi++; }
                         }
                         if (Kontrol14.Alinabilirlik7 && !GameObject.FindGameObjectWithTag("Buton7").animation.isPlaying)
                         {
                             GameObject.FindGameObjectWithTag("Buton7").animation.Play();
-                            this.butonses();
-                            this.bas.audio.Play();
+                            butonses();
+                            bas.audio.Play();
                             if(!basildi[7]){ basildi[7]=true; Kontrol14.dugmesayisi++; }
                         }
                     }
@@ -305,10 +303,10 @@ public class Kontrol14 : MonoBehaviour
                 // The pause button stops time and shows the menu. The pause image depends on the
                 // stored language: "en" uses the object named "pause", and anything else uses the
                 // tagged Turkish one.
-                if (this.durakla.HitTest(ua.position) && !this.duraklama)
+                if (durakla.HitTest(touch.position) && !duraklama)
                 {
-                    this.durakla.audio.Play();
-                    this.duraklama = true;
+                    durakla.audio.Play();
+                    duraklama = true;
                     Time.timeScale = 0;
                     GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
                     GameObject.FindGameObjectWithTag("MenuArkasi").animation.Play();
@@ -328,32 +326,32 @@ public class Kontrol14 : MonoBehaviour
                         GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
                         GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = true;
                     }
-                    this.TusKapama = true;
+                    TusKapama = true;
                 }
                 // The restart and menu buttons act only while paused. The next, menu and retry
                 // buttons below act only after the level is finished.
-                if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(ua.position) && this.duraklama) Application.LoadLevel("gecis1314");
-                if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(ua.position) && this.duraklama)
+                if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touch.position) && duraklama) Application.LoadLevel("gecis1314");
+                if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touch.position) && duraklama)
                 {
                     PlayerPrefs.Save();
                     Application.LoadLevel("genelgecis");
                 }
-                if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(ua.position) && Kontrol14.bolumbitti)
+                if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touch.position) && Kontrol14.bolumbitti)
                 {
                     PlayerPrefs.Save();
                     Application.LoadLevel("gecis1415");
                 }
-                if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(ua.position) && Kontrol14.bolumbitti)
+                if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touch.position) && Kontrol14.bolumbitti)
                 {
                     PlayerPrefs.Save();
                     Application.LoadLevel("bolumsec");
                 }
-                if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(ua.position) && Kontrol14.bolumbitti) Application.LoadLevel("gecis1314");
+                if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touch.position) && Kontrol14.bolumbitti) Application.LoadLevel("gecis1314");
                 // Resuming hides both sound icons and clears TusKapama, so the block below turns
                 // the on-screen controls back on in the same frame.
-                if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(ua.position) && this.duraklama)
+                if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touch.position) && duraklama)
                 {
-                    this.duraklama = false;
+                    duraklama = false;
                     Time.timeScale = 1;
                     GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
                     GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = false;
@@ -363,26 +361,26 @@ public class Kontrol14 : MonoBehaviour
                     GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
                     GameObject.Find("pause").guiTexture.enabled = false;
                     GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
-                    this.TusKapama = false;
+                    TusKapama = false;
                 }
                 // This runs for every touch, so the visibility of the controls follows TusKapama
                 // as soon as any finger is down.
-                if (this.TusKapama)
+                if (TusKapama)
                 {
-                    this.sol.guiTexture.enabled = false;
-                    this.sag.guiTexture.enabled = false;
-                    this.asagi.guiTexture.enabled = false;
-                    this.yukari.guiTexture.enabled = false;
-                    this.bas.guiTexture.enabled = false;
+                    sol.guiTexture.enabled = false;
+                    sag.guiTexture.enabled = false;
+                    asagi.guiTexture.enabled = false;
+                    yukari.guiTexture.enabled = false;
+                    bas.guiTexture.enabled = false;
                     GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
                 }
                 else
                 {
-                    this.sol.guiTexture.enabled = true;
-                    this.sag.guiTexture.enabled = true;
-                    this.asagi.guiTexture.enabled = true;
-                    this.yukari.guiTexture.enabled = true;
-                    this.bas.guiTexture.enabled = true;
+                    sol.guiTexture.enabled = true;
+                    sag.guiTexture.enabled = true;
+                    asagi.guiTexture.enabled = true;
+                    yukari.guiTexture.enabled = true;
+                    bas.guiTexture.enabled = true;
                     GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
                 }
             }
@@ -434,8 +432,8 @@ public class Kontrol14 : MonoBehaviour
         // does nothing, and the player can come back later.
         if (other.tag == "KapiGiris" && Kontrol14.dugmesayisi == 7)
         {
-            this.animation.Play();
-            if (this.dil == "tr")
+            animation.Play();
+            if (dil == "tr")
             {
                 GameObject.FindGameObjectWithTag("BolumSonu").guiTexture.enabled = true;
                 GameObject.FindGameObjectWithTag("BolumSonu").animation.Play();
@@ -446,11 +444,11 @@ public class Kontrol14 : MonoBehaviour
                 GameObject.FindGameObjectWithTag("BolumSonuEn").animation.Play();
             }
             GameObject.FindGameObjectWithTag("BolumSonuArkaPlan").animation.Play();
-            this.sol.guiTexture.enabled = false;
-            this.sag.guiTexture.enabled = false;
-            this.asagi.guiTexture.enabled = false;
-            this.yukari.guiTexture.enabled = false;
-            this.bas.guiTexture.enabled = false;
+            sol.guiTexture.enabled = false;
+            sag.guiTexture.enabled = false;
+            asagi.guiTexture.enabled = false;
+            yukari.guiTexture.enabled = false;
+            bas.guiTexture.enabled = false;
             GameObject.FindGameObjectWithTag("Zaman").guiTexture.enabled = false;
             GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
             GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
@@ -461,7 +459,7 @@ public class Kontrol14 : MonoBehaviour
             // OnGUI. Three stars need under one minute with seconds up to 30, for example 0:25.
             // Two stars cover 31 to 44 seconds, for example 0:40. Anything else gives one star,
             // for example 0:50 or 1:10, because any full minute fails the zamandk < 1 test.
-            if ((this.zaman < 30 || this.zaman == 30) && this.zamandk < 1)
+            if ((zaman < 30 || zaman == 30) && zamandk < 1)
             {
                 GameObject.Find("orta").guiTexture.enabled = true;
                 GameObject.FindGameObjectWithTag("SolYildiz").guiTexture.enabled = true;
@@ -474,7 +472,7 @@ public class Kontrol14 : MonoBehaviour
                 PlayerPrefs.SetInt("YildizSayisi14", Kontrol14.yildizsayisi14);
                 PlayerPrefs.Save();
             }
-            else if (this.zaman > 30 && this.zaman < 45 && this.zamandk < 1)
+            else if (zaman > 30 && zaman < 45 && zamandk < 1)
             {
                 GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
                 GameObject.Find("orta").guiTexture.enabled = true;
@@ -502,7 +500,7 @@ public class Kontrol14 : MonoBehaviour
             PlayerPrefs.SetInt("bolum14oynandi", 1);
             // The run count is taken from the value read at Start plus one. The first finish
             // therefore stores 1, which is the value Update checks for.
-            PlayerPrefs.SetInt("bolum14calismasayisi", this.bolum14CalismaSayisi + 1);
+            PlayerPrefs.SetInt("bolum14calismasayisi", bolum14CalismaSayisi + 1);
             PlayerPrefs.Save();
             // The wait lets the end screen and star animations start before time is frozen.
             // WaitForSeconds uses scaled time, so it only completes while timeScale is nonzero.
@@ -559,23 +557,23 @@ public class Kontrol14 : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        GUI.skin = this.skin;
+        GUI.skin = skin;
         // The font scales with screen height, for example 40 px on an 800 px tall screen.
-        this.skin.label.fontSize = Screen.height / 20;
+        skin.label.fontSize = Screen.height / 20;
         // Time.time stops while timeScale is 0, so paused time is not counted. Example: 75.4
         // seconds gives 1 minute and 15 seconds, shown as "01:15".
-        Single ud = Time.time - this.bolumbaslangici;
-        Int32 ub = (Int32) (ud / 60);
-        Int32 uc = (Int32) (ud % 60);
-        String uf = String.Format("{0:00}:{1:00}", ub, uc);
-        this.zaman = uc;
-        this.zamandk = ub;
-        if (this.duraklama)
+        float gecenSure = Time.time - bolumbaslangici;
+        int dakika = (int) (gecenSure / 60);
+        int saniye = (int) (gecenSure % 60);
+        string sureYazisi = string.Format("{0:00}:{1:00}", dakika, saniye);
+        zaman = saniye;
+        zamandk = dakika;
+        if (duraklama)
         {
             GUI.backgroundColor = Color.clear;
             // This is an invisible button over the music icon. It only turns music off, and only
             // while it is stored as on; it destroys the music object, and the setting is saved.
-            if (GUI.Button(new Rect((Single) (Screen.width / 2.5F), (Single) (Screen.height / 3.02F), (Single) (Screen.width / 10.7F), (Single) (Screen.height / 6.7F)), String.Empty) && PlayerPrefs.GetString("muzik") == "acik")
+            if (GUI.Button(new Rect(Screen.width / 2.5F, Screen.height / 3.02F, Screen.width / 10.7F, Screen.height / 6.7F), string.Empty) && PlayerPrefs.GetString("muzik") == "acik")
             {
                 PlayerPrefs.SetString("muzik", "kapali");
                 GameObject.Find("muzikacik").guiTexture.enabled = false;
@@ -586,25 +584,25 @@ public class Kontrol14 : MonoBehaviour
         }
         // During play the timer sits near the top right. After the finish the same frozen time is
         // shown large and yellow in the middle.
-        if (!Kontrol14.bolumbitti) GUI.Label(new Rect((Single) (Screen.width / 1.135F), (Single) (Screen.height / 17), (Single) (Screen.width / 4), (Single) (Screen.height / 2)), uf); else if (Kontrol14.bolumbitti)
+        if (!Kontrol14.bolumbitti) GUI.Label(new Rect(Screen.width / 1.135F, Screen.height / 17, Screen.width / 4, Screen.height / 2), sureYazisi); else if (Kontrol14.bolumbitti)
         {
-            this.skin.label.fontSize = (Int32) (Screen.height / 6.5F);
+            skin.label.fontSize = (int) (Screen.height / 6.5F);
             GUI.color = Color.yellow;
-            GUI.Label(new Rect((Single) (Screen.width / 2.41F), (Single) (Screen.height / 2), (Single) (Screen.width / 4), (Single) (Screen.height / 2)), uf);
+            GUI.Label(new Rect(Screen.width / 2.41F, Screen.height / 2, Screen.width / 4, Screen.height / 2), sureYazisi);
             GUI.backgroundColor = Color.clear;
             // These three invisible buttons lie over the end-screen menu, retry and next icons.
             // They are drawn through IMGUI, so they still respond after timeScale is set to 0.
-            if (GUI.Button(new Rect((Single) (Screen.width / 2.765F), (Single) (Screen.height / 1.465F), (Single) (Screen.width / 13), (Single) (Screen.height / 8)), String.Empty))
+            if (GUI.Button(new Rect(Screen.width / 2.765F, Screen.height / 1.465F, Screen.width / 13, Screen.height / 8), string.Empty))
             {
                 PlayerPrefs.Save();
                 Application.LoadLevel("bolumsec");
             }
-            if (GUI.Button(new Rect((Single) (Screen.width / 2.165F), (Single) (Screen.height / 1.465F), (Single) (Screen.width / 13), (Single) (Screen.height / 8)), String.Empty))
+            if (GUI.Button(new Rect(Screen.width / 2.165F, Screen.height / 1.465F, Screen.width / 13, Screen.height / 8), string.Empty))
             {
                 PlayerPrefs.Save();
                 Application.LoadLevel("gecis1314");
             }
-            if (GUI.Button(new Rect((Single) (Screen.width / 1.785F), (Single) (Screen.height / 1.465F), (Single) (Screen.width / 13), (Single) (Screen.height / 8)), String.Empty))
+            if (GUI.Button(new Rect(Screen.width / 1.785F, Screen.height / 1.465F, Screen.width / 13, Screen.height / 8), string.Empty))
             {
                 PlayerPrefs.Save();
                 Application.LoadLevel("gecis1415");
