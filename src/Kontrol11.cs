@@ -263,21 +263,21 @@ public class Kontrol11 : MonoBehaviour
 				}
 				else
 				{
-					int num = 0;
+					int i = 0;
 					Touch[] touches = Input.touches;
 					int length = touches.Length;
-					while (num < length)
+					while (i < length)
 					{
-						if (touches[num].phase == TouchPhase.Began)
+						if (touches[i].phase == TouchPhase.Began)
 						{
-							startTouchPos = touches[num].position;
+							startTouchPos = touches[i].position;
 						}
 						if (rigidbody.velocity.x == 0 && rigidbody.velocity.z == 0)
 						{
 							// Movement buttons are ignored while paused and while this object's
 							// own animation plays. That animation is the one started when the
 							// level is finished.
-							if (yukari.HitTest(touches[num].position) && !duraklama && !animation.isPlaying)
+							if (yukari.HitTest(touches[i].position) && !duraklama && !animation.isPlaying)
 							{
 								rigidbody.velocity = Vector3.forward * hiz;
 								// First-run tutorial chain: Start dims three arrows and animates
@@ -294,15 +294,15 @@ public class Kontrol11 : MonoBehaviour
 									bas.animation.Play();
 								}
 							}
-							if (asagi.HitTest(touches[num].position) && !duraklama && !animation.isPlaying)
+							if (asagi.HitTest(touches[i].position) && !duraklama && !animation.isPlaying)
 							{
 								rigidbody.velocity = Vector3.back * hiz;
 							}
-							if (sol.HitTest(touches[num].position) && !duraklama && !animation.isPlaying)
+							if (sol.HitTest(touches[i].position) && !duraklama && !animation.isPlaying)
 							{
 								rigidbody.velocity = Vector3.left * hiz;
 							}
-							if (sag.HitTest(touches[num].position) && !duraklama && !animation.isPlaying)
+							if (sag.HitTest(touches[i].position) && !duraklama && !animation.isPlaying)
 							{
 								rigidbody.velocity = Vector3.right * hiz;
 								if (sag.animation.isPlaying)
@@ -314,7 +314,7 @@ public class Kontrol11 : MonoBehaviour
 									yukari.animation.Play();
 								}
 							}
-							if (bas.HitTest(touches[num].position) && !duraklama)
+							if (bas.HitTest(touches[i].position) && !duraklama)
 							{
 								if (bas.animation.isPlaying)
 								{
@@ -354,7 +354,7 @@ public class Kontrol11 : MonoBehaviour
 								}
 							}
 						}
-						if (durakla.HitTest(touches[num].position) && !duraklama)
+						if (durakla.HitTest(touches[i].position) && !duraklama)
 						{
 							durakla.audio.Play();
 							duraklama = true;
@@ -386,30 +386,30 @@ public class Kontrol11 : MonoBehaviour
 							}
 							TusKapama = true;
 						}
-						if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touches[num].position) && duraklama)
+						if (GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touches[i].position) && duraklama)
 						{
 							Application.LoadLevel("gecis1011");
 						}
-						if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touches[num].position) && duraklama)
+						if (GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touches[i].position) && duraklama)
 						{
 							PlayerPrefs.Save();
 							Application.LoadLevel("genelgecis");
 						}
-						if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touches[num].position) && bolumbitti)
+						if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touches[i].position) && bolumbitti)
 						{
 							PlayerPrefs.Save();
 							Application.LoadLevel("gecis1112");
 						}
-						if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touches[num].position) && bolumbitti)
+						if (GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touches[i].position) && bolumbitti)
 						{
 							PlayerPrefs.Save();
 							Application.LoadLevel("bolumsec");
 						}
-						if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touches[num].position) && bolumbitti)
+						if (GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touches[i].position) && bolumbitti)
 						{
 							Application.LoadLevel("gecis1011");
 						}
-						if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touches[num].position) && duraklama)
+						if (GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touches[i].position) && duraklama)
 						{
 							durakla.audio.Play();
 							duraklama = false;
@@ -442,7 +442,7 @@ public class Kontrol11 : MonoBehaviour
 							bas.guiTexture.enabled = true;
 							GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
 						}
-						num++;
+						i++;
 					}
 				}
 			}
@@ -585,26 +585,22 @@ public class Kontrol11 : MonoBehaviour
 		// Font sizes scale with the screen height, and the button rectangles below are fractions
 		// of the screen size so they line up with the GUITexture art at any resolution.
 		skin.label.fontSize = Screen.height / 20;
-		float num = default(float);
 		// Elapsed time is measured from Time.time at Start. Example: 95.4 seconds gives 1 minute
 		// and 35 seconds, shown as "01:35".
-		num = Time.time - bolumbaslangici;
-		int num2 = default(int);
-		num2 = (int)(num / 60f);
-		int num3 = default(int);
-		num3 = (int)(num % 60f);
-		string text = default(string);
-		text = string.Format("{0:00}:{1:00}", num2, num3);
+		float gecenSure = Time.time - bolumbaslangici;
+		int dakika = (int)(gecenSure / 60f);
+		int saniye = (int)(gecenSure % 60f);
+		string sureYazisi = string.Format("{0:00}:{1:00}", dakika, saniye);
 		// zaman holds only the seconds part (0..59) and zamandk the whole minutes, so both must be
 		// checked together; zaman alone repeats every minute.
-		zaman = num3;
-		zamandk = num2;
+		zaman = saniye;
+		zamandk = dakika;
 		if (duraklama)
 		{
 			GUI.backgroundColor = Color.clear;
 			// This is an invisible button over the sound icon. It only turns music off, and it
 			// destroys the music object for the rest of this scene.
-			if (GUI.Button(new Rect((float)Screen.width / 2.5f, (float)Screen.height / 3.02f, (float)Screen.width / 10.7f, (float)Screen.height / 6.7f), string.Empty) && PlayerPrefs.GetString("muzik") == "acik")
+			if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 3.02f, Screen.width / 10.7f, Screen.height / 6.7f), string.Empty) && PlayerPrefs.GetString("muzik") == "acik")
 			{
 				PlayerPrefs.SetString("muzik", "kapali");
 				GameObject.Find("muzikacik").guiTexture.enabled = false;
@@ -617,26 +613,26 @@ public class Kontrol11 : MonoBehaviour
 		// large and three invisible buttons sit over the menu, replay and next icons.
 		if (!bolumbitti)
 		{
-			GUI.Label(new Rect((float)Screen.width / 1.135f, Screen.height / 17, Screen.width / 4, Screen.height / 2), text);
+			GUI.Label(new Rect(Screen.width / 1.135f, Screen.height / 17, Screen.width / 4, Screen.height / 2), sureYazisi);
 			return;
 		}
 		if (bolumbitti)
 		{
-			skin.label.fontSize = (int)((float)Screen.height / 6.5f);
+			skin.label.fontSize = (int)(Screen.height / 6.5f);
 			GUI.color = Color.yellow;
-			GUI.Label(new Rect((float)Screen.width / 2.41f, Screen.height / 2, Screen.width / 4, Screen.height / 2), text);
+			GUI.Label(new Rect(Screen.width / 2.41f, Screen.height / 2, Screen.width / 4, Screen.height / 2), sureYazisi);
 			GUI.backgroundColor = Color.clear;
-			if (GUI.Button(new Rect((float)Screen.width / 2.765f, (float)Screen.height / 1.465f, (float)Screen.width / 13, (float)Screen.height / 8), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.765f, Screen.height / 1.465f, (float)Screen.width / 13, (float)Screen.height / 8), string.Empty))
 			{
 				PlayerPrefs.Save();
 				Application.LoadLevel("bolumsec");
 			}
-			if (GUI.Button(new Rect((float)Screen.width / 2.165f, (float)Screen.height / 1.465f, (float)Screen.width / 13, (float)Screen.height / 8), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.165f, Screen.height / 1.465f, (float)Screen.width / 13, (float)Screen.height / 8), string.Empty))
 			{
 				PlayerPrefs.Save();
 				Application.LoadLevel("gecis1011");
 			}
-			if (GUI.Button(new Rect((float)Screen.width / 1.785f, (float)Screen.height / 1.465f, (float)Screen.width / 13, (float)Screen.height / 8), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 1.785f, Screen.height / 1.465f, (float)Screen.width / 13, (float)Screen.height / 8), string.Empty))
 			{
 				PlayerPrefs.Save();
 				Application.LoadLevel("gecis1112");

@@ -181,9 +181,9 @@ public class Kontrol17 : MonoBehaviour {
 				
 		// startTouchPos is stored but not read by the shown movement code; movement uses HitTest
 		// on the arrow textures instead of swipe direction.
-		foreach (Touch ua in Input.touches){
-		if (ua.phase == TouchPhase.Began){
-			startTouchPos = ua.position;
+		foreach (Touch touch in Input.touches){
+		if (touch.phase == TouchPhase.Began){
+			startTouchPos = touch.position;
 		}
 		if(rigidbody.velocity.x==0)
 		
@@ -192,19 +192,19 @@ public class Kontrol17 : MonoBehaviour {
 	    
 	    // Arrow presses are ignored while paused or while this object's own animation (the exit
 	    // animation) plays.
-	    if (yukari.HitTest(ua.position)&&!duraklama && !GetComponent<Animation>().isPlaying){
+	    if (yukari.HitTest(touch.position)&&!duraklama && !GetComponent<Animation>().isPlaying){
 		rigidbody.velocity=(Vector3.forward * hiz);
 		}
-	    if (asagi.HitTest(ua.position)&&!duraklama && !GetComponent<Animation>().isPlaying){
+	    if (asagi.HitTest(touch.position)&&!duraklama && !GetComponent<Animation>().isPlaying){
 		rigidbody.velocity=(Vector3.back * hiz);
 		}
-		if (sol.HitTest(ua.position)&&!duraklama && !GetComponent<Animation>().isPlaying){
+		if (sol.HitTest(touch.position)&&!duraklama && !GetComponent<Animation>().isPlaying){
 		rigidbody.velocity=(Vector3.left * hiz);
 		}
-		if (sag.HitTest(ua.position)&&!duraklama && !GetComponent<Animation>().isPlaying){
+		if (sag.HitTest(touch.position)&&!duraklama && !GetComponent<Animation>().isPlaying){
 		rigidbody.velocity=(Vector3.right * hiz);
 		}
-		if (bas.HitTest(ua.position)&&!duraklama)
+		if (bas.HitTest(touch.position)&&!duraklama)
 		if(Alinabilirlik1 &&!GameObject.FindGameObjectWithTag("Buton").animation.isPlaying){
 			GameObject.FindGameObjectWithTag("Buton").animation.Play();
 			butonses();
@@ -235,7 +235,7 @@ public class Kontrol17 : MonoBehaviour {
 		
 			// Opening the pause menu picks the English or default menu texture from the "dil" pref
 			// and shows whichever music icon matches the "muzik" pref.
-			if(durakla.HitTest(ua.position )&&! duraklama){
+			if(durakla.HitTest(touch.position )&&! duraklama){
 			durakla.audio.Play();
 			duraklama=true;
 			Time.timeScale=0;
@@ -267,26 +267,26 @@ public class Kontrol17 : MonoBehaviour {
 	
 		// These buttons act on every frame a touch lies over them, with no Began check, so a held
 		// finger triggers the load right away.
-		if(GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(ua.position)&&duraklama){		
+		if(GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(touch.position)&&duraklama){		
 			Application.LoadLevel("gecis1617");
 		}
 		
-		if(GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(ua.position)&&duraklama){
+		if(GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(touch.position)&&duraklama){
 			PlayerPrefs.Save();
 			Application.LoadLevel("genelgecis");
 		}
 		
-		if(GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(ua.position)&& bolumbitti){
+		if(GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touch.position)&& bolumbitti){
 			PlayerPrefs.Save();
 			Application.LoadLevel("gecis1718");
 		
 		}	
 		  
-		if(GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(ua.position)&& bolumbitti){
+		if(GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(touch.position)&& bolumbitti){
 		PlayerPrefs.Save();
 			Application.LoadLevel("bolumsec");
 		}	
-		if(GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(ua.position)&& bolumbitti){
+		if(GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(touch.position)&& bolumbitti){
 			Application.LoadLevel("gecis1617");
 		
 		}	
@@ -294,7 +294,7 @@ public class Kontrol17 : MonoBehaviour {
 		
 		// Resuming restores timeScale 1 and hides the menu; the on-screen controls are re-shown by
 		// the TusKapama block below within the same frame.
-		if(GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(ua.position)&&duraklama){
+		if(GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(touch.position)&&duraklama){
 			duraklama=false;
 			Time.timeScale = 1;
 			GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled=false;
@@ -545,12 +545,12 @@ skin.label.fontSize= Screen.height/20;
 // Elapsed time counts from Start in scaled time, so it stops while timeScale is 0 (paused or
 // finished). zaman and zamandk are overwritten every GUI pass and later used for star scoring,
 // e.g. 75.4 s gives dakika 1, kalan 15, shown as "01:15".
-float zaman =Time.time - bolumbaslangici;
-int dakika =(int)(zaman /60);
-int kalan=(int)( zaman %60);
+float gecenSure =Time.time - bolumbaslangici;
+int dakika =(int)(gecenSure /60);
+int kalan=(int)( gecenSure %60);
 string saat = String.Format("{0:00}:{1:00}", dakika, kalan);
-this.zaman=kalan;
-this.zamandk=dakika;
+zaman=kalan;
+zamandk=dakika;
 
  
 // Invisible button over the pause menu's sound icon. It only turns music off: it destroys the
