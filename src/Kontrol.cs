@@ -1,14 +1,15 @@
+using UnityEngine;
 [System.Serializable]
-public class Kontrol : UnityEngine.MonoBehaviour
+public class Kontrol : MonoBehaviour
 {
-	public UnityEngine.GUISkin skin;
+	public GUISkin skin;
 	public int hiz;
-	public UnityEngine.GUITexture asagi;
-	public UnityEngine.GUITexture yukari;
-	public UnityEngine.GUITexture sol;
-	public UnityEngine.GUITexture sag;
-	public UnityEngine.GUITexture bas;
-	public UnityEngine.GUITexture durakla;
+	public GUITexture asagi;
+	public GUITexture yukari;
+	public GUITexture sol;
+	public GUITexture sag;
+	public GUITexture bas;
+	public GUITexture durakla;
 	public int batarya;
 	[System.NonSerializedAttribute()]
 	public static int yildizsayisi;
@@ -25,18 +26,18 @@ public class Kontrol : UnityEngine.MonoBehaviour
 	public float gravity = 20f;
 	private bool AltaGitme;
 	private bool UsteGitme;
-	private UnityEngine.Vector3 moveDirection = UnityEngine.Vector3.forward;
+	private Vector3 moveDirection = Vector3.forward;
 	private bool SolaGitme;
 	private bool SagaGitme;
 	private bool TusKapama;
-	private UnityEngine.Vector2 startTouchPos;
+	private Vector2 startTouchPos;
 	[System.NonSerializedAttribute()]
 	public static int dugmesayisi;
 	[System.NonSerializedAttribute()]
 	public static bool Alinabilirlik1;
 	public string dil = string.Empty;
 	public int bolum1CalismaSayisi;
-	public UnityEngine.Color32 renk = ((UnityEngine.Color32)new UnityEngine.Color(0.2f, 0.3f, 0.4f, 0.5f));
+	public Color32 renk = new Color(0.2f, 0.3f, 0.4f, 0.5f);
 	public Kontrol() {}
 	
 	/// <summary>
@@ -45,25 +46,25 @@ public class Kontrol : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen on during play.
-		UnityEngine.Screen.sleepTimeout = -1;
+		// NeverSleep keeps the screen on during play.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		hiz = 15;
 		Alinabilirlik1 = false;
 		bolumbitti = false;
 		dugmesayisi = 0;
 		// The timer counts from here. Time.time is scaled, so time spent paused at timeScale 0 is
 		// not counted.
-		bolumbaslangici = UnityEngine.Time.time;
-		UnityEngine.Time.timeScale = 1f;
+		bolumbaslangici = Time.time;
+		Time.timeScale = 1f;
 		// GetInt returns 0 for a missing key, so a first install starts with zero and counts as
 		// the first run.
-		batarya = UnityEngine.PlayerPrefs.GetInt("batarya");
-		bolum1CalismaSayisi = UnityEngine.PlayerPrefs.GetInt("bolum1calismasayisi");
-		UnityEngine.PlayerPrefs.Save();
-		dil = UnityEngine.PlayerPrefs.GetString("dil");
+		batarya = PlayerPrefs.GetInt("batarya");
+		bolum1CalismaSayisi = PlayerPrefs.GetInt("bolum1calismasayisi");
+		PlayerPrefs.Save();
+		dil = PlayerPrefs.GetString("dil");
 		// First run only: the arrows the tutorial has not reached yet are tinted with renk, and
 		// the left arrow pulses first.
-		if(UnityEngine.PlayerPrefs.GetInt("bolum1calismasayisi") == 0)
+		if(PlayerPrefs.GetInt("bolum1calismasayisi") == 0)
 		{
 			sag.guiTexture.color = renk;
 			asagi.guiTexture.color = renk;
@@ -77,7 +78,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void butonses()
 	{
-		UnityEngine.GameObject.FindGameObjectWithTag("KapiSag").audio.Play();
+		GameObject.FindGameObjectWithTag("KapiSag").audio.Play();
 	}
 	
 	/// <summary>
@@ -93,10 +94,10 @@ public class Kontrol : UnityEngine.MonoBehaviour
 		{
 			// The written value is the same every frame because batarya is read only once, in
 			// Start. Stars are therefore added once per level load, not once per frame.
-			if(UnityEngine.PlayerPrefs.GetInt("bolum1calismasayisi") == 1)
+			if(PlayerPrefs.GetInt("bolum1calismasayisi") == 1)
 			{
-				UnityEngine.PlayerPrefs.SetInt("batarya", (batarya + yildizsayisi));
-				UnityEngine.PlayerPrefs.Save();
+				PlayerPrefs.SetInt("batarya", (batarya + yildizsayisi));
+				PlayerPrefs.Save();
 			}
 		}
 	}
@@ -108,41 +109,41 @@ public class Kontrol : UnityEngine.MonoBehaviour
 	public virtual void MoveUpdate()
 	{
 		int i;
-		UnityEngine.Touch[] dokunuslar;
+		Touch[] dokunuslar;
 		int dokunusSayisi;
 		if(rigidbody.velocity.x == 0)
 		{
 			if(rigidbody.velocity.z == 0)
 			{
 				// Every platform except Android uses the keyboard. Android uses touches.
-				if(UnityEngine.Application.platform != UnityEngine.RuntimePlatform.Android)
+				if(Application.platform != RuntimePlatform.Android)
 				{
 					// P toggles pause. TusKapama records whether the pause menu is currently
 					// shown.
-					if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.P))
+					if(Input.GetKeyDown(KeyCode.P))
 					{
 						if(TusKapama)
 						{
-							UnityEngine.Time.timeScale = 1f;
-							UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
-							UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").animation.enabled = false;
-							UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = false;
-							UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = false;
-							UnityEngine.GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
-							UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
-							UnityEngine.GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
+							Time.timeScale = 1f;
+							GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
+							GameObject.FindGameObjectWithTag("MenuArkasi").animation.enabled = false;
+							GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = false;
+							GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = false;
+							GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
+							GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
+							GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
 							TusKapama = false;
 						}
 						else
 						{
-							UnityEngine.Time.timeScale = 0f;
-							UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
-							UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").animation.enabled = true;
-							UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = true;
-							UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = true;
-							UnityEngine.GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = true;
-							UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = true;
-							UnityEngine.GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = true;
+							Time.timeScale = 0f;
+							GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
+							GameObject.FindGameObjectWithTag("MenuArkasi").animation.enabled = true;
+							GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = true;
+							GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = true;
+							GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = true;
+							GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = true;
+							GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = true;
 							TusKapama = true;
 						}
 						// This reads TusKapama after it has been flipped, so the arrows hide while
@@ -154,7 +155,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 							asagi.guiTexture.enabled = false;
 							yukari.guiTexture.enabled = false;
 							bas.guiTexture.enabled = false;
-							UnityEngine.GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
+							GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
 						}
 						else
 						{
@@ -163,48 +164,48 @@ public class Kontrol : UnityEngine.MonoBehaviour
 							asagi.guiTexture.enabled = true;
 							yukari.guiTexture.enabled = true;
 							bas.guiTexture.enabled = true;
-							UnityEngine.GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
+							GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
 						}
 					}
 					// The else-if chain lets only one key act per frame, and W takes precedence.
 					// While the pause menu is shown, the keys move and press nothing.
 					if(!TusKapama)
-					if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.W))
+					if(Input.GetKeyDown(KeyCode.W))
 					{
-						rigidbody.velocity = (UnityEngine.Vector3.forward * hiz);
+						rigidbody.velocity = (Vector3.forward * hiz);
 					}
 					else
 					{
-						if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.S))
+						if(Input.GetKeyDown(KeyCode.S))
 						{
-							rigidbody.velocity = (UnityEngine.Vector3.back * hiz);
+							rigidbody.velocity = (Vector3.back * hiz);
 						}
 						else
 						{
-							if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.D))
+							if(Input.GetKeyDown(KeyCode.D))
 							{
-								rigidbody.velocity = (UnityEngine.Vector3.right * hiz);
+								rigidbody.velocity = (Vector3.right * hiz);
 							}
 							else
 							{
-								if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.A))
+								if(Input.GetKeyDown(KeyCode.A))
 								{
-									rigidbody.velocity = (UnityEngine.Vector3.left * hiz);
+									rigidbody.velocity = (Vector3.left * hiz);
 								}
 								else
 								{
-									if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Space))
+									if(Input.GetKeyDown(KeyCode.Space))
 									{
 										// The switch works only while the piece is inside the
 										// "Dokun" trigger zone.
 										if(Alinabilirlik1)
 										{
-											UnityEngine.GameObject.FindGameObjectWithTag("Buton").animation.Play();
+											GameObject.FindGameObjectWithTag("Buton").animation.Play();
 											// Set to 1, as a tap sets it: the doors open only while
 											// the count is exactly 1.
 											dugmesayisi = 1;
 											butonses();
-											UnityEngine.GameObject.FindGameObjectWithTag("Buton").audio.Play();
+											GameObject.FindGameObjectWithTag("Buton").audio.Play();
 										}
 									}
 								}
@@ -215,12 +216,12 @@ public class Kontrol : UnityEngine.MonoBehaviour
 				else
 				{
 					i = 0;
-					dokunuslar = UnityEngine.Input.touches;
+					dokunuslar = Input.touches;
 					// Touches are handled one by one, so several fingers can each trigger a
 					// control in the same frame.
-					for(dokunusSayisi = System.Linq.Enumerable.Count<UnityEngine.Touch>(dokunuslar); i < dokunusSayisi; i = i + 1)
+					for(dokunusSayisi = System.Linq.Enumerable.Count<Touch>(dokunuslar); i < dokunusSayisi; i = i + 1)
 					{
-						if(dokunuslar[i].phase == UnityEngine.TouchPhase.Began)
+						if(dokunuslar[i].phase == TouchPhase.Began)
 						{
 							startTouchPos = dokunuslar[i].position;
 						}
@@ -243,12 +244,12 @@ public class Kontrol : UnityEngine.MonoBehaviour
 											if(yukari.animation.isPlaying)
 											{
 												yukari.animation.enabled = false;
-												yukari.guiTexture.color = UnityEngine.Color.grey;
-												sag.guiTexture.color = UnityEngine.Color.grey;
-												asagi.guiTexture.color = UnityEngine.Color.grey;
-												sol.guiTexture.color = UnityEngine.Color.grey;
+												yukari.guiTexture.color = Color.grey;
+												sag.guiTexture.color = Color.grey;
+												asagi.guiTexture.color = Color.grey;
+												sol.guiTexture.color = Color.grey;
 											}
-											rigidbody.velocity = (UnityEngine.Vector3.forward * hiz);
+											rigidbody.velocity = (Vector3.forward * hiz);
 										}
 									}
 								}
@@ -258,7 +259,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 									{
 										if(!(animation.isPlaying))
 										{
-											rigidbody.velocity = (UnityEngine.Vector3.back * hiz);
+											rigidbody.velocity = (Vector3.back * hiz);
 										}
 									}
 								}
@@ -268,16 +269,16 @@ public class Kontrol : UnityEngine.MonoBehaviour
 									{
 										if(!(animation.isPlaying))
 										{
-											rigidbody.velocity = (UnityEngine.Vector3.left * hiz);
+											rigidbody.velocity = (Vector3.left * hiz);
 											// Tutorial step: after the left arrow is used, the
 											// switch button starts pulsing.
 											if(sol.animation.isPlaying)
 											{
 												sol.animation.enabled = false;
-												sol.guiTexture.color = UnityEngine.Color.grey;
-												sag.guiTexture.color = UnityEngine.Color.grey;
-												asagi.guiTexture.color = UnityEngine.Color.grey;
-												yukari.guiTexture.color = UnityEngine.Color.grey;
+												sol.guiTexture.color = Color.grey;
+												sag.guiTexture.color = Color.grey;
+												asagi.guiTexture.color = Color.grey;
+												yukari.guiTexture.color = Color.grey;
 												bas.animation.Play();
 											}
 										}
@@ -289,7 +290,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 									{
 										if(!(animation.isPlaying))
 										{
-											rigidbody.velocity = (UnityEngine.Vector3.right * hiz);
+											rigidbody.velocity = (Vector3.right * hiz);
 										}
 									}
 								}
@@ -299,7 +300,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 									{
 										if(!(duraklama))
 										{
-											UnityEngine.GameObject.FindGameObjectWithTag("Buton").animation.Play();
+											GameObject.FindGameObjectWithTag("Buton").animation.Play();
 											// This is set to 1 rather than incremented, so
 											// repeated taps keep the exact value the door checks
 											// compare against.
@@ -329,98 +330,98 @@ public class Kontrol : UnityEngine.MonoBehaviour
 							{
 								durakla.audio.Play();
 								duraklama = true;
-								UnityEngine.Time.timeScale = 0f;
-								UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
-								UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").animation.Play();
-								UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = true;
-								UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = true;
-								UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = true;
+								Time.timeScale = 0f;
+								GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = true;
+								GameObject.FindGameObjectWithTag("MenuArkasi").animation.Play();
+								GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = true;
+								GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = true;
+								GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = true;
 								// English uses the object named "pause". Every other language uses
 								// the object tagged "DuraklamaMenusu".
-								if(UnityEngine.PlayerPrefs.GetString("dil") == "en")
+								if(PlayerPrefs.GetString("dil") == "en")
 								{
-									UnityEngine.GameObject.Find("pause").guiTexture.enabled = true;
+									GameObject.Find("pause").guiTexture.enabled = true;
 								}
 								else
 								{
-									UnityEngine.GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = true;
+									GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = true;
 								}
 								// Shows whichever sound icon matches the saved "muzik" setting,
 								// with "acik" meaning on.
-								if(UnityEngine.PlayerPrefs.GetString("muzik") == "acik")
+								if(PlayerPrefs.GetString("muzik") == "acik")
 								{
-									UnityEngine.GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = true;
-									UnityEngine.GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
+									GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = true;
+									GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
 								}
 								else
 								{
-									UnityEngine.GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
-									UnityEngine.GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = true;
+									GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
+									GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = true;
 								}
 								TusKapama = true;
 							}
 						}
 						// Retry and Menu act only while paused. The same hit areas are ignored
 						// during play.
-						if(UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(dokunuslar[i].position))
+						if(GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.HitTest(dokunuslar[i].position))
 						{
 							if(duraklama)
 							{
-								UnityEngine.Application.LoadLevel("gecis01");
+								Application.LoadLevel("gecis01");
 							}
 						}
-						if(UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(dokunuslar[i].position))
+						if(GameObject.FindGameObjectWithTag("MenuButon").guiTexture.HitTest(dokunuslar[i].position))
 						{
 							if(duraklama)
 							{
-								UnityEngine.PlayerPrefs.Save();
-								UnityEngine.Application.LoadLevel("genelgecis");
+								PlayerPrefs.Save();
+								Application.LoadLevel("genelgecis");
 							}
 						}
 						// These end-screen buttons act only after the level is finished.
-						if(UnityEngine.GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(dokunuslar[i].position))
+						if(GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(dokunuslar[i].position))
 						{
 							if(bolumbitti)
 							{
-								UnityEngine.PlayerPrefs.Save();
-								UnityEngine.Application.LoadLevel("gecis12");
+								PlayerPrefs.Save();
+								Application.LoadLevel("gecis12");
 							}
 						}
-						if(UnityEngine.GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(dokunuslar[i].position))
+						if(GameObject.FindGameObjectWithTag("menu").guiTexture.HitTest(dokunuslar[i].position))
 						{
 							if(bolumbitti)
 							{
-								UnityEngine.PlayerPrefs.Save();
-								UnityEngine.Application.LoadLevel("bolumsec");
+								PlayerPrefs.Save();
+								Application.LoadLevel("bolumsec");
 							}
 						}
-						if(UnityEngine.GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(dokunuslar[i].position))
+						if(GameObject.FindGameObjectWithTag("tekrar").guiTexture.HitTest(dokunuslar[i].position))
 						{
 							if(bolumbitti)
 							{
-								UnityEngine.Application.LoadLevel("gecis01");
+								Application.LoadLevel("gecis01");
 							}
 						}
-						if(UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(dokunuslar[i].position))
+						if(GameObject.FindGameObjectWithTag("Oyna").guiTexture.HitTest(dokunuslar[i].position))
 						{
 							if(duraklama)
 							{
 								duraklama = false;
-								UnityEngine.Time.timeScale = 1f;
-								UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
-								UnityEngine.GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = false;
-								UnityEngine.GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = false;
-								UnityEngine.GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
-								UnityEngine.GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
-								UnityEngine.GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
+								Time.timeScale = 1f;
+								GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
+								GameObject.FindGameObjectWithTag("MenuButon").guiTexture.enabled = false;
+								GameObject.FindGameObjectWithTag("Oyna").guiTexture.enabled = false;
+								GameObject.FindGameObjectWithTag("Tekrarla").guiTexture.enabled = false;
+								GameObject.FindGameObjectWithTag("SesAcik").guiTexture.enabled = false;
+								GameObject.FindGameObjectWithTag("SesKapali").guiTexture.enabled = false;
 								TusKapama = false;
-								if(UnityEngine.PlayerPrefs.GetString("dil") == "en")
+								if(PlayerPrefs.GetString("dil") == "en")
 								{
-									UnityEngine.GameObject.Find("pause").guiTexture.enabled = false;
+									GameObject.Find("pause").guiTexture.enabled = false;
 								}
 								else
 								{
-									UnityEngine.GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
+									GameObject.FindGameObjectWithTag("DuraklamaMenusu").guiTexture.enabled = false;
 								}
 							}
 						}
@@ -433,7 +434,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 							asagi.guiTexture.enabled = false;
 							yukari.guiTexture.enabled = false;
 							bas.guiTexture.enabled = false;
-							UnityEngine.GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
+							GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
 						}
 						else
 						{
@@ -442,7 +443,7 @@ public class Kontrol : UnityEngine.MonoBehaviour
 							asagi.guiTexture.enabled = true;
 							yukari.guiTexture.enabled = true;
 							bas.guiTexture.enabled = true;
-							UnityEngine.GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
+							GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = true;
 						}
 					}
 				}
@@ -454,96 +455,96 @@ public class Kontrol : UnityEngine.MonoBehaviour
 	/// Declared as IEnumerator, so Unity runs it as a coroutine. That lets it wait before freezing
 	/// time.
 	/// </summary>
-	public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other)
+	public virtual System.Collections.IEnumerator OnTriggerEnter(Collider other)
 	{
 		if(other.tag == "Dokun")
 		{
 			Alinabilirlik1 = true;
-			UnityEngine.GameObject.FindGameObjectWithTag("ButonUstu").renderer.material.SetColor("_Color", UnityEngine.Color.red);
+			GameObject.FindGameObjectWithTag("ButonUstu").renderer.material.SetColor("_Color", Color.red);
 		}
 		if(other.tag == "KapiGiris")
 		{
 			// Reaching the exit does nothing until the switch has been pressed.
 			if(dugmesayisi == 1)
 			{
-				UnityEngine.GameObject.FindGameObjectWithTag("KapiSol").audio.Play();
+				GameObject.FindGameObjectWithTag("KapiSol").audio.Play();
 				animation.Play();
 				if(dil == "tr")
 				{
-					UnityEngine.GameObject.FindGameObjectWithTag("BolumSonu").guiTexture.enabled = true;
-					UnityEngine.GameObject.FindGameObjectWithTag("BolumSonu").animation.Play();
+					GameObject.FindGameObjectWithTag("BolumSonu").guiTexture.enabled = true;
+					GameObject.FindGameObjectWithTag("BolumSonu").animation.Play();
 				}
 				else
 				{
-					UnityEngine.GameObject.FindGameObjectWithTag("BolumSonuEn").guiTexture.enabled = true;
-					UnityEngine.GameObject.FindGameObjectWithTag("BolumSonuEn").animation.Play();
+					GameObject.FindGameObjectWithTag("BolumSonuEn").guiTexture.enabled = true;
+					GameObject.FindGameObjectWithTag("BolumSonuEn").animation.Play();
 				}
-				UnityEngine.GameObject.FindGameObjectWithTag("BolumSonuArkaPlan").animation.Play();
+				GameObject.FindGameObjectWithTag("BolumSonuArkaPlan").animation.Play();
 				sol.guiTexture.enabled = false;
 				sag.guiTexture.enabled = false;
 				asagi.guiTexture.enabled = false;
 				yukari.guiTexture.enabled = false;
 				bas.guiTexture.enabled = false;
-				UnityEngine.GameObject.FindGameObjectWithTag("Zaman").guiTexture.enabled = false;
-				UnityEngine.GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
-				UnityEngine.GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
-				UnityEngine.GameObject.FindGameObjectWithTag("ileri").guiTexture.enabled = true;
-				UnityEngine.GameObject.FindGameObjectWithTag("menu").guiTexture.enabled = true;
-				UnityEngine.GameObject.FindGameObjectWithTag("tekrar").guiTexture.enabled = true;
+				GameObject.FindGameObjectWithTag("Zaman").guiTexture.enabled = false;
+				GameObject.FindGameObjectWithTag("DuraklaButon").guiTexture.enabled = false;
+				GameObject.FindGameObjectWithTag("MenuArkasi").renderer.enabled = false;
+				GameObject.FindGameObjectWithTag("ileri").guiTexture.enabled = true;
+				GameObject.FindGameObjectWithTag("menu").guiTexture.enabled = true;
+				GameObject.FindGameObjectWithTag("tekrar").guiTexture.enabled = true;
 				// zaman holds the seconds part and zamandk the minutes, both updated in OnGUI. Up
 				// to 00:07 gives 3 stars, 00:08–00:09 gives 2, and anything else gives 1. For
 				// example, 01:05 gives 1 star because the minutes part is 1.
 				if((zaman < 7 || zaman == 7) && zamandk < 1)
 				{
-					UnityEngine.GameObject.FindGameObjectWithTag("SolYildiz").guiTexture.enabled = true;
-					UnityEngine.GameObject.Find("orta").guiTexture.enabled = true;
-					UnityEngine.GameObject.FindGameObjectWithTag("SolYildiz").animation.Play();
-					UnityEngine.GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
-					UnityEngine.GameObject.Find("OrtaYildiz").animation.Play();
-					UnityEngine.GameObject.Find("SagYildiz").guiTexture.enabled = true;
-					UnityEngine.GameObject.Find("SagYildiz").animation.Play();
+					GameObject.FindGameObjectWithTag("SolYildiz").guiTexture.enabled = true;
+					GameObject.Find("orta").guiTexture.enabled = true;
+					GameObject.FindGameObjectWithTag("SolYildiz").animation.Play();
+					GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
+					GameObject.Find("OrtaYildiz").animation.Play();
+					GameObject.Find("SagYildiz").guiTexture.enabled = true;
+					GameObject.Find("SagYildiz").animation.Play();
 					yildizsayisi = 3;
 					// The star count is saved so later scenes can read it. The Update loop above
 					// also adds it to batarya.
-					UnityEngine.PlayerPrefs.SetInt("YildizSayisi", yildizsayisi);
-					UnityEngine.PlayerPrefs.Save();
+					PlayerPrefs.SetInt("YildizSayisi", yildizsayisi);
+					PlayerPrefs.Save();
 				}
 				else
 				{
 					if((zaman > 7 && zaman < 10) && zamandk < 1)
 					{
-						UnityEngine.GameObject.Find("SolYildiz").guiTexture.enabled = true;
-						UnityEngine.GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
-						UnityEngine.GameObject.Find("orta").guiTexture.enabled = true;
-						UnityEngine.GameObject.FindGameObjectWithTag("SolYildiz").animation.Play();
-						UnityEngine.GameObject.Find("SagYildiz").guiTexture.enabled = true;
-						UnityEngine.GameObject.Find("SagYildiz").animation.Play();
+						GameObject.Find("SolYildiz").guiTexture.enabled = true;
+						GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
+						GameObject.Find("orta").guiTexture.enabled = true;
+						GameObject.FindGameObjectWithTag("SolYildiz").animation.Play();
+						GameObject.Find("SagYildiz").guiTexture.enabled = true;
+						GameObject.Find("SagYildiz").animation.Play();
 						yildizsayisi = 2;
-						UnityEngine.PlayerPrefs.SetInt("YildizSayisi", yildizsayisi);
-						UnityEngine.PlayerPrefs.Save();
+						PlayerPrefs.SetInt("YildizSayisi", yildizsayisi);
+						PlayerPrefs.Save();
 					}
 					else
 					{
-						UnityEngine.GameObject.Find("SolYildiz").guiTexture.enabled = true;
-						UnityEngine.GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
-						UnityEngine.GameObject.Find("SagYildiz").guiTexture.enabled = true;
-						UnityEngine.GameObject.Find("orta").guiTexture.enabled = true;
-						UnityEngine.GameObject.Find("OrtaYildiz").animation.Play();
+						GameObject.Find("SolYildiz").guiTexture.enabled = true;
+						GameObject.Find("OrtaYildiz").guiTexture.enabled = true;
+						GameObject.Find("SagYildiz").guiTexture.enabled = true;
+						GameObject.Find("orta").guiTexture.enabled = true;
+						GameObject.Find("OrtaYildiz").animation.Play();
 						yildizsayisi = 1;
-						UnityEngine.PlayerPrefs.SetInt("YildizSayisi", yildizsayisi);
+						PlayerPrefs.SetInt("YildizSayisi", yildizsayisi);
 					}
 				}
-				UnityEngine.PlayerPrefs.SetInt("bolum1oynandi", 1);
+				PlayerPrefs.SetInt("bolum1oynandi", 1);
 				// The play count going from 0 to 1 is what enables the star credit in Update on
 				// the first completion.
-				UnityEngine.PlayerPrefs.SetInt("bolum1calismasayisi", (bolum1CalismaSayisi + 1));
-				UnityEngine.PlayerPrefs.Save();
+				PlayerPrefs.SetInt("bolum1calismasayisi", (bolum1CalismaSayisi + 1));
+				PlayerPrefs.Save();
 				// Setting this stops MoveUpdate and switches OnGUI to the end-screen layout.
 				bolumbitti = true;
 				// This wait is in scaled time, and timeScale is still 1 here. It lets the
 				// end-screen animations run for 0.75 s before everything freezes.
-				yield return new UnityEngine.WaitForSeconds(0.75f);
-				UnityEngine.Time.timeScale = 0f;
+				yield return new WaitForSeconds(0.75f);
+				Time.timeScale = 0f;
 			}
 		}
 	}
@@ -551,23 +552,23 @@ public class Kontrol : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// Leaving the switch zone disarms the switch and returns its top to cyan.
 	/// </summary>
-	public virtual void OnTriggerExit(UnityEngine.Collider other)
+	public virtual void OnTriggerExit(Collider other)
 	{
 		if(other.tag == "Dokun")
 		{
 			Alinabilirlik1 = false;
-			UnityEngine.GameObject.FindGameObjectWithTag("ButonUstu").renderer.material.SetColor("_Color", UnityEngine.Color.cyan);
+			GameObject.FindGameObjectWithTag("ButonUstu").renderer.material.SetColor("_Color", Color.cyan);
 		}
 	}
 	
 	public virtual void OnGUI()
 	{
-		UnityEngine.GUI.skin = skin;
+		GUI.skin = skin;
 		// The font scales with screen height. For example, 720 px gives 36.
-		skin.label.fontSize = (UnityEngine.Screen.height / 20);
+		skin.label.fontSize = (Screen.height / 20);
 		// The time is recomputed on every GUI pass, and the star thresholds read it from zaman and
 		// zamandk.
-		float gecenSure = (UnityEngine.Time.time - bolumbaslangici);
+		float gecenSure = (Time.time - bolumbaslangici);
 		int dakika = ((int)(gecenSure / 60));
 		int saniye = ((int)(gecenSure % 60));
 		string sureYazisi = string.Format("{0:00}:{1:00}", dakika, saniye);
@@ -577,50 +578,50 @@ public class Kontrol : UnityEngine.MonoBehaviour
 		{
 			// A clear background turns these GUI buttons into invisible hit areas over the
 			// textures drawn underneath.
-			UnityEngine.GUI.backgroundColor = UnityEngine.Color.clear;
-			if(UnityEngine.GUI.Button(new UnityEngine.Rect((UnityEngine.Screen.width / 2.5f), (UnityEngine.Screen.height / 3.02f), (UnityEngine.Screen.width / 10.7f), (UnityEngine.Screen.height / 6.7f)), string.Empty))
+			GUI.backgroundColor = Color.clear;
+			if(GUI.Button(new Rect((Screen.width / 2.5f), (Screen.height / 3.02f), (Screen.width / 10.7f), (Screen.height / 6.7f)), string.Empty))
 			{
 				// This button only switches music off, and it destroys the "Muzik" object to stop
 				// playback.
-				if(UnityEngine.PlayerPrefs.GetString("muzik") == "acik")
+				if(PlayerPrefs.GetString("muzik") == "acik")
 				{
-					UnityEngine.PlayerPrefs.SetString("muzik", "kapali");
-					UnityEngine.GameObject.Find("muzikacik").guiTexture.enabled = false;
-					UnityEngine.GameObject.Find("muzikkapali").guiTexture.enabled = true;
-					UnityEngine.PlayerPrefs.Save();
-					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Muzik"));
+					PlayerPrefs.SetString("muzik", "kapali");
+					GameObject.Find("muzikacik").guiTexture.enabled = false;
+					GameObject.Find("muzikkapali").guiTexture.enabled = true;
+					PlayerPrefs.Save();
+					Object.Destroy(GameObject.Find("Muzik"));
 				}
 			}
 		}
 		if(!(bolumbitti))
 		{
-			UnityEngine.GUI.Label(new UnityEngine.Rect((UnityEngine.Screen.width / 1.135f), (UnityEngine.Screen.height / 17), (UnityEngine.Screen.width / 4), (UnityEngine.Screen.height / 2)), sureYazisi);
+			GUI.Label(new Rect((Screen.width / 1.135f), (Screen.height / 17), (Screen.width / 4), (Screen.height / 2)), sureYazisi);
 		}
 		else
 		{
 			if(bolumbitti)
 			{
 				// The end screen shows the final time larger, for example 720 / 6.5 ≈ 110 px.
-				skin.label.fontSize = ((int)(UnityEngine.Screen.height / 6.5f));
-				UnityEngine.GUI.color = UnityEngine.Color.yellow;
-				UnityEngine.GUI.Label(new UnityEngine.Rect((UnityEngine.Screen.width / 2.41f), (UnityEngine.Screen.height / 2), (UnityEngine.Screen.width / 4), (UnityEngine.Screen.height / 2)), sureYazisi);
-				UnityEngine.GUI.backgroundColor = UnityEngine.Color.clear;
+				skin.label.fontSize = ((int)(Screen.height / 6.5f));
+				GUI.color = Color.yellow;
+				GUI.Label(new Rect((Screen.width / 2.41f), (Screen.height / 2), (Screen.width / 4), (Screen.height / 2)), sureYazisi);
+				GUI.backgroundColor = Color.clear;
 				// Three hit areas in one row, sized as screen fractions so they line up with the
 				// end-screen textures at any resolution.
-				if(UnityEngine.GUI.Button(new UnityEngine.Rect((UnityEngine.Screen.width / 2.765f), (UnityEngine.Screen.height / 1.465f), (UnityEngine.Screen.width / 13), (UnityEngine.Screen.height / 8)), string.Empty))
+				if(GUI.Button(new Rect((Screen.width / 2.765f), (Screen.height / 1.465f), (Screen.width / 13), (Screen.height / 8)), string.Empty))
 				{
-					UnityEngine.PlayerPrefs.Save();
-					UnityEngine.Application.LoadLevel("bolumsec");
+					PlayerPrefs.Save();
+					Application.LoadLevel("bolumsec");
 				}
-				if(UnityEngine.GUI.Button(new UnityEngine.Rect((UnityEngine.Screen.width / 2.165f), (UnityEngine.Screen.height / 1.465f), (UnityEngine.Screen.width / 13), (UnityEngine.Screen.height / 8)), string.Empty))
+				if(GUI.Button(new Rect((Screen.width / 2.165f), (Screen.height / 1.465f), (Screen.width / 13), (Screen.height / 8)), string.Empty))
 				{
-					UnityEngine.PlayerPrefs.Save();
-					UnityEngine.Application.LoadLevel("gecis01");
+					PlayerPrefs.Save();
+					Application.LoadLevel("gecis01");
 				}
-				if(UnityEngine.GUI.Button(new UnityEngine.Rect((UnityEngine.Screen.width / 1.785f), (UnityEngine.Screen.height / 1.465f), (UnityEngine.Screen.width / 13), (UnityEngine.Screen.height / 8)), string.Empty))
+				if(GUI.Button(new Rect((Screen.width / 1.785f), (Screen.height / 1.465f), (Screen.width / 13), (Screen.height / 8)), string.Empty))
 				{
-					UnityEngine.PlayerPrefs.Save();
-					UnityEngine.Application.LoadLevel("gecis12");
+					PlayerPrefs.Save();
+					Application.LoadLevel("gecis12");
 				}
 			}
 		}

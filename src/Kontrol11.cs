@@ -98,8 +98,8 @@ public class Kontrol11 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// A value of -1 is SleepTimeout.NeverSleep, which keeps the screen on during play.
-		Screen.sleepTimeout = -1;
+		// NeverSleep keeps the screen on during play.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		hiz = 15;
 		// These flags are static and would otherwise keep their values from the previous time a
 		// scene was loaded, so each one is reset here.

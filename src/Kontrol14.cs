@@ -74,8 +74,8 @@ public class Kontrol14 : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        // Minus one keeps the screen from dimming while the level is played.
-        Screen.sleepTimeout = -1;
+        // NeverSleep keeps the screen from dimming while the level is played.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         hiz = 15;
         Kontrol14.Alinabilirlik1 = false;
         Kontrol14.Alinabilirlik2 = false;

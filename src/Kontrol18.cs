@@ -63,8 +63,8 @@ public class Kontrol18 : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		// -1 keeps the device screen from dimming during play.
-		Screen.sleepTimeout = -1;
+		// NeverSleep keeps the device screen from dimming during play.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		hiz = 15;
 		Alinabilirlik1 = false;
 		Alinabilirlik2 = false;

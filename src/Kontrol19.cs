@@ -64,7 +64,7 @@ public class Kontrol19 : MonoBehaviour
 	void Start() 
 
 	{
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		hiz = 15;
 		Alinabilirlik1 = false;

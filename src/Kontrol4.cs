@@ -58,8 +58,8 @@ public class Kontrol4 : MonoBehaviour {
 	
 	void Start ()
 	{
-		// A value of -1 keeps the screen from dimming during play.
-		Screen.sleepTimeout=-1;
+		// NeverSleep keeps the screen from dimming during play.
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 		hiz=15;
 		Alinabilirlik1 = false;
 		Alinabilirlik2 = false;

@@ -41,8 +41,8 @@ public class Kontrol7 : MonoBehaviour {
 	public string dil = "";
 	public int bolum7CalismaSayisi;
 	public virtual void  Start (){
-		// -1 keeps the screen from dimming while the level is played.
-		Screen.sleepTimeout = -1;
+		// NeverSleep keeps the screen from dimming while the level is played.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		hiz=15;
 		// The switch flags and the press count are static, so they are reset here. Otherwise
 		// values from an earlier play of the level would carry over.

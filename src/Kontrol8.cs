@@ -39,8 +39,8 @@ public class Kontrol8 : MonoBehaviour
 	
 	public void Start ()
 	{
-		// A value of -1 keeps the screen from dimming while the level is played.
-		Screen.sleepTimeout = -1;
+		// NeverSleep keeps the screen from dimming while the level is played.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		hiz=15;
 		// Statics outlive a scene reload, so they are reset here; otherwise a retry would start
 		// with the door already counted open or the level marked finished.
@@ -537,25 +537,25 @@ public class Kontrol8 : MonoBehaviour
 		}
 		}
 		if(!Kontrol8.bolumbitti)
-		GUI.Label(new Rect(Screen.width/(float)(1.135),Screen.height/17, Screen.width/4, Screen.height/2), time);
+		GUI.Label(new Rect(Screen.width/1.135f,Screen.height/17, Screen.width/4, Screen.height/2), time);
 		else if(Kontrol8.bolumbitti)
 		{	
-		skin.label.fontSize = (int)(Screen.height/(float)(6.5));
+		skin.label.fontSize = (int)(Screen.height/6.5f);
 		GUI.color=Color.yellow;
-		GUI.Label(new Rect(Screen.width/(float)(2.41),Screen.height/2, Screen.width/4, Screen.height/2), time);
+		GUI.Label(new Rect(Screen.width/2.41f,Screen.height/2, Screen.width/4, Screen.height/2), time);
 		GUI.backgroundColor=Color.clear;	
 		// Three invisible buttons are laid over the end screen art. From left to right they open
 		// level select, retry and the next level, and the proportions keep them aligned at any
 		// resolution.
-		if(GUI.Button(new Rect(Screen.width/(float)(2.765) ,Screen.height/(float)(1.465) , Screen.width/ 13 ,Screen.height/ 8), "")){
+		if(GUI.Button(new Rect(Screen.width/2.765f ,Screen.height/1.465f , Screen.width/ 13 ,Screen.height/ 8), "")){
 						    PlayerPrefs.Save();
 					Application.LoadLevel("bolumsec");	
 		}; 
-		if(GUI.Button(new Rect(Screen.width/(float)(2.165) ,Screen.height/(float)(1.465) , Screen.width/ 13 ,Screen.height/ 8), "")){
+		if(GUI.Button(new Rect(Screen.width/2.165f ,Screen.height/1.465f , Screen.width/ 13 ,Screen.height/ 8), "")){
 						    PlayerPrefs.Save();
 							Application.LoadLevel("gecis78");
 		}; 
-		if(GUI.Button(new Rect(Screen.width/(float)(1.785) ,Screen.height/(float)(1.465) , Screen.width/ 13 ,Screen.height/ 8), "")){
+		if(GUI.Button(new Rect(Screen.width/1.785f ,Screen.height/1.465f , Screen.width/ 13 ,Screen.height/ 8), "")){
 						    PlayerPrefs.Save();
 							Application.LoadLevel("gecis89");				
 		}; 			

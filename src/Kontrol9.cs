@@ -57,7 +57,7 @@ public class Kontrol9 : MonoBehaviour {
 	public void Start()
 	{
 		// Keeps the screen awake so a touch game is not dimmed mid-level.
-		Screen.sleepTimeout = (int) SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		hiz=15;
 		Alinabilirlik1=false;
 		Alinabilirlik2=false;

@@ -9,8 +9,8 @@ public class gecis1112 : MonoBehaviour{
         // Only the exact saved value "en" swaps in the English image; a missing key or any other
         // value keeps the default one.
         if(PlayerPrefs.GetString("dil")=="en"){
-		    ((GameObject.Find("gecis-en"))).guiTexture.enabled = true;
-       ((GameObject.Find("gecis"))).guiTexture.enabled = false;
+		    GameObject.Find("gecis-en").guiTexture.enabled = true;
+       GameObject.Find("gecis").guiTexture.enabled = false;
 		    
 	     }
 	// Runs on every start whatever the language, so the image only shows until the next level

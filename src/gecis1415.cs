@@ -7,7 +7,7 @@ public class gecis1415 : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start()
 	{
-		if (UnityEngine.PlayerPrefs.GetString("dil") == "en")
+		if (PlayerPrefs.GetString("dil") == "en")
 		{
 			GameObject.Find("gecis-en").GetComponent<GUITexture>().enabled = true;
 			GameObject.Find("gecis").GetComponent<GUITexture>().enabled = false;

@@ -40,7 +40,7 @@ public class kisim2bolumsec : MonoBehaviour
 		
 		// The battery count is read once at Start, so changes made while this screen is open are
 		// not shown until it reloads.
-		GameObject.Find("batarya").guiText.text = (PlayerPrefs.GetInt("batarya")).ToString();
+		GameObject.Find("batarya").guiText.text = PlayerPrefs.GetInt("batarya").ToString();
 		// Font scales with screen height, e.g. 720 / 16 = 45 on a 720-pixel-high screen. Integer
 		// division drops the remainder.
 		GameObject.Find("batarya").guiText.fontSize = Screen.height/16;

@@ -57,7 +57,7 @@ public class Kontrol15 : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start()
 	{
-		Screen.sleepTimeout = (-1);
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		hiz = 15;
 		Alinabilirlik1 = false;
 		Alinabilirlik2 = false;
@@ -99,7 +99,7 @@ public class Kontrol15 : MonoBehaviour
  		 		Touch[] touches;
  		if (GetComponent<Rigidbody>().velocity.x == 0)
 			if (GetComponent<Rigidbody>().velocity.z == 0)
-				if (UnityEngine.Application.platform != RuntimePlatform.Android)
+				if (Application.platform != RuntimePlatform.Android)
 				{
  
 					if (Input.GetKeyDown(KeyCode.P))
@@ -301,11 +301,11 @@ public class Kontrol15 : MonoBehaviour
 								GameObject.FindGameObjectWithTag("MenuButon").GetComponent<GUITexture>().enabled = true;
 								GameObject.FindGameObjectWithTag("Oyna").GetComponent<GUITexture>().enabled = true;
 								GameObject.FindGameObjectWithTag("Tekrarla").GetComponent<GUITexture>().enabled = true;
-								if (UnityEngine.PlayerPrefs.GetString("dil") == "en")
+								if (PlayerPrefs.GetString("dil") == "en")
 									GameObject.Find("pause").GetComponent<GUITexture>().enabled = true;
 								else
 									GameObject.FindGameObjectWithTag("DuraklamaMenusu").GetComponent<GUITexture>().enabled = true;
-								if (UnityEngine.PlayerPrefs.GetString("muzik") == "acik")
+								if (PlayerPrefs.GetString("muzik") == "acik")
 								{
 									GameObject.FindGameObjectWithTag("SesAcik").GetComponent<GUITexture>().enabled = true;
 									GameObject.FindGameObjectWithTag("SesKapali").GetComponent<GUITexture>().enabled = false;
@@ -325,20 +325,20 @@ public class Kontrol15 : MonoBehaviour
 						if (GameObject.FindGameObjectWithTag("MenuButon").GetComponent<GUITexture>().HitTest(touches[i].position))
 							if (duraklama)
 							{
-								UnityEngine.PlayerPrefs.Save();
+								PlayerPrefs.Save();
 								Application.LoadLevel ("genelgecis");
 							}
 						if (GameObject.FindGameObjectWithTag("ileri").GetComponent<GUITexture>().HitTest(touches[i].position))
 							if (bolumbitti)
 							{
-								UnityEngine.PlayerPrefs.Save();
+								PlayerPrefs.Save();
 								Application.LoadLevel ("gecis1516");
 							}
  
 						if (GameObject.FindGameObjectWithTag("menu").GetComponent<GUITexture>().HitTest(touches[i].position))
 							if (bolumbitti)
 							{
-								UnityEngine.PlayerPrefs.Save();
+								PlayerPrefs.Save();
 								Application.LoadLevel ("bolumsec");
 							}
  
@@ -546,40 +546,40 @@ public class Kontrol15 : MonoBehaviour
 			GUI.backgroundColor = Color.clear;
 			if (GUI.Button(new Rect((Screen.width / 2.5f), (Screen.height / 3.02f), (Screen.width / 10.7f), (Screen.height / 6.7f)), string.Empty))
 			{
-				if (UnityEngine.PlayerPrefs.GetString("muzik") == "acik")
+				if (PlayerPrefs.GetString("muzik") == "acik")
 				{
-					UnityEngine.PlayerPrefs.SetString("muzik", "kapali");
+					PlayerPrefs.SetString("muzik", "kapali");
 					GameObject.Find("muzikacik").GetComponent<GUITexture>().enabled = false;
 					GameObject.Find("muzikkapali").GetComponent<GUITexture>().enabled = true;
-					UnityEngine.PlayerPrefs.Save();
+					PlayerPrefs.Save();
 					UnityEngine.Object.Destroy(GameObject.Find("Muzik"));
 				}
  
 			}
 		}
 		if (!bolumbitti)
-			GUI.Label(new Rect((Screen.width / 1.135f), (float)(Screen.height / 17), (float)(Screen.width / 4), (float)(Screen.height / 2)), passedTimeText);
+			GUI.Label(new Rect((Screen.width / 1.135f), Screen.height / 17, Screen.width / 4, Screen.height / 2), passedTimeText);
 		else
 			if (bolumbitti)
 			{
 				skin.label.fontSize = (int)(Screen.height / 6.5f);
 				GUI.color = Color.yellow;
-				GUI.Label(new Rect((Screen.width / 2.41f), (float)(Screen.height / 2), (float)(Screen.width / 4), (float)(Screen.height / 2)), passedTimeText);
+				GUI.Label(new Rect((Screen.width / 2.41f), Screen.height / 2, Screen.width / 4, Screen.height / 2), passedTimeText);
 				GUI.backgroundColor = Color.clear;
-				if (GUI.Button(new Rect((Screen.width / 2.765f), (Screen.height / 1.465f), (float)(Screen.width / 13), (float)(Screen.height / 8)), string.Empty))
+				if (GUI.Button(new Rect((Screen.width / 2.765f), (Screen.height / 1.465f), Screen.width / 13, Screen.height / 8), string.Empty))
 				{
-					UnityEngine.PlayerPrefs.Save();
+					PlayerPrefs.Save();
 					Application.LoadLevel ("bolumsec");
 				}
-					if (GUI.Button(new Rect((Screen.width / 2.165f), (Screen.height / 1.465f), (float)(Screen.width / 13), (float)(Screen.height / 8)), string.Empty))
+					if (GUI.Button(new Rect((Screen.width / 2.165f), (Screen.height / 1.465f), Screen.width / 13, Screen.height / 8), string.Empty))
 				{
-					UnityEngine.PlayerPrefs.Save();
+					PlayerPrefs.Save();
 					Application.LoadLevel ("gecis1415");
 				}
-				if (GUI.Button(new Rect((Screen.width / 1.785f), (Screen.height / 1.465f), (float)(Screen.width / 13), (float)(Screen.height / 8)), string.Empty))
+				if (GUI.Button(new Rect((Screen.width / 1.785f), (Screen.height / 1.465f), Screen.width / 13, Screen.height / 8), string.Empty))
 				{
-					UnityEngine.PlayerPrefs.Save();
-					UnityEngine.Application.LoadLevel ("gecis1516");
+					PlayerPrefs.Save();
+					Application.LoadLevel ("gecis1516");
 				}
 			}
 	}
