@@ -6,7 +6,7 @@ public class Kontrol20 : MonoBehaviour
 {
 	public GUISkin skin;
 
-	//ilerleme hýz ayarý.
+	//ilerleme hız ayarı.
     public int hiz;
 
     //EKRAN BUTONLARI
@@ -21,26 +21,26 @@ public class Kontrol20 : MonoBehaviour
     //Batarya.
     public int batarya;
 
-    //Düalarý topladýðýmýz kýsým.
+    //Düaları topladığımız kısım.
     [System.NonSerialized]
     public static int yildizsayisi20 = 0;
 
     
-    //Oyun bittiðinde ekranda görünmek için.
+    //Oyun bittiğinde ekranda görünmek için.
     public int zaman;
     public int zamandk;
     
-    //Oyun baþladýðýnda süre baþlamasý için.
+    //Oyun başladığında süre başlaması için.
     private float bolumbaslangici;
 
     public bool gamePaused = false;
     public bool satinal;
 
-    //Oyunu Baþlatmak için.
+    //Oyunu Başlatmak için.
     public bool hareketetme;
     public bool duraklama;
 
-    //Bölüm tamamlandý mý kontrolu.
+    //Bölüm tamamlandı mı kontrolu.
     [System.NonSerialized]
     public static bool bolumbitti;
     public int bolum20oynandi;
@@ -80,7 +80,7 @@ public class Kontrol20 : MonoBehaviour
 
     
     
-    //Ýleri Geri Hareketler için.
+    //İleri Geri Hareketler için.
     private Vector3 moveDirection = Vector3.forward;
     private bool SolaGitme = false;
     private bool SagaGitme = false;
@@ -88,7 +88,7 @@ public class Kontrol20 : MonoBehaviour
     private Vector2 startTouchPos;
     public string dil = string.Empty;
 
-    //Administratör tarafindan Bölüm oynanýp oynanmadigini(calismasayisi ile birlikte) bulmak için.
+    //Administratör tarafindan Bölüm oynanıp oynanmadigini(calismasayisi ile birlikte) bulmak için.
     public int bolum20CalismaSayisi;
     
 
@@ -98,7 +98,7 @@ public class Kontrol20 : MonoBehaviour
 		
 		hiz = 15;
 		
-		//Butonlar ilk açýldýgýnda görünmemeleri için.
+		//Butonlar ilk açıldıgında görünmemeleri için.
         Alinabilirlik1 = false;
         Alinabilirlik2 = false;
 
@@ -117,7 +117,7 @@ public class Kontrol20 : MonoBehaviour
         bolumbitti = false;
         dugmesayisi = 0;
 
-		//Oyunu Süreyi baþlatmak için.
+		//Oyunu Süreyi başlatmak için.
         bolumbaslangici = Time.time;
 		// Restoring the scale undoes a freeze left by the pause menu or the previous finish.
 		Time.timeScale = 1;
@@ -155,7 +155,7 @@ public class Kontrol20 : MonoBehaviour
 
 
 
-    // Hareketlerin baþladýðý Koþul.
+    // Hareketlerin başladığı Koşul.
     public IEnumerator MoveUpdate()
     {
 
@@ -409,7 +409,7 @@ public class Kontrol20 : MonoBehaviour
 
 
 
-                //Durakla butonuna basýlýnca aktifleþecek olanlar;
+                //Durakla butonuna basılınca aktifleşecek olanlar;
                 if (durakla.HitTest(touch.position) && duraklama == false)
                 {
                     durakla.audio.Play();
@@ -461,10 +461,10 @@ public class Kontrol20 : MonoBehaviour
                 }
 
 
-                //Level Tamamlandýktan Sonraki Butonlar;
+                //Level Tamamlandıktan Sonraki Butonlar;
 
 
-                //Bolum Secim Ekranýna Dönme.
+                //Bolum Secim Ekranına Dönme.
                 if (GameObject.FindGameObjectWithTag("ileri").guiTexture.HitTest(touch.position) && bolumbitti == true)
                 {
                     
