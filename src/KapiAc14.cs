@@ -30,29 +30,29 @@ public class KapiAc14 : MonoBehaviour {
 		GameObject.FindGameObjectWithTag("KapiSag").animation.Stop();
 
 		// Each axis is set separately on a copy, since transform.position returns a copy.
-		Vector3 x = GameObject.FindGameObjectWithTag("KapiSol").transform.position;
-		x.x = -0.72f;
-		GameObject.FindGameObjectWithTag("KapiSol").transform.position = x;
+		Vector3 solX = GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		solX.x = -0.72f;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position = solX;
 		
-		Vector3 y = GameObject.FindGameObjectWithTag("KapiSol").transform.position;
-		y.y = 6.56f;
-		GameObject.FindGameObjectWithTag("KapiSol").transform.position = y;
+		Vector3 solY = GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		solY.y = 6.56f;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position = solY;
 		
-		Vector3 z = GameObject.FindGameObjectWithTag("KapiSol").transform.position;
-		z.z = -8.08f;
-		GameObject.FindGameObjectWithTag("KapiSol").transform.position = z;
+		Vector3 solZ = GameObject.FindGameObjectWithTag("KapiSol").transform.position;
+		solZ.z = -8.08f;
+		GameObject.FindGameObjectWithTag("KapiSol").transform.position = solZ;
 
-		Vector3 x1 = GameObject.FindGameObjectWithTag("KapiSag").transform.position;
-		x1.x = -1.11f;
-		GameObject.FindGameObjectWithTag("KapiSag").transform.position = x1;
+		Vector3 sagX = GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		sagX.x = -1.11f;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position = sagX;
 		
-		Vector3 y1 = GameObject.FindGameObjectWithTag("KapiSag").transform.position;
-		y1.y = 2.73f;
-		GameObject.FindGameObjectWithTag("KapiSag").transform.position = y1;
+		Vector3 sagY = GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		sagY.y = 2.73f;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position = sagY;
 		
-		Vector3 z1 = GameObject.FindGameObjectWithTag("KapiSag").transform.position;
-		z1.z = -7.7f;
-		GameObject.FindGameObjectWithTag("KapiSag").transform.position = z1;
+		Vector3 sagZ = GameObject.FindGameObjectWithTag("KapiSag").transform.position;
+		sagZ.z = -7.7f;
+		GameObject.FindGameObjectWithTag("KapiSag").transform.position = sagZ;
 
 	}
 }

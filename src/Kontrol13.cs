@@ -687,7 +687,7 @@ public class Kontrol13 : MonoBehaviour
 		var saniye = (int)(t % 60);
 		var salise = (int)(t * 100 % 100);
 		
-		string textdakika = string.Format ("{0:00}:{1:00}", dakika, saniye);
+		string sureYazisi = string.Format ("{0:00}:{1:00}", dakika, saniye);
 		
 
 		
@@ -721,7 +721,7 @@ public class Kontrol13 : MonoBehaviour
 		
 		if (bolumbitti == false) 
 		{
-			GUI.Label (new Rect (Screen.width / 1.135f, (Screen.height / 17),Screen.width/4,Screen.height/2), textdakika);
+			GUI.Label (new Rect (Screen.width / 1.135f, (Screen.height / 17),Screen.width/4,Screen.height/2), sureYazisi);
 		
 		}
 		else if (bolumbitti == true) 
@@ -731,7 +731,7 @@ public class Kontrol13 : MonoBehaviour
 			skin.label.fontSize=(int)(Screen.height/6.5f);
 			GUI.color=Color.yellow;
 			
-			GUI.Label (new Rect (Screen.width / 2.41f, (Screen.height/2),Screen.width/4,Screen.height/2), textdakika);
+			GUI.Label (new Rect (Screen.width / 2.41f, (Screen.height/2),Screen.width/4,Screen.height/2), sureYazisi);
 			
 			GUI.backgroundColor=Color.clear;
 			// The three clear buttons cover the end-screen icons: level select, replay and next

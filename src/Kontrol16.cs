@@ -774,7 +774,7 @@ public class Kontrol16 : MonoBehaviour {
   
         int minutes = (int)(bolumsonrazaman / 60f);
         int seconds = (int)(bolumsonrazaman % 60f);
-        string ders = string.Format("{0:00}:{1:00}", minutes, seconds);
+        string timeText = string.Format("{0:00}:{1:00}", minutes, seconds);
         // zaman holds only the seconds within the current minute; zamandk holds the whole minutes.
         // The star rating reads both.
         zaman = seconds;
@@ -805,14 +805,14 @@ public class Kontrol16 : MonoBehaviour {
 
         }
         if (bolumbitti == false)
-            GUI.Label(new Rect(Screen.width / 1.135f, Screen.height / 17, Screen.width / 4, Screen.height / 2), ders);
+            GUI.Label(new Rect(Screen.width / 1.135f, Screen.height / 17, Screen.width / 4, Screen.height / 2), timeText);
         else if (bolumbitti == true)
         {
             // After the finish, the final time is drawn large and yellow in the middle of the
             // screen. It stays fixed because the clock is frozen.
             skin.label.fontSize = (int)(Screen.height / 6.5f);
             GUI.color = Color.yellow;
-            GUI.Label(new Rect(Screen.width / 2.41f, Screen.height / 2, Screen.width / 4, Screen.height / 2), ders);
+            GUI.Label(new Rect(Screen.width / 2.41f, Screen.height / 2, Screen.width / 4, Screen.height / 2), timeText);
             GUI.backgroundColor = Color.clear;
             // These invisible buttons overlay the end-screen icons for menu, retry and next level.
             // Each saves the stored progress before loading.

@@ -510,11 +510,11 @@ public class Kontrol6 : MonoBehaviour {
      	
      	// Elapsed time comes from Time.time, which stops advancing while timeScale is 0, so pause
      	// time is not counted. Example: 83.4 s gives 01:23.
-     	float dakika = Time.time- bolumbaslangici;
+     	float gecenSure = Time.time- bolumbaslangici;
 	 
-		int minutes = (int)(dakika/60);
-		int seconds = (int)(dakika%60);
-		int fraction = (int)(dakika*100%100);
+		int minutes = (int)(gecenSure/60);
+		int seconds = (int)(gecenSure%60);
+		int fraction = (int)(gecenSure*100%100);
 		string formatlanmis = string.Format ("{0:00}" + ":" + "{1:00}", minutes, seconds);
 		 
 		// Seconds and minutes are kept for the star rating in OnTriggerEnter, so OnGUI must have

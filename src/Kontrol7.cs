@@ -479,12 +479,12 @@ public class Kontrol7 : MonoBehaviour {
 		
 		// Time.time is scaled and does not advance while timeScale is 0, so pause time is not
 		// counted.
-		float c=(Time.time-bolumbaslangici);
-		int min=(int)(c / 60);
-		// For example, c = 75.3 gives min 1 and sn 15, shown as 01:15. cs is computed but not
-		// shown.
-		int sn=(int)(c % 60);
-		int cs=(int)(c * 100 % 100);
+		float gecenSure=(Time.time-bolumbaslangici);
+		int min=(int)(gecenSure / 60);
+		// For example, gecenSure = 75.3 gives min 1 and sn 15, shown as 01:15. cs is computed
+		// but not shown.
+		int sn=(int)(gecenSure % 60);
+		int cs=(int)(gecenSure * 100 % 100);
 		
 		string zaman1=string.Format ("{0:00}:{1:00}", min, sn);
 		// zaman holds only the seconds within the current minute, so the star checks also need
